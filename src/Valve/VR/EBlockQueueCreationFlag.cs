@@ -1,0 +1,9 @@
+namespace Valve.VR;
+
+/// <summary>
+/// The only member is 1, so default zero has no name.
+/// </summary>
+public enum EBlockQueueCreationFlag
+{
+    BlockQueueFlag_OwnerIsReader = 1,
+}
