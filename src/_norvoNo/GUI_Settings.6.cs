@@ -12,7 +12,6 @@ using System.Security.AccessControl;
 using System.Text.Json;
 using System.Web;
 using System.Windows.Forms;
-using static _norvoNo.VR_HMD;
 using Application = System.Windows.Forms.Application;
 using Button = System.Windows.Forms.Button;
 using Cursors = System.Windows.Forms.Cursors;

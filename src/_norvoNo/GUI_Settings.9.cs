@@ -9,7 +9,7 @@ using ButtonBorderStyle = System.Windows.Forms.ButtonBorderStyle;
 
 namespace _norvoNo;
 
-public class GUI_Settings : Form
+public partial class GUI_Settings : Form
 {
     private readonly PublicFunctions _publicFunctions;
     private Input                    _currentInputProfile;

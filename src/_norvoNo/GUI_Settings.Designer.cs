@@ -1,23 +1,3 @@
-using ErrorHandling;
-using ClassDetectSourceApp;
-using ClassFocusOwnApp;
-using ClassLogCsv;
-using ClassLogReceive;
-using ClassLogPrimary;
-using ClassNetworkUDP;
-using ClassNetworkUdpSets;
-using ClassParameterSet;
-using ClassTimecodes;
-using ClassSendOscUDP;
-using ClassSendOscSets;
-using ClassCompareFloat;
-using ClassSendComPort;
-using ClassNetworkTCP;
-using ClassNetworkTcpSets;
-using ClassTypeByte;
-using Binary = ClassTypeByte.Binary;
-using Crc = ClassTypeByte.Crc;
-using Endian = ClassTypeByte.Endian;
 
 namespace _norvoNo;
 

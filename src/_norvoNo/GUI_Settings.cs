@@ -4,9 +4,6 @@ using System.Collections.Concurrent;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static _norvoNo.HID;
-using static _norvoNo.JsonIO;
-using static _norvoNo.PeldeTorConstants;
 using static _norvoNo.PeldeTorProgram;
 
 namespace _norvoNo;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Net; //IP Addressing
 using static _norvoNo.Input;
-using _norvoNo.BaseSimulation;
 
 namespace _norvoNo
 {

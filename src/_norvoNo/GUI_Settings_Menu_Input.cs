@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using static _norvoNo.Input;
 using static _norvoNo.PeldeTorProgram;
-using static _norvoNo.IO;
 
 namespace _norvoNo
 {

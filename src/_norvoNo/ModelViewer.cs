@@ -6,8 +6,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using static _norvoNo.SplitterController;
-using static PeldeTorProgram;
+using static _norvoNo.PeldeTorProgram;
 using _norvoNo.Properties;
 
 namespace _norvoNo

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.Win32;
-using _norvoNo.Input;
+using static _norvoNo.Input;
 using static _norvoNo.PeldeTorProgram;
 
 namespace _norvoNo

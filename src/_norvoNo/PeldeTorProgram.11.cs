@@ -1,4 +1,3 @@
-using _norvoNo.SDRControllers;
 using Microsoft.Win32;
 using OpenTK.Mathematics;
 using Silk.NET.OpenXR;

@@ -2,16 +2,11 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using System.Net.Sockets;
-using PeldeTor_GUI_App;
 using System.Drawing;
 using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
 using System.Net.NetworkInformation;
 using System.Text.Json;
-using Windows.Win32.System.Performance;
-using static Windows.Win32.PInvoke;
-using Windows.Win32.Foundation;
-using Windows.Win32.Security;
 using static OpenTK.GLControl.GLControl;
 
 namespace _norvoNo

@@ -1,9 +1,7 @@
 using System.Collections;
 using System.Globalization;
 using System.Resources;
-using Windows.System;
 using Forms = System.Windows.Forms;
-using OpenTK.Graphics.OpenGL;
 using OpenTK.GLControl;
 using System.Text.Json;
 using System.Windows.Forms.DataVisualization.Charting;

@@ -1,13 +1,7 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.Devices;
-using OpenTK.Windowing.Desktop;
 using Silk.NET.Core;
-using Silk.NET.Core.Native;
-using Silk.NET.Maths;
 using Silk.NET.OpenXR;
-using Silk.NET.OpenXR.Extensions.EXT;
-using Silk.NET.OpenXR.Extensions.HP;
-using Silk.NET.OpenXR.Extensions.KHR;
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -250,7 +244,7 @@ namespace _norvoNo {
 			origRectpcboxInputDeleteProfile = new Rectangle(245, 22, 30, 23);
 			origRectpcboxInputPathToSDK = new Rectangle(332, 7, 30, 23);
 			origRectpcboxInputSaveProfile = new Rectangle(205, 22, 30, 23);
-			origRectpcboxBelvinixLogo = new Rectangle(710, 846, 90, 20);
+			origRectpcboxLunaLogo = new Rectangle(710, 846, 90, 20);
 			origRectpcboxResetSDK = new Rectangle(338, 64, 23, 23);
 			origRectpcboxRotationPitch = new Rectangle(4, 54, MAX_BEGIN_FRAME_FAILURES, 90);
 			origRectpcboxRotationRoll = new Rectangle(90, 77, 60, 70);
@@ -585,7 +579,7 @@ namespace _norvoNo {
 			origFontSizepcboxInputDeleteProfile = 9.75f;
 			origFontSizepcboxInputPathToSDK = 8.0f;
 			origFontSizepcboxInputSaveProfile = 9.75f;
-			origFontSizepcboxBelvinixLogo = 10.0f;
+			origFontSizepcboxLunaLogo = 10.0f;
 			origFontSizepcboxResetSDK = 8.0f;
 			origFontSizepcboxRotationPitch = 9.75f;
 			origFontSizepcboxRotationRoll = 9.75f;

@@ -1,5 +1,4 @@
 using Silk.NET.Core;
-using Silk.NET.Core.Native;
 using Silk.NET.OpenXR;
 using System;
 using System.Collections.Concurrent;

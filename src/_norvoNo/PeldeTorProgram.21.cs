@@ -14,8 +14,6 @@ namespace _norvoNo
 {
     public partial class PeldeTorProgram : Form
     {
-        public readonly PublicFunctions _publicFunctions;
-
         private void ReadHeaderData(string filePath, ref Input inputProfile, ref User userProfile, ref HardwareMode hardwareMode)
         {
             try

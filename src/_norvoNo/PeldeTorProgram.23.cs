@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.Win32;
 using Silk.NET.OpenXR;
-using Silk.NET.Core.Native;
 
 namespace _norvoNo
 {

@@ -10,7 +10,6 @@ using System.Drawing.Text;
 using System.IO;
 using System.IO.Ports;
 using System.Net.Sockets;
-using System.Reflection.Metadata;
 using System.Security.Cryptography;
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -18,22 +17,15 @@ using System.Text.Json.Serialization.Metadata;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using _norvoNo;
-using _norvoNo.Shared;
-using Futuremark_Icon_gallery;
 using Microsoft.VisualBasic.Logging;
 using Microsoft.Win32;
 using OpenTK.Graphics.OpenGL4;
 using OpenTK.GLControl;
-using OpenXR;
 using Silk.NET.OpenXR;
 
-using static Futuremark_Icon_gallery.Futuremark_Iconssetb;
-using static OpenTK.Graphics.OpenGL.GL;
-using static OpenXR.MainScene;
 
 using Silk.NET.Core;
 
-using Silk.NET.OpenXR.Extensions.EXT;
 
 namespace _norvoNo
 {

@@ -658,17 +658,17 @@ public partial class PeldeTorProgram : Form
         this.lblBottom.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
         this.lblBottom.DoubleClick += new System.EventHandler(this.lblBottom_DoubleClick);
         // 
-        // pcboxBelvinixLogo
+        // pcboxLunaLogo
         // 
-        this.pcboxBelvinixLogo.BackgroundImage = Properties.Resources.GardaNia_Logo_Horizontal_White;
+        this.pcboxLunaLogo.BackgroundImage = Properties.Resources.GardaNia_Logo_Horizontal_White;
          
-        this.pcboxBelvinixLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
-        this.pcboxBelvinixLogo.Location = new System.Drawing.Point(710, 846);
-        this.pcboxBelvinixLogo.Name = "pcboxBelvinixLogo";
-        this.pcboxBelvinixLogo.Size = new System.Drawing.Size(90, 20);
+        this.pcboxLunaLogo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
+        this.pcboxLunaLogo.Location = new System.Drawing.Point(710, 846);
+        this.pcboxLunaLogo.Name = "pcboxLunaLogo";
+        this.pcboxLunaLogo.Size = new System.Drawing.Size(90, 20);
          
-        this.pcboxBelvinixLogo.TabIndex = 43;
-        this.pcboxBelvinixLogo.TabStop = false;
+        this.pcboxLunaLogo.TabIndex = 43;
+        this.pcboxLunaLogo.TabStop = false;
         // 
         // PeldeTorProgram
         // 
@@ -679,7 +679,7 @@ public partial class PeldeTorProgram : Form
         this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
         this.ClientSize = new System.Drawing.Size(809, 881);
         this.Controls.Add(this.lblBottom);
-        this.Controls.Add(this.pcboxBelvinixLogo);
+        this.Controls.Add(this.pcboxLunaLogo);
         this.Controls.Add(this.pnlBorder);
         this.Font = new System.Drawing.Font("Maven Pro", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.ForeColor = System.Drawing.Color.WhiteSmoke;
@@ -794,7 +794,7 @@ public partial class PeldeTorProgram : Form
         ((System.ComponentModel.ISupportInitialize)(this.pcboxRotationRoll)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.pcboxRotationPitch)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.pcboxRotationYaw)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.pcboxBelvinixLogo)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.pcboxLunaLogo)).EndInit();
         this.ResumeLayout(false);
 
     }

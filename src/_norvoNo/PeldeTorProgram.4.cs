@@ -20,9 +20,6 @@ using System.Text.Json.Serialization;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Windows.Devices.Bluetooth;
-using Windows.Devices.Bluetooth.GenericAttributeProfile;
-using static _norvoNo.Method_Extensions;
 using Registry = System.Configuration.ConfigurationManager;
 using WinForms = System.Windows.Forms.Application;
 

@@ -7,28 +7,19 @@ using System.IO.Ports;
 using System.Security.Policy;
 using System.Timers;
 using System.Net.Sockets;
-using KVR.OSCLib;
 using Windows.Gaming.Input;
 using System.Management;
-using Windows.Media.Devices;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Security.AccessControl;
-using System.Threading.Channels;
 using Microsoft.Win32;
-using WindowsInput;
 using System.Linq;
-using OWOGame;
-using static OpenTK.Graphics.OpenGL.GL;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 using static _norvoNo.PeldeTorProgram;
-using static _norvoNo.PeldeTorProgram.OpenXRCore;
 using System.Collections.Concurrent;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Tab;
-using static _norvoNo.PeldeTorProgram._Win32DLL;
 using System.Diagnostics.Eventing.Reader;
 using System.Timers;
 using Silk.NET.OpenXR;
-using static Windows.UI.ViewManagement.ApplicationView;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace _norvoNo

@@ -1,5 +1,4 @@
 using _norvoNo;
-using OpenXR_Silk.NET;
 using System;
 using System.Numerics;
 using System.Text.Json.Serialization;

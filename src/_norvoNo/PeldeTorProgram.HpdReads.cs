@@ -1,4 +1,5 @@
 using Silk.NET.OpenXR;
+using Silk.NET.Core;
 using System;
 using System.Collections.Generic;
 using System.IO;

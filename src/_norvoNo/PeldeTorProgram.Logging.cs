@@ -7,9 +7,7 @@ using System.Runtime.InteropServices;
 using Microsoft.Win32;
 using System.Drawing.Printing;
 using OpenTK.GLControl;
-using OpenTK.Graphics.OpenGL;
 using OpenTK.Mathematics;
-using Silk.NET.Core.Native;
 
 namespace _norvoNo
 {

@@ -15,11 +15,8 @@ namespace _norvoNo
     using System.Threading;
     using System.Threading.Tasks;
     using System.Windows.Forms;
-    using _norvoNo.HardwareCommunication;
     using Microsoft.Win32;
     using Silk.NET.OpenXR;
-    using SimConnector;
-    using static _norvoNo.Support;
 
     public partial class PeldeTorProgram : Form
     {
@@ -290,6 +287,7 @@ namespace _norvoNo
         private bool shouldResetHMD;
         private int consecutiveBeginFrameFailures = 0;
         private const int MAX_BEGIN_FRAME_FAILURES = 50;
+        private const int OPENXRSLEEP_MS = 2000;
         /// <summary>
         /// volatile makes each read see the latest write from another thread instead of a cached
         /// value. It does not make a check followed by a set atomic.

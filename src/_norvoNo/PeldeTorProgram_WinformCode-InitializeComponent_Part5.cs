@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using _norvoNo.PeldeTorProgram_Files;
 using System.Linq;
 using System.IO.Ports;
 using System.Windows.Forms;

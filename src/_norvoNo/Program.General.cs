@@ -8,11 +8,9 @@ using System.Text.Json.Serialization;
 using System.Timers;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.Win32;
-using Microsoft.Windows.Sdk;
 using Silk.NET.OpenXR;
 using OpenTK.GLControl;
 using OpenTK.Mathematics;
-using static _norvoNo.PeldeTor_dll_v3;
 using File = System.IO.File;
 
 namespace _norvoNo

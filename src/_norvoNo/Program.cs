@@ -8,6 +8,23 @@ using System.Collections.Concurrent;
 namespace _norvoNo
 {
     /// <summary>
+    /// Entry point: creates the main form, keeps it for the code that reads it, and runs it.
+    /// </summary>
+    public static class Program
+    {
+        public static Form mainFormObject;
+
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            mainFormObject = new PeldeTorProgram();
+            Application.Run(mainFormObject);
+        }
+    }
+
+    /// <summary>
     /// A recently used text file, identified by name.
     /// </summary>
     public class Txtfile : IHasName, IRegistryItem

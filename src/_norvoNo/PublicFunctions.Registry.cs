@@ -4,9 +4,9 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using static _norvoNo.PublicFunctions;
-using static _norvoNo.PublicFunctions.Input;
-using static _norvoNo.PublicFunctions.Settings;
-using static PeldeTorProgram;
+using static _norvoNo.Input;
+using static _norvoNo.Settings;
+using static _norvoNo.PeldeTorProgram;
 
 namespace _norvoNo
 {

@@ -1,5 +1,3 @@
-using Windows.Gaming.Input;
-using static _norvoNo.Static;
 
 namespace _norvoNo
 {
