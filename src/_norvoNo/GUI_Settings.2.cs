@@ -168,7 +168,7 @@ namespace _norvoNo
             }
             menutxtboxTxtfileInterval.TextChanged += menutxtboxTxtfileInterval_TextChanged;
         }
-        public void UpdateTxtfileInterval(float interval, bool manualUpdate)
+        public void UpdateTxtfileInterval(float interval, bool manualUpdate = false)
         {
             menutxtboxTxtfileInterval.TextChanged -= menutxtboxTxtfileInterval_TextChanged;
             if (manualUpdate)

@@ -171,7 +171,7 @@ public partial class GUI_Settings : Form
     /// </summary>
     private void StartMonitorTimer()
     {
-        _monitorFlushTimer = new Timer
+        _monitorFlushTimer = new System.Windows.Forms.Timer
         {
             Interval = 200
         };

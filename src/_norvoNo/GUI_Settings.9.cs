@@ -17,7 +17,7 @@ public partial class GUI_Settings : Form
     /// Values pass through unchanged when the plane's unit is not the default; only the default
     /// unit is converted to degrees.
     /// </summary>
-    private float              ConvertForDisplay(float       val)                                                                                    => _currentInputProfile.dataPlane.unit != default(unit) ? val : _publicFunctions.ConvertToDeg(val);
+    private float              ConvertForDisplay(float       val)                                                                                    => _currentInputProfile.dataPlane.unit != default(PeldeTorProgram.Unit) ? val : PeldeTorProgram._CppDLL.ConvertToDeg(val);
     /// <summary>
     /// Gives true only when min &lt;= max, returning max if maximum is set and min otherwise. If
     /// min exceeds a nonzero max, the user is asked for a new minimum, which is written into

@@ -19,17 +19,17 @@ public partial class GUI_Settings : Form {
         // Rebuilds every check state, visibility flag, format preview and byte-position field of
         // the timecode and frame menus from the current profile, so any handler that changes a
         // timecode or frame setting calls this afterwards to resync the menu.
-        menuInputTimecodesRunTime.Checked = _currentInputProfile.dataPlane.timeType == PeldeTorProgram.Input.TimeType.Running;
-        menuInputTimecodesElapsedTime.Checked = _currentInputProfile.dataPlane.timeType == PeldeTorProgram.Input.TimeType.Elapsed;
+        menuInputTimecodesRunTime.Checked = _currentInputProfile.dataPlane.timeType == Input.TimeType.Running;
+        menuInputTimecodesElapsedTime.Checked = _currentInputProfile.dataPlane.timeType == Input.TimeType.Elapsed;
 
         menuInputTimecodesHour.Checked = _currentInputProfile.dataPlane.timeInclHours;
         menuInputTimecodesMinute.Checked = _currentInputProfile.dataPlane.timeInclMinutes;
         menuInputTimecodesSeconds.Checked = _currentInputProfile.dataPlane.timeInclSeconds;
         menuInputTimecodesMilliseconds.Checked = _currentInputProfile.dataPlane.timeInclMilliseconds;
 
-        menuInputFramesNone.Checked = _currentInputProfile.dataPlane.frameAddition == PeldeTorProgram.Input.FrameAddition.None;
-        menuInputFramesWithTimecode.Checked = _currentInputProfile.dataPlane.frameAddition == PeldeTorProgram.Input.FrameAddition.WithTimecode;
-        menuInputFramesOwn.Checked = _currentInputProfile.dataPlane.frameAddition == PeldeTorProgram.Input.FrameAddition.Solo;
+        menuInputFramesNone.Checked = _currentInputProfile.dataPlane.frameAddition == Input.FrameAddition.None;
+        menuInputFramesWithTimecode.Checked = _currentInputProfile.dataPlane.frameAddition == Input.FrameAddition.WithTimecode;
+        menuInputFramesOwn.Checked = _currentInputProfile.dataPlane.frameAddition == Input.FrameAddition.Solo;
 
         // Milliseconds are left out of this count on purpose: the count only decides whether a
         // separator between hour, minute and second fields is needed, and milliseconds have their
@@ -95,7 +95,7 @@ public partial class GUI_Settings : Form {
 
         menutxtboxInputTimecodesFormat.Text = strFormat;
 
-        bool isBinary = _currentInputProfile.dataPlane.dataFormat == PeldeTorProgram.Input.DataFormat.Binary;
+        bool isBinary = _currentInputProfile.dataPlane.dataFormat == Input.DataFormat.Binary;
         // Start byte and data type fields only apply to binary streams, where fields are read at
         // fixed positions instead of being split on delimiters.
         tlstrpInputTimecodes.Visible = showDelimBox && isBinary;
@@ -127,7 +127,7 @@ public partial class GUI_Settings : Form {
         if (!showDelimBox) {
             _publicFunctions.DisableToolStripItem(menuInputResponseTimestamp);
             if (menuInputResponseTimestamp.Checked) {
-                _currentInputProfile.dataPlane.responseType = PeldeTorProgram.Input.ResponseType.None;
+                _currentInputProfile.dataPlane.responseType = Input.ResponseType.None;
                 UpdateResponseMenu();
             }
         } else {
@@ -139,7 +139,7 @@ public partial class GUI_Settings : Form {
         if (menuInputFramesNone.Checked) {
             _publicFunctions.DisableToolStripItem(menuInputResponseFrames);
             if (menuInputResponseFrames.Checked) {
-                _currentInputProfile.dataPlane.responseType = PeldeTorProgram.Input.ResponseType.None;
+                _currentInputProfile.dataPlane.responseType = Input.ResponseType.None;
                 UpdateResponseMenu();
             }
         } else
@@ -151,7 +151,7 @@ public partial class GUI_Settings : Form {
     ///////////////////////////////////////////////////////////////////////////////////////
 
     private void menuInputTimecodesRunTime_Click(object sender, EventArgs e) {
-        _currentInputProfile.dataPlane.timeType = PeldeTorProgram.Input.TimeType.Running;
+        _currentInputProfile.dataPlane.timeType = Input.TimeType.Running;
         // TimeType allows only Running or Elapsed, so the two items act as a radio pair. The
         // clicked item's own check state decides its partner's.
         menuInputTimecodesElapsedTime.Checked = !menuInputTimecodesRunTime.Checked;
@@ -160,7 +160,7 @@ public partial class GUI_Settings : Form {
     }
 
     private void menuInputTimecodesElapsedTime_Click(object sender, EventArgs e) {
-        _currentInputProfile.dataPlane.timeType = PeldeTorProgram.Input.TimeType.Elapsed;
+        _currentInputProfile.dataPlane.timeType = Input.TimeType.Elapsed;
         menuInputTimecodesRunTime.Checked = !menuInputTimecodesElapsedTime.Checked;
         UpdateInputProfile();
         OpenMenuSpot(menuInputTimecodesElapsedTime);
@@ -201,19 +201,19 @@ public partial class GUI_Settings : Form {
     private void menuInputFramesNone_Click(object sender, EventArgs e) {
         // The three frame modes are exclusive. UpdateTimecodesMenu sets all three check marks from
         // the new value, so no manual unchecking is needed here.
-        _currentInputProfile.dataPlane.frameAddition = PeldeTorProgram.Input.FrameAddition.None;
+        _currentInputProfile.dataPlane.frameAddition = Input.FrameAddition.None;
         UpdateInputProfile();
         UpdateTimecodesMenu();
         OpenMenuSpot(menuInputFramesNone);
     }
     private void menuInputFramesWithTimecode_Click(object sender, EventArgs e) {
-        _currentInputProfile.dataPlane.frameAddition = PeldeTorProgram.Input.FrameAddition.WithTimecode;
+        _currentInputProfile.dataPlane.frameAddition = Input.FrameAddition.WithTimecode;
         UpdateInputProfile();
         UpdateTimecodesMenu();
         OpenMenuSpot(menuInputFramesWithTimecode);
     }
     private void menuInputFramesOwn_Click(object sender, EventArgs e) {
-        _currentInputProfile.dataPlane.frameAddition = PeldeTorProgram.Input.FrameAddition.Solo;
+        _currentInputProfile.dataPlane.frameAddition = Input.FrameAddition.Solo;
         UpdateInputProfile();
         UpdateTimecodesMenu();
         OpenMenuSpot(menuInputFramesOwn);
@@ -222,11 +222,11 @@ public partial class GUI_Settings : Form {
     private void menucmboxInputTimecodeType_SelectedIndexChanged(object sender, EventArgs e) {
         // SelectedIndex is cast straight to DataType, so the combo must list its items in enum
         // order. An index of -1 would store an undefined enum value.
-        _currentInputProfile.dataPlane.timecodePos.type = (PeldeTorProgram.Input.DataType)menucmboxInputTimecodeType.SelectedIndex;
+        _currentInputProfile.dataPlane.timecodePos.type = (Input.DataType)menucmboxInputTimecodeType.SelectedIndex;
         UpdateInputProfile();
     }
     private void menucmboxInputFramesType_SelectedIndexChanged(object sender, EventArgs e) {
-        _currentInputProfile.dataPlane.framePos.type = (PeldeTorProgram.Input.DataType)menucmboxInputFramesType.SelectedIndex;
+        _currentInputProfile.dataPlane.framePos.type = (Input.DataType)menucmboxInputFramesType.SelectedIndex;
         UpdateInputProfile();
     }
 
@@ -308,10 +308,10 @@ public partial class GUI_Settings : Form {
     private void UpdateResponseMenu() {
 
         // Exactly one reply item is checked, since responseType holds a single value.
-        menuInputResponseNone.Checked = _currentInputProfile.dataPlane.responseType == PeldeTorProgram.Input.ResponseType.None;
-        menuInputResponseTimestamp.Checked = _currentInputProfile.dataPlane.responseType == PeldeTorProgram.Input.ResponseType.Timestamp;
-        menuInputResponseFrames.Checked = _currentInputProfile.dataPlane.responseType == PeldeTorProgram.Input.ResponseType.FrameNumber;
-        menuInputResponseMessage.Checked = _currentInputProfile.dataPlane.responseType == PeldeTorProgram.Input.ResponseType.Message;
+        menuInputResponseNone.Checked = _currentInputProfile.dataPlane.responseType == Input.ResponseType.None;
+        menuInputResponseTimestamp.Checked = _currentInputProfile.dataPlane.responseType == Input.ResponseType.Timestamp;
+        menuInputResponseFrames.Checked = _currentInputProfile.dataPlane.responseType == Input.ResponseType.FrameNumber;
+        menuInputResponseMessage.Checked = _currentInputProfile.dataPlane.responseType == Input.ResponseType.Message;
         // SOM and EOM are shown through ToString. Editing them goes through menuTextboxChange, not
         // through this method.
         menutxtboxInputResponseMessage.Text = _currentInputProfile.dataPlane.responseMsg;
@@ -336,31 +336,31 @@ public partial class GUI_Settings : Form {
     }
 
     private void menuInputResponseNone_Click(object sender, EventArgs e) {
-        _currentInputProfile.dataPlane.responseType = PeldeTorProgram.Input.ResponseType.None;
+        _currentInputProfile.dataPlane.responseType = Input.ResponseType.None;
         UpdateInputProfile();
         UpdateResponseMenu();
         OpenMenuSpot(menuInputResponseNone);
     }
     private void menuInputResponseTimestamp_Click(object sender, EventArgs e) {
-        _currentInputProfile.dataPlane.responseType = PeldeTorProgram.Input.ResponseType.Timestamp;
+        _currentInputProfile.dataPlane.responseType = Input.ResponseType.Timestamp;
         UpdateInputProfile();
         UpdateResponseMenu();
         OpenMenuSpot(menuInputResponseTimestamp);
     }
     private void menuInputResponseFrames_Click(object sender, EventArgs e) {
-        _currentInputProfile.dataPlane.responseType = PeldeTorProgram.Input.ResponseType.FrameNumber;
+        _currentInputProfile.dataPlane.responseType = Input.ResponseType.FrameNumber;
         UpdateInputProfile();
         UpdateResponseMenu();
         OpenMenuSpot(menuInputResponseFrames);
     }
     private void menuInputResponseMessage_Click(object sender, EventArgs e) {
-        _currentInputProfile.dataPlane.responseType = PeldeTorProgram.Input.ResponseType.Message;
+        _currentInputProfile.dataPlane.responseType = Input.ResponseType.Message;
         UpdateInputProfile();
         UpdateResponseMenu();
         OpenMenuSpot(menuInputResponseMessage);
     }
     private void menucmboxInputResponseType_SelectedIndexChanged(object sender, EventArgs e) {
-        _currentInputProfile.dataPlane.responseDataType = (PeldeTorProgram.Input.DataType)menucmboxInputResponseType.SelectedIndex;
+        _currentInputProfile.dataPlane.responseDataType = (Input.DataType)menucmboxInputResponseType.SelectedIndex;
         UpdateInputProfile();
     }
 

@@ -219,10 +219,10 @@ namespace _norvoNo
             // The last argument is false, so changes made from code are marked as not manual. The
             // CheckStateChanged handlers below only forward a change when updatedManually is set,
             // so a programmatic update does not echo back to the hardware.
-            _publicFunctions.RequestCheckboxUpdate(ckboxHardwareE1, (CheckState)currentMode.e1_incl, null, null, false);
-            _publicFunctions.RequestCheckboxUpdate(ckboxHardwareE2, (CheckState)currentMode.e2_incl, null, null, false);
-            _publicFunctions.RequestCheckboxUpdate(ckboxHardwareE3, (CheckState)currentMode.e3_incl, null, null, false);
-            _publicFunctions.RequestCheckboxUpdate(ckboxHardwareE4, (CheckState)currentMode.e4_incl, null, null, false);
+            _publicFunctions._mainProgram.RequestCheckboxUpdateCheckState(ckboxHardwareE1, (CheckState)currentMode.e1_incl, null, null, false);
+            _publicFunctions._mainProgram.RequestCheckboxUpdateCheckState(ckboxHardwareE2, (CheckState)currentMode.e2_incl, null, null, false);
+            _publicFunctions._mainProgram.RequestCheckboxUpdateCheckState(ckboxHardwareE3, (CheckState)currentMode.e3_incl, null, null, false);
+            _publicFunctions._mainProgram.RequestCheckboxUpdateCheckState(ckboxHardwareE4, (CheckState)currentMode.e4_incl, null, null, false);
         }
 
         /// <summary>
@@ -281,7 +281,7 @@ namespace _norvoNo
         /// in the refreshed list. If it is not found, both stay disabled, and the status reads
         /// CLOSED in input mode.
         /// </summary>
-        public void UpdateComPort(string port, bool input, bool open)
+        public void UpdateComPort(string port, bool input, bool open = false)
         {
             _publicFunctions.PopulateSerialPortSubMenu(menuSerialComPort);
             _publicFunctions.DisableToolStripItem(menuSerialOpen);
@@ -519,7 +519,7 @@ namespace _norvoNo
             menutxtboxUdpListenPort.TextChanged += menutxtboxUdpListenPort_TextChanged;
         }
 
-        public void UpdateUdpListenPort(int port, bool manualUpdate)
+        public void UpdateUdpListenPort(int port, bool manualUpdate = false)
         {
             // A manual update only sends the port on. A programmatic update writes the text with
             // manualUpdateText cleared, so the change is not taken as user input. The flag is
@@ -558,7 +558,7 @@ namespace _norvoNo
         }
 
 
-        public void UpdateUdpAddress(IPAddress address, bool manualUpdate)
+        public void UpdateUdpAddress(IPAddress address, bool manualUpdate = false)
         {
             // This works like the port update, but the handler stays attached. Clearing
             // manualUpdateText is what stops the text write from calling the handler again.

@@ -482,12 +482,12 @@ namespace _norvoNo
             // values themselves stay unconverted.
             if (_currentInputProfile.dataPlane.unit == Unit.Radians)
             {
-                valMinYaw = (float)_publicFunctions.ConvertToRad(valMinYaw);
-                valMaxYaw = (float)_publicFunctions.ConvertToRad(valMaxYaw);
-                valMinPitch = (float)_publicFunctions.ConvertToRad(valMinPitch);
-                valMaxPitch = (float)_publicFunctions.ConvertToRad(valMaxPitch);
-                valMinRoll = (float)_publicFunctions.ConvertToRad(valMinRoll);
-                valMaxRoll = (float)_publicFunctions.ConvertToRad(valMaxRoll);
+                valMinYaw = (float)_CppDLL.ConvertToRad(valMinYaw);
+                valMaxYaw = (float)_CppDLL.ConvertToRad(valMaxYaw);
+                valMinPitch = (float)_CppDLL.ConvertToRad(valMinPitch);
+                valMaxPitch = (float)_CppDLL.ConvertToRad(valMaxPitch);
+                valMinRoll = (float)_CppDLL.ConvertToRad(valMinRoll);
+                valMaxRoll = (float)_CppDLL.ConvertToRad(valMaxRoll);
             }
 
             // manualUpdateText is set to false again before every assignment. Each Text change

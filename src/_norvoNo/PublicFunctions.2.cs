@@ -5,7 +5,7 @@ namespace _norvoNo
     public partial class PublicFunctions
     {
         #region Private variables
-        private readonly _norvoNo.PeldeTorProgram _mainProgram;
+        internal readonly _norvoNo.PeldeTorProgram _mainProgram;
         private readonly _norvoNo.PeldeTorProgram.SettingsGUI _guiForm;
         private bool _showErrors;
         #endregion

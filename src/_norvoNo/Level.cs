@@ -1,0 +1,10 @@
+namespace _norvoNo
+{
+    /// <summary>
+    /// Severity of a line passed to PublicFunctions.AppendToLogger.
+    /// </summary>
+    public enum Level
+    {
+        Information
+    }
+}
