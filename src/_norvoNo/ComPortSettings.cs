@@ -8,6 +8,30 @@ namespace _norvoNo
     /// </summary>
     public class ComPortSettings
     {
+        /// <summary>
+        /// Input and hardware profiles both hold one of these, so an argument left out takes a
+        /// fixed value rather than either profile's: no line endings, no start/stop messages. The
+        /// hardware preset passes eight arguments and the registry readers eleven.
+        /// </summary>
+        public ComPortSettings(string port = "", int baudRateIndex = 0, int dataBitsIndex = 0, int stopBitsIndex = 0, int parityBitsIndex = 0,
+            bool xOnXoff = false, bool dtrEnable = false, bool rtsEnable = false, bool newLineEnding = false, bool carriageReturn = false,
+            bool startstopSend = false, string startMessage = "", string stopMessage = "")
+        {
+            this.port = port;
+            this.baudRateIndex = baudRateIndex;
+            this.dataBitsIndex = dataBitsIndex;
+            this.stopBitsIndex = stopBitsIndex;
+            this.parityBitsIndex = parityBitsIndex;
+            this.xOnXoff = xOnXoff;
+            this.dtrEnable = dtrEnable;
+            this.rtsEnable = rtsEnable;
+            this.newLineEnding = newLineEnding;
+            this.carriageReturn = carriageReturn;
+            this.startstopSend = startstopSend;
+            this.startMessage = startMessage;
+            this.stopMessage = stopMessage;
+        }
+
 		public string port { get; set; }
         public int baudRateIndex { get; set; }
         public int dataBitsIndex { get; set; }

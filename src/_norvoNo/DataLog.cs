@@ -8,6 +8,49 @@ namespace _norvoNo
 	/// </summary>
 	public class DataLog : IHasName, IRegistryItem
 	{
+		/// <summary>
+		/// Any argument left null takes its value from Defaults.defaultDataLog.
+		/// </summary>
+		public DataLog(string name = null, bool? logData = null, string currentFile = null, string filePath = null,
+			string currentInput = null, string currentRawData = null, string stimCommand = null,
+			string currentName = null, bool? askForName = null, bool? newFile = null, bool? includeTime = null,
+			bool? includeInputProfile = null, bool? includeHardwareSettings = null,
+			bool? includeHardwareProfile = null, bool? includeUserProfile = null,
+			bool? includeInputSource = null, bool? includeRawData = null,
+			ThreeAxisBool includeAngularVelPer = null, ThreeAxisBool includeHeadOrientDeg = null,
+			ThreeAxisBool includePerceivedVelPer = null, ThreeAxisBool includeCurrent = null,
+			bool? includeElectrodeOne = null, bool? includeElectrodeTwo = null,
+			bool? includeElectrodeThree = null, bool? includeElectrodeFour = null,
+			bool? includeStimCommands = null)
+		{
+			this.name = name ?? Defaults.defaultDataLog.name;
+			this.logData = logData ?? Defaults.defaultDataLog.logData;
+			this.currentFile = currentFile ?? Defaults.defaultDataLog.currentFile;
+			this.filePath = filePath ?? Defaults.defaultDataLog.filePath;
+			this.currentInput = currentInput ?? Defaults.defaultDataLog.currentInput;
+			this.currentRawData = currentRawData ?? Defaults.defaultDataLog.currentRawData;
+			this.stimCommand = stimCommand ?? Defaults.defaultDataLog.stimCommand;
+			this.currentName = currentName ?? Defaults.defaultDataLog.currentName;
+			this.askForName = askForName ?? Defaults.defaultDataLog.askForName;
+			this.newFile = newFile ?? Defaults.defaultDataLog.newFile;
+			this.includeTime = includeTime ?? Defaults.defaultDataLog.includeTime;
+			this.includeInputProfile = includeInputProfile ?? Defaults.defaultDataLog.includeInputProfile;
+			this.includeHardwareSettings = includeHardwareSettings ?? Defaults.defaultDataLog.includeHardwareSettings;
+			this.includeHardwareProfile = includeHardwareProfile ?? Defaults.defaultDataLog.includeHardwareProfile;
+			this.includeUserProfile = includeUserProfile ?? Defaults.defaultDataLog.includeUserProfile;
+			this.includeInputSource = includeInputSource ?? Defaults.defaultDataLog.includeInputSource;
+			this.includeRawData = includeRawData ?? Defaults.defaultDataLog.includeRawData;
+			this.includeAngularVelPer = includeAngularVelPer ?? Defaults.defaultDataLog.includeAngularVelPer;
+			this.includeHeadOrientDeg = includeHeadOrientDeg ?? Defaults.defaultDataLog.includeHeadOrientDeg;
+			this.includePerceivedVelPer = includePerceivedVelPer ?? Defaults.defaultDataLog.includePerceivedVelPer;
+			this.includeCurrent = includeCurrent ?? Defaults.defaultDataLog.includeCurrent;
+			this.includeElectrodeOne = includeElectrodeOne ?? Defaults.defaultDataLog.includeElectrodeOne;
+			this.includeElectrodeTwo = includeElectrodeTwo ?? Defaults.defaultDataLog.includeElectrodeTwo;
+			this.includeElectrodeThree = includeElectrodeThree ?? Defaults.defaultDataLog.includeElectrodeThree;
+			this.includeElectrodeFour = includeElectrodeFour ?? Defaults.defaultDataLog.includeElectrodeFour;
+			this.includeStimCommands = includeStimCommands ?? Defaults.defaultDataLog.includeStimCommands;
+		}
+
 		public string name { get; set; }
 		public bool logData { get; set; }
 		public string currentFile { get; set; }

@@ -8,6 +8,51 @@ namespace _norvoNo
     /// </summary>
     public class HardwareMode : IHasName, IRegistryItem
     {
+        /// <summary>
+        /// Any argument left null takes its value from Defaults.defaultHardwareMode. The path and
+        /// phase arguments are named as the new-profile caller names them (pathPitchLeft for
+        /// pitchPathLeft, phaseIndex for numOfPhases).
+        /// </summary>
+        public HardwareMode(string name = null, string PNO = null, int? serialNumber = null, string hardwareVersion = null,
+            string boardName = null, int? boardNumber = null, Version firmwareVersion = null,
+            bool? multistimCapable = null, bool? americanProduced = null, int? chnlWeightYaw = null,
+            int? chnlWeightPitch = null, int? chnlWeightRoll = null, int? chnlHopType = null,
+            int? phantomYawType = null, int? singleChnlThreshold = null, int? residualThreshold = null,
+            int? e1_incl = null, int? e2_incl = null, int? e3_incl = null, int? e4_incl = null,
+            int? pathPitchLeft = null, int? pathPitchRight = null, int? pathRollLeft = null,
+            int? pathRollRight = null, int? phaseIndex = null, float? mcSpeed = null,
+            float? multiStimSpeed = null, ComPortSettings com = null)
+        {
+            this.name = name ?? Defaults.defaultHardwareMode.name;
+            this.PNO = PNO ?? Defaults.defaultHardwareMode.PNO;
+            this.serialNumber = serialNumber ?? Defaults.defaultHardwareMode.serialNumber;
+            this.hardwareVersion = hardwareVersion ?? Defaults.defaultHardwareMode.hardwareVersion;
+            this.boardName = boardName ?? Defaults.defaultHardwareMode.boardName;
+            this.boardNumber = boardNumber ?? Defaults.defaultHardwareMode.boardNumber;
+            this.firmwareVersion = firmwareVersion ?? Defaults.defaultHardwareMode.firmwareVersion;
+            this.multistimCapable = multistimCapable ?? Defaults.defaultHardwareMode.multistimCapable;
+            this.americanProduced = americanProduced ?? Defaults.defaultHardwareMode.americanProduced;
+            this.chnlWeightYaw = chnlWeightYaw ?? Defaults.defaultHardwareMode.chnlWeightYaw;
+            this.chnlWeightPitch = chnlWeightPitch ?? Defaults.defaultHardwareMode.chnlWeightPitch;
+            this.chnlWeightRoll = chnlWeightRoll ?? Defaults.defaultHardwareMode.chnlWeightRoll;
+            this.chnlHopType = chnlHopType ?? Defaults.defaultHardwareMode.chnlHopType;
+            this.phantomYawType = phantomYawType ?? Defaults.defaultHardwareMode.phantomYawType;
+            this.singleChnlThreshold = singleChnlThreshold ?? Defaults.defaultHardwareMode.singleChnlThreshold;
+            this.residualThreshold = residualThreshold ?? Defaults.defaultHardwareMode.residualThreshold;
+            this.e1_incl = e1_incl ?? Defaults.defaultHardwareMode.e1_incl;
+            this.e2_incl = e2_incl ?? Defaults.defaultHardwareMode.e2_incl;
+            this.e3_incl = e3_incl ?? Defaults.defaultHardwareMode.e3_incl;
+            this.e4_incl = e4_incl ?? Defaults.defaultHardwareMode.e4_incl;
+            this.pitchPathLeft = pathPitchLeft ?? Defaults.defaultHardwareMode.pitchPathLeft;
+            this.pitchPathRight = pathPitchRight ?? Defaults.defaultHardwareMode.pitchPathRight;
+            this.rollPathLeft = pathRollLeft ?? Defaults.defaultHardwareMode.rollPathLeft;
+            this.rollPathRight = pathRollRight ?? Defaults.defaultHardwareMode.rollPathRight;
+            this.numOfPhases = phaseIndex ?? Defaults.defaultHardwareMode.numOfPhases;
+            this.mcSpeed = mcSpeed ?? Defaults.defaultHardwareMode.mcSpeed;
+            this.multiStimSpeed = multiStimSpeed ?? Defaults.defaultHardwareMode.multiStimSpeed;
+            this.com = com ?? Defaults.defaultHardwareMode.com;
+        }
+
         //basic
         public string name { get; set; }
         public string PNO { get; set; }

@@ -10,6 +10,27 @@ using static PeldeTorProgram;
 /// </summary>
 public class Input : IHasName, IRegistryItem
 {
+    /// <summary>
+    /// Any argument left null takes its value from Defaults.defaultInput. noisePresetName has no
+    /// fallback: null means the profile names no noise preset.
+    /// </summary>
+    public Input(string? name = null, int? primarySource = null, StartStopSignal? signalInputs = null, StartStopSignal? signalStim = null,
+        ComPortSettings? com = null, TxtSettings? txt = null, UdpSocket? udp = null, DataPlane? dataPlane = null, DataHeadset? dataHMD = null,
+        DataCheck? dataCheck = null, string? noisePresetName = null)
+    {
+        this.name = name ?? Defaults.defaultInput.name;
+        this.primarySource = primarySource ?? Defaults.defaultInput.primarySource;
+        this.signalInputs = signalInputs ?? Defaults.defaultInput.signalInputs;
+        this.signalStim = signalStim ?? Defaults.defaultInput.signalStim;
+        this.com = com ?? Defaults.defaultInput.com;
+        this.txt = txt ?? Defaults.defaultInput.txt;
+        this.udp = udp ?? Defaults.defaultInput.udp;
+        this.dataPlane = dataPlane ?? Defaults.defaultInput.dataPlane;
+        this.dataHMD = dataHMD ?? Defaults.defaultInput.dataHMD;
+        this.dataCheck = dataCheck ?? Defaults.defaultInput.dataCheck;
+        this.noisePresetName = noisePresetName;
+    }
+
     public string? name { get; set; }
     /// <summary>
     /// Stored as a plain int with no range check here.
@@ -25,6 +46,20 @@ public class Input : IHasName, IRegistryItem
     /// </summary>
     public class SourceIncludes
     {
+        /// <summary>
+        /// A flag left out is false; the seven-argument form leaves out noise.
+        /// </summary>
+        public SourceIncludes(bool com = false, bool udp = false, bool txtfile = false, bool gc1 = false, bool gc2 = false, bool sdk = false, bool manual = false, bool noise = false)
+        {
+            this.com = com;
+            this.udp = udp;
+            this.txtfile = txtfile;
+            this.gc1 = gc1;
+            this.gc2 = gc2;
+            this.sdk = sdk;
+            this.manual = manual;
+            this.noise = noise;
+        }
         public bool com { get; set; }
         public bool udp { get; set; }
         public bool txtfile { get; set; }
@@ -36,6 +71,17 @@ public class Input : IHasName, IRegistryItem
     }
     public class StartStopSignal
     {
+        /// <summary>
+        /// Any argument left null takes its value from Defaults.defaultInput.signalInputs.
+        /// </summary>
+        public StartStopSignal(int? type = null, int? source = null, string? startMessage = null, string? stopMessage = null, BytePos? bytePos = null)
+        {
+            this.type = type ?? Defaults.defaultInput.signalInputs!.type;
+            this.source = source ?? Defaults.defaultInput.signalInputs!.source;
+            this.startMessage = startMessage ?? Defaults.defaultInput.signalInputs!.startMessage;
+            this.stopMessage = stopMessage ?? Defaults.defaultInput.signalInputs!.stopMessage;
+            this.bytePos = bytePos ?? Defaults.defaultInput.signalInputs!.bytePos;
+        }
         public int type { get; set; }
         public int source { get; set; }
         public string? startMessage { get; set; }
@@ -49,6 +95,17 @@ public class Input : IHasName, IRegistryItem
     public TxtSettings? txt { get; set; }
     public class TxtSettings
     {
+        /// <summary>
+        /// Any argument left null takes its value from Defaults.defaultInput.txt, so the presets'
+        /// empty TxtSettings() get the default playback interval.
+        /// </summary>
+        public TxtSettings(string? txtPath = null, float? intervalPeriod = null, bool? autoRestart = null, bool? loadWithGCEnable = null)
+        {
+            this.txtPath = txtPath ?? Defaults.defaultInput.txt!.txtPath;
+            this.intervalPeriod = intervalPeriod ?? Defaults.defaultInput.txt!.intervalPeriod;
+            this.autoRestart = autoRestart ?? Defaults.defaultInput.txt!.autoRestart;
+            this.loadWithGCEnable = loadWithGCEnable ?? Defaults.defaultInput.txt!.loadWithGCEnable;
+        }
         public string? txtPath { get; set; }
         public float intervalPeriod { get; set; }
         public bool autoRestart { get; set; }
@@ -57,6 +114,21 @@ public class Input : IHasName, IRegistryItem
     public UdpSocket? udp { get; set; }
     public class UdpSocket
     {
+        /// <summary>
+        /// Any argument left null takes its value from Defaults.defaultInput.udp. The three-argument
+        /// form leaves out the messages, the format and the ownship entity.
+        /// </summary>
+        public UdpSocket(int? listenPort = null, System.Net.IPAddress? address = null, bool? startstopSend = null, string? startMessage = null, string? stopMessage = null,
+            UdpFormat? format = null, int? ownshipEntityId = null)
+        {
+            this.listenPort = listenPort ?? Defaults.defaultInput.udp!.listenPort;
+            this.address = address ?? Defaults.defaultInput.udp!.address;
+            this.startstopSend = startstopSend ?? Defaults.defaultInput.udp!.startstopSend;
+            this.startMessage = startMessage ?? Defaults.defaultInput.udp!.startMessage;
+            this.stopMessage = stopMessage ?? Defaults.defaultInput.udp!.stopMessage;
+            this.format = format ?? Defaults.defaultInput.udp!.format;
+            this.ownshipEntityId = ownshipEntityId ?? Defaults.defaultInput.udp!.ownshipEntityId;
+        }
         public int listenPort { get; set; }
         /// <summary>
         /// Nullable, and nothing here requires an address to be set.
@@ -215,6 +287,40 @@ public class Input : IHasName, IRegistryItem
     public DataHeadset? dataHMD { get; set; }
     public class DataHeadset
     {
+        /// <summary>
+        /// Any argument left null takes its value from Defaults.defaultInput.dataHMD.
+        /// </summary>
+        public DataHeadset(
+            bool? autoConnect = null, SourceIncludes? incl = null,
+            DataFormat? dataFormat = null, Delimiter? lineDelim = null, Delimiter? valDelim = null,
+            Unit? unit = null,
+            bool? axisOrientYawRightPos = null, bool? axisOrientPitchUpPos = null, bool? axisOrientRollRightPos = null,
+            Order? axisOrderYaw = null, BytePos? yawPos = null,
+            Order? axisOrderPitch = null, BytePos? pitchPos = null,
+            Order? axisOrderRoll = null, BytePos? rollPos = null,
+            ThreeAxisBool? valueLimitPos = null, ThreeAxisBool? valueHalf = null,
+            RotationOrder? rotationOrder = null, bool? littleEndian = null)
+        {
+            this.autoConnect = autoConnect ?? Defaults.defaultInput.dataHMD!.autoConnect;
+            this.incl = incl ?? Defaults.defaultInput.dataHMD!.incl;
+            this.dataFormat = dataFormat ?? Defaults.defaultInput.dataHMD!.dataFormat;
+            this.lineDelim = lineDelim ?? Defaults.defaultInput.dataHMD!.lineDelim;
+            this.valDelim = valDelim ?? Defaults.defaultInput.dataHMD!.valDelim;
+            this.unit = unit ?? Defaults.defaultInput.dataHMD!.unit;
+            this.axisOrientYawRightPos = axisOrientYawRightPos ?? Defaults.defaultInput.dataHMD!.axisOrientYawRightPos;
+            this.axisOrientPitchUpPos = axisOrientPitchUpPos ?? Defaults.defaultInput.dataHMD!.axisOrientPitchUpPos;
+            this.axisOrientRollRightPos = axisOrientRollRightPos ?? Defaults.defaultInput.dataHMD!.axisOrientRollRightPos;
+            this.axisOrderYaw = axisOrderYaw ?? Defaults.defaultInput.dataHMD!.axisOrderYaw;
+            this.yawPos = yawPos ?? Defaults.defaultInput.dataHMD!.yawPos;
+            this.axisOrderPitch = axisOrderPitch ?? Defaults.defaultInput.dataHMD!.axisOrderPitch;
+            this.pitchPos = pitchPos ?? Defaults.defaultInput.dataHMD!.pitchPos;
+            this.axisOrderRoll = axisOrderRoll ?? Defaults.defaultInput.dataHMD!.axisOrderRoll;
+            this.rollPos = rollPos ?? Defaults.defaultInput.dataHMD!.rollPos;
+            this.valueLimitPos = valueLimitPos ?? Defaults.defaultInput.dataHMD!.valueLimitPos;
+            this.valueHalf = valueHalf ?? Defaults.defaultInput.dataHMD!.valueHalf;
+            this.rotationOrder = rotationOrder ?? Defaults.defaultInput.dataHMD!.rotationOrder;
+            this.littleEndian = littleEndian ?? Defaults.defaultInput.dataHMD!.littleEndian;
+        }
         public bool autoConnect { get; set; }
         public SourceIncludes? incl { get; set; }
 
@@ -250,11 +356,23 @@ public class Input : IHasName, IRegistryItem
     /// start is an int offset and type sets the width and encoding read at that offset. NotIncl
     /// marks the field as absent.
     /// </summary>
-    public class BytePos { public int start { get; set; } public DataType type { get; set; } }
+    public class BytePos
+    {
+        public BytePos(int start = 0, DataType type = DataType.NotIncl) { this.start = start; this.type = type; }
+        public int start { get; set; } public DataType type { get; set; }
+    }
 
     public DataCheck? dataCheck { get; set; }
     public class DataCheck
     {
+        /// <summary>
+        /// Any argument left null takes its value from Defaults.defaultInput.dataCheck.
+        /// </summary>
+        public DataCheck(bool? enable = null, int? threshold = null)
+        {
+            this.enable = enable ?? Defaults.defaultInput.dataCheck!.enable;
+            this.threshold = threshold ?? Defaults.defaultInput.dataCheck!.threshold;
+        }
         public bool enable { get; set; }
         public int threshold { get; set; }
     }

@@ -327,15 +327,15 @@ namespace _norvoNo
         /// </summary>
         unsafe private void InitializeOpenXRInstance()
         {
-            if (!EnsureOpenXRLoaderAvailable())
-            {
-                RequestLabelUpdate(lblHmdStatus, "Status: OpenXR loader not found", foreColor: colorRed);
-                return;
-            }
-
             try
             {
-                xrApi ??= XR.GetApi();
+                // The loader is put in reach once, before the API is first made; GetApi fails if
+                // no loader can be found.
+                if (xrApi == null)
+                {
+                    EnsureOpenXRLoaderAvailable();
+                    xrApi = XR.GetApi();
+                }
 
                 // OpenXR 1.0.0: major in bits 48-63, minor in 32-47, patch in 0-31.
                 var appInfo = new ApplicationInfo { ApplicationVersion = 1, ApiVersion = 1UL << 48 };

@@ -29,6 +29,14 @@ namespace _norvoNo
     /// </summary>
     public class Txtfile : IHasName, IRegistryItem
 	{
+		/// <summary>
+		/// A null time takes Defaults.defaultTxtfile.lastAccessed.
+		/// </summary>
+		public Txtfile(string name, DateTime? lastModified = null)
+		{
+			this.name = name;
+			this.lastAccessed = lastModified ?? Defaults.defaultTxtfile.lastAccessed;
+		}
 		public string name { get; set; }
 		public DateTime lastAccessed { get; set; }
 	}

@@ -8,6 +8,8 @@ namespace _norvoNo
         internal readonly _norvoNo.PeldeTorProgram _mainProgram;
         private readonly _norvoNo.PeldeTorProgram.SettingsGUI _guiForm;
         private bool _showErrors;
+        private readonly GUI_Settings _guiSettingsForm;
+        private readonly RegistryManager _registry;
         #endregion
 
         #region Public variables
@@ -30,6 +32,14 @@ namespace _norvoNo
         public List<HardwareMode> hardwareModesList { get { return _mainProgram.hardwareModesList; } set { _mainProgram.hardwareModesList = value; } }
         public List<GameController> gameControllersList { get { return _mainProgram.gameControllersList; } set { _mainProgram.gameControllersList = value; } }
         public List<ModelViewer> modelViewersList { get { return _mainProgram.modelViewersList; } set { _mainProgram.modelViewersList = value; } }
+        /// <summary>
+        /// Built-in profiles, filled once by the constructor. ReadAllFromRegistry adds each to its
+        /// list unless a saved profile already has its name.
+        /// </summary>
+        public List<Input> predefinedInputs;
+        public List<HardwareMode> predefinedHardwareModes;
+        public List<ModelViewer> predefinedModelViewers;
+        public List<GameController> predefinedGameControllers;
         #endregion
     }
 }

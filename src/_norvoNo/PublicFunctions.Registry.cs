@@ -355,10 +355,10 @@ namespace _norvoNo
                         return default(T);
                     }
 
-                    // "as DateTime?" only succeeds if GetValue returns a DateTime object; a
-                    // registry value stored as a string or number falls back to the default time.
+                    // The registry holds no date type, so the time is kept as its ticks (a QWORD);
+                    // a missing or unreadable value falls back to the default time.
                     var txtfile = new Txtfile(pathChild.GetValue("Name") as string,
-                        pathChild.GetValue("Last_Accessed") as DateTime? ?? Defaults.defaultTxtfile.lastAccessed);
+                        new DateTime(RegistryManager.ParseLong(pathChild.GetValue("Last_Accessed"), Defaults.defaultTxtfile.lastAccessed.Ticks)));
 
                     pathChild.Close();
                     return (T)(object)txtfile;
@@ -615,5 +615,12 @@ namespace _norvoNo
                     return (someRes == null) ? default(T) : (T)someRes;
             }
         }
+
+        // The value parsers the branches above use, kept in RegistryManager.
+        private static bool ParseBoolValue(object value, bool defaultValue) => RegistryManager.ParseBool(value, defaultValue);
+        private static float ParseFloatValue(object value, float defaultValue) => RegistryManager.ParseFloat(value, defaultValue);
+        private static ushort ParseUshortValue(object value, int defaultValue) => RegistryManager.ParseUshort(value, (ushort)defaultValue);
+        private static System.Net.IPAddress GetUdpAddressOrDefault(object value, System.Net.IPAddress defaultValue) => RegistryManager.ParseIPAddress(value, defaultValue);
+        private static T GetEnumValue<T>(RegistryKey key, string valueName, T defaultValue) where T : Enum => RegistryManager.ParseEnum(key.GetValue(valueName), defaultValue);
     }
 }

@@ -6,6 +6,25 @@ namespace _norvoNo
 	/// </summary>
 	public class Settings : IHasName, IRegistryItem
 	{
+		/// <summary>
+		/// Any argument left null takes its value from Defaults.defaultSettings; the new-profile
+		/// caller leaves out appliedKinState and sensitivityModel.
+		/// </summary>
+		public Settings(string name = null, bool? saveToRegistry = null, string saveLocation = null, GraphicsSettings graphics = null,
+			StimSettings stim = null, TrackbarDivisions trkbardiv = null, Input.KinematicState? appliedKinState = null,
+			ThreeAxisBool disorientation = null, SensitivityModel? sensitivityModel = null)
+		{
+			this.name = name ?? Defaults.defaultSettings.name;
+			this.saveToRegistry = saveToRegistry ?? Defaults.defaultSettings.saveToRegistry;
+			this.saveLocation = saveLocation ?? Defaults.defaultSettings.saveLocation;
+			this.graphics = graphics ?? Defaults.defaultSettings.graphics;
+			this.stim = stim ?? Defaults.defaultSettings.stim;
+			this.trkbardiv = trkbardiv ?? Defaults.defaultSettings.trkbardiv;
+			this.appliedKinState = appliedKinState ?? Defaults.defaultSettings.appliedKinState;
+			this.disorientation = disorientation ?? Defaults.defaultSettings.disorientation;
+			this.sensitivityModel = sensitivityModel ?? Defaults.defaultSettings.sensitivityModel;
+		}
+
 		public string name { get; set; }
 		/// <summary>
 		/// Chooses between storing the profile in the registry and storing it at saveLocation.
@@ -21,6 +40,22 @@ namespace _norvoNo
 
 		public class GraphicsSettings
 		{
+			/// <summary>
+			/// Any argument left null takes its value from Defaults.defaultSettings.graphics.
+			/// </summary>
+			public GraphicsSettings(int? intervalPeriod = null, int? chartLength = null, int? chartWindow = null, bool? plane3D = null, bool? head3D = null,
+				bool? showArrows = null, bool? showElectrodeValues = null, bool? showCurrentValues = null, bool? changeSize = null)
+			{
+				this.intervalPeriod = intervalPeriod ?? Defaults.defaultSettings.graphics.intervalPeriod;
+				this.chartLength = chartLength ?? Defaults.defaultSettings.graphics.chartLength;
+				this.chartWindow = chartWindow ?? Defaults.defaultSettings.graphics.chartWindow;
+				this.plane3D = plane3D ?? Defaults.defaultSettings.graphics.plane3D;
+				this.head3D = head3D ?? Defaults.defaultSettings.graphics.head3D;
+				this.showArrows = showArrows ?? Defaults.defaultSettings.graphics.showArrows;
+				this.showElectrodeValues = showElectrodeValues ?? Defaults.defaultSettings.graphics.showElectrodeValues;
+				this.showCurrentValues = showCurrentValues ?? Defaults.defaultSettings.graphics.showCurrentValues;
+				this.changeSize = changeSize ?? Defaults.defaultSettings.graphics.changeSize;
+			}
 			public int intervalPeriod { get; set; }
 			public int chartLength { get; set; }
 			public int chartWindow { get; set; }
@@ -38,6 +73,17 @@ namespace _norvoNo
 		/// </summary>
 		public class StimSettings
 		{
+			/// <summary>
+			/// Any argument left null takes its value from Defaults.defaultSettings.stim.
+			/// </summary>
+			public StimSettings(int? frequency = null, float? onsetRateSens = null, int? onsetRateHardware = null, float? minCurrent = null, float? maxCurrent = null)
+			{
+				this.frequency = frequency ?? Defaults.defaultSettings.stim.frequency;
+				this.onsetRateSens = onsetRateSens ?? Defaults.defaultSettings.stim.onsetRateSens;
+				this.onsetRateHardware = onsetRateHardware ?? Defaults.defaultSettings.stim.onsetRateHardware;
+				this.minCurrent = minCurrent ?? Defaults.defaultSettings.stim.minCurrent;
+				this.maxCurrent = maxCurrent ?? Defaults.defaultSettings.stim.maxCurrent;
+			}
 			public int frequency { get; set; }
 			public float onsetRateSens { get; set; }
 			public int onsetRateHardware { get; set; }
@@ -51,6 +97,16 @@ namespace _norvoNo
 		/// </summary>
 		public class TrackbarDivisions
 		{
+			/// <summary>
+			/// Any argument left null takes its value from Defaults.defaultSettings.trkbardiv.
+			/// </summary>
+			public TrackbarDivisions(int? stimPeak = null, int? chnlSens = null, int? angVel = null, int? headPos = null)
+			{
+				this.stimPeak = stimPeak ?? Defaults.defaultSettings.trkbardiv.stimPeak;
+				this.chnlSens = chnlSens ?? Defaults.defaultSettings.trkbardiv.chnlSens;
+				this.angVel = angVel ?? Defaults.defaultSettings.trkbardiv.angVel;
+				this.headPos = headPos ?? Defaults.defaultSettings.trkbardiv.headPos;
+			}
 			public int stimPeak { get; set; }
 			public int chnlSens { get; set; }
 			public int angVel { get; set; }
