@@ -531,7 +531,7 @@ namespace _norvoNo
                         tbcntrInput.SelectedTab = tbpageInputTxtFile;
                         // True starts the selected text file; false unloads it rather than
                         // pausing.
-                        RunTxtfileCommand((condition == true) ? TxtfileCommands.Start : TxtfileCommands.Unload);
+                        RunTxtfileCommand((condition == true) ? TxtfileCommands.Start : TxtfileCommands.Stop);
                         _guiSettingsForm.BringToFront();
                     };
 
@@ -636,7 +636,7 @@ namespace _norvoNo
                     {
                         // Pausing sends Stop only while stimulation is on, so a pause request in
                         // any other state does nothing.
-                        if (stimState == StimulationState.On)
+                        if (stimState == StimState.On)
                         {
                             RequestStimulationAction(StimulationAction.Stop);
                         }

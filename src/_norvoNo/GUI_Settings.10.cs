@@ -56,7 +56,6 @@ namespace _norvoNo
             ChangeInputDataColor(inputData);
 
             GetAdjustableSizing();
-            UpdateComMenu(_guiForm.Mode);
             UpdateMonitorMenu();
             StartMonitorTimer();
         }
@@ -70,11 +69,12 @@ namespace _norvoNo
 
         /// <summary>
         /// Opens every drop-down from the menu strip down to the item, so the user sees the value
-        /// that was just changed. Nothing is opened while the form is hidden.
+        /// that was just changed. Nothing is opened while the form is hidden or while a profile
+        /// is being loaded into the menus.
         /// </summary>
         private void OpenMenuSpot(ToolStripItem item)
         {
-            if (item == null || !Visible)
+            if (item == null || !Visible || !updatedManually)
             {
                 return;
             }
@@ -654,7 +654,7 @@ namespace _norvoNo
             MenuItemHolder holder = new MenuItemHolder { menuItem = mins[axis] };
             if (TryGetMenuRangeValue(mins[axis], maxs[axis], maximum, out float value, ref holder))
             {
-                ref PeldeTorProgram.ThreeAxis values = ref (maximum ? ref _currentInputProfile.dataPlane.valuesMax : ref _currentInputProfile.dataPlane.valuesMin);
+                ref var values = ref (maximum ? ref _currentInputProfile.dataPlane.valuesMax : ref _currentInputProfile.dataPlane.valuesMin);
                 value = ConvertForDisplay(value);
                 if (axis == 0) values.yaw = value;
                 else if (axis == 1) values.pitch = value;
@@ -678,6 +678,10 @@ namespace _norvoNo
             _guiForm.Mode = mode;
             bool hardware = mode == PeldeTorProgram.GUIMode.Hardware;
             ComPortSettings com = hardware ? _currentHardwareMode.com : _currentInputProfile.com;
+            // The message texts below are written from code, so their change handlers must not
+            // pass the profile on.
+            bool wasUpdatedManually = updatedManually;
+            updatedManually = false;
 
             menuSerialSwitchToOutput.Checked = hardware;
             CheckMenuItemByIndex(menuSerialBaudRate, com.baudRateIndex);
@@ -698,6 +702,7 @@ namespace _norvoNo
             menuSerialRO.Visible = !hardware;
             menuSerialRW.Visible = !hardware;
             menuSerialAutoConnect.Visible = hardware;
+            updatedManually = wasUpdatedManually;
         }
 
         #endregion

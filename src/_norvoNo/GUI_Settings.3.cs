@@ -623,6 +623,7 @@ namespace _norvoNo
         // Menu method
         private void menuSettingsCheckForUpdate_Click(object sender, EventArgs e)
         {
+            PassCheckForUpdates?.Invoke();
             OpenSoftwareManager();
         }
 

@@ -216,6 +216,7 @@ namespace _norvoNo
 
         public void UpdateElectrodeEnables(HardwareMode currentMode)
         {
+            _currentHardwareMode = currentMode;
             // The last argument is false, so changes made from code are marked as not manual. The
             // CheckStateChanged handlers below only forward a change when updatedManually is set,
             // so a programmatic update does not echo back to the hardware.
@@ -580,8 +581,8 @@ namespace _norvoNo
             // Clicks caused by the programmatic Checked change in UpdateUdpFormat arrive with
             // manualUpdateText false, and they are ignored here.
             if (!manualUpdateText) { return; }
-            // A checked item means the CIGI format and an unchecked one means the User format.
-            UdpFormat format = menuUdpFormat.Checked ? UdpFormat.CIGI : UdpFormat.User;
+            // A checked item means the CIGI format and an unchecked one means the Raw format.
+            UdpFormat format = menuUdpFormat.Checked ? UdpFormat.CIGI : UdpFormat.Raw;
             UpdateUdpFormat(format, true);
         }
         public void UpdateUdpFormat(UdpFormat format, bool manualUpdate)

@@ -489,6 +489,23 @@ namespace _norvoNo
             return _posCoM;
         }
 
+        /// <summary>
+        /// Centres the CoM on the model and works out the scale at which the whole model fills 80%
+        /// of the view height at the base distance, with zoom 0 and the scene centred. The base
+        /// orientation is returned unchanged. An empty model returns the current values.
+        /// </summary>
+        public (float scale, float zoom, ThreeAxis center, ThreeAxis baseRot) FitToView()
+        {
+            if (CenterOnModel() == null) return (scale, zoom, _posWindow, _orientationWindow);
+
+            var (minVec, maxVec) = ComputeModelBounds();
+            float radius = (maxVec - minVec).Length / 2f;
+            // 0.4142 is tan(22.5°), half of the 45° field of view.
+            float halfHeight = GetBaseViewDistance() * 0.4142f;
+            float fitScale = radius > 0 ? 0.8f * halfHeight / radius : scale;
+            return (fitScale, 0f, new ThreeAxis(0f, 0f, 0f), _orientationWindow);
+        }
+
         public void Redraw()
         {
             if (_batchUpdating)

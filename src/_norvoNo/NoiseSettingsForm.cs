@@ -174,9 +174,9 @@ namespace _norvoNo
             LoadAxisToGrid(typeCfg.pitch, ckboxEnabledPitch, txtAmplitudePitch, txtFrequencyPitch, txtOffsetPitch, txtPhasePitch, txtDutyCyclePitch, txtBandwidthPitch, txtSmoothnessPitch);
             LoadAxisToGrid(typeCfg.roll, ckboxEnabledRoll, txtAmplitudeRoll, txtFrequencyRoll, txtOffsetRoll, txtPhaseRoll, txtDutyCycleRoll, txtBandwidthRoll, txtSmoothnessRoll);
 
-            // This comparison depends on enum declaration order: every type declared up to Random
-            // shows the phase row.
-            bool showPhase = currentType <= NoiseType.Random;
+            // This comparison depends on enum declaration order: the periodic waves, declared up to
+            // Sawtooth, show the phase row.
+            bool showPhase = currentType <= NoiseType.Sawtooth;
             bool showDuty = currentType is not NoiseType.Gaussian and not NoiseType.Pink;
             bool showPhaseCol = showPhase;
             bool showDutyCol = currentType == NoiseType.Square;

@@ -271,33 +271,33 @@ namespace _norvoNo
                 switch (stimState) {
                 case StimState.On :
                     RequestButtonStateUpdate(btnStimulationStart, "STOP\nStimulation", null, true, colorRed);
-                    RequestLabelUpdate(lblStimulationStatus, "RUNNING", fontColor: colorRed);
+                    RequestLabelUpdate(lblStimulationStatus, "RUNNING", foreColor: colorRed);
                     glowColor = colorRed;
                     glowRed = true;
-                    RequestPanelUpdate(pnlBorder, colorRed, null, true, setColors: true);
+                    RequestPanelUpdate(pnlBorder, colorRed, null, true, glowIncreasing: true);
                     break;
                 case StimState.ShuttingDown:
                     // The button is disabled while shutting down, so the user cannot restart
                     // before "<stop>" is sent.
                     RequestButtonStateUpdate(btnStimulationStart, "STOPPING...\nStimulation", null, false, colorOrange);
-                    RequestLabelUpdate(lblStimulationStatus, "STOPPING", fontColor: colorOrange);
+                    RequestLabelUpdate(lblStimulationStatus, "STOPPING", foreColor: colorOrange);
                     glowColor = colorOrange;
                     glowRed = false;
-                    RequestPanelUpdate(pnlBorder, colorOrange, null, true, setColors: true);
+                    RequestPanelUpdate(pnlBorder, colorOrange, null, true, glowIncreasing: true);
                     break;
                 case StimState.Off :
                     // The Start button stays enabled without hardware only in a test mode.
                     if ((hardwareConnected == true) || hardwareTestMode != HardwareTestMode.Null) 
                     {
                         RequestButtonStateUpdate(btnStimulationStart, "START\nStimulation", null, true, colorGreen);
-                        RequestLabelUpdate(lblStimulationStatus, "READY", fontColor: colorGreen);
+                        RequestLabelUpdate(lblStimulationStatus, "READY", foreColor: colorGreen);
                         RequestRadioButtonUpdate(rdbtnHardwareStatus, true, null, null, null);
                         glowColor = colorGreen;
                         glowRed = false;
-                        RequestPanelUpdate(pnlBorder, colorGreen, null, true, setColors: true);
+                        RequestPanelUpdate(pnlBorder, colorGreen, null, true, glowIncreasing: true);
                     } else {
                         RequestButtonStateUpdate(btnStimulationStart, "START\nStimulation", null, false, colorGray);
-                        RequestLabelUpdate(lblStimulationStatus, "OFF", fontColor: colorBlack);
+                        RequestLabelUpdate(lblStimulationStatus, "OFF", foreColor: colorBlack);
                         glowColor = backColor;
                         glowRed = false;
                         RequestPanelUpdate(pnlBorder, backColor, null, false);
@@ -358,7 +358,7 @@ namespace _norvoNo
                     else
                     {
                         disorientationEnabled = false;
-                        RequestPanelUpdate(pnlDisorientation, enable: false);
+                        RequestPanelUpdate(pnlDisorientation, visible: false);
                     }
                 }
             }
@@ -369,7 +369,7 @@ namespace _norvoNo
             if (currentDataLog != null && currentDataLog.logData && stimState == StimState.On) {
                 RequestPanelUpdate(pnlDisorientation, colorBlue, true);
             } else {
-                RequestPanelUpdate(pnlDisorientation, enable: false);
+                RequestPanelUpdate(pnlDisorientation, visible: false);
             }
         }
 
@@ -409,7 +409,7 @@ namespace _norvoNo
                     // handler sees only new data.
                     serialPortHardware.ReadExisting();
 
-                    RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateAll, connected: true);
+                    RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateAll, isOpen: true);
                 }
                 catch (Exception ex)
                 {
@@ -462,7 +462,7 @@ namespace _norvoNo
                         hardwareTestMode = HardwareTestMode.Null;
 
                     CallStimulationAction(StimulationAction.Stop);
-                    RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateStatus, connected: false);
+                    RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateStatus, isOpen: false);
                 }
                 return;
             }
@@ -696,7 +696,7 @@ namespace _norvoNo
                     // The count includes the appended terminators. For example, "<start>" with
                     // both CR and LF counts 9 bytes.
                     hardwareDataBytesOut += Encoding.ASCII.GetBytes(data).Length;
-                    RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateDataBytes, hardwareOut: hardwareDataBytesOut);
+                    RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateDataBytes, dataBytesOut: hardwareDataBytesOut);
                     if (IsMonitorReady(GUIMode.Hardware, MonitorDirection.Send))
                     {
                         // CR and LF are shown as literal \r and \n so that the monitor line stays
@@ -778,7 +778,7 @@ namespace _norvoNo
 
             // Update data bytes count
             hardwareDataBytesOut += values.Length;
-            RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateDataBytes, hardwareOut: hardwareDataBytesOut);
+            RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateDataBytes, dataBytesOut: hardwareDataBytesOut);
 
         }
 

@@ -61,7 +61,7 @@ namespace _norvoNo
 
                 // Update UI status
                 serialDataBytesIn += bytesRead;
-                RequestPortUpdate(PortType.COM, PortAction.Status, tx: serialDataBytesIn);
+                RequestPortUpdate(PortType.ComPort, PortAction.UpdateDataBytes, dataBytesIn: serialDataBytesIn);
             }
             catch (Exception)
             {
@@ -100,7 +100,7 @@ namespace _norvoNo
 
                     // Update UI status
                     udpDataBytesIn += receiveResult.Buffer.Length;
-                    RequestPortUpdate(PortType.UDP, PortAction.Status, rx: udpDataBytesIn);
+                    RequestPortUpdate(PortType.UdpPort, PortAction.UpdateDataBytes, dataBytesIn: udpDataBytesIn);
 
                     // Send response if configured
                     await SendUdpResponseIfNeeded(udpClient, receiveResult.RemoteEndPoint);
@@ -132,14 +132,14 @@ namespace _norvoNo
                 // Runs on every exit path so the listener flag and the UDP connection display are
                 // always cleared, including after an error dialog.
                 udpListenerOn = false;
-                RequestPortUpdate(PortType.UDP, PortAction.Connection, connectionStatus: false, elapsedTimeMillis: 0);
+                RequestPortUpdate(PortType.UdpPort, PortAction.UpdateStatus, isOpen: false, progressBarValue: 0);
             }
         }
 
         private async Task SendUdpResponseIfNeeded(UdpClient udpClient, System.Net.IPEndPoint remoteEndPoint)
         {
 
-            if (currentInputProfile.dataPlane.responseType == Input.ResponseType.Off)
+            if (currentInputProfile.dataPlane.responseType == Input.ResponseType.None)
             {
                 return;
             }
@@ -211,7 +211,7 @@ namespace _norvoNo
                 }
 
                 // Parse according to data format
-                if (currentInputProfile.dataPlane.dataFormat == Input.DataFormat.Bytes)
+                if (currentInputProfile.dataPlane.dataFormat == Input.DataFormat.Binary)
                 {
                     // Handle byte array input
                     bool parseBody = (udpInput && currentInputProfile.dataPlane.incl.udp) ||
@@ -511,7 +511,7 @@ namespace _norvoNo
                 string sdk = currentSDKType == Input.SDKType.Prepar3D ? "Prepar3D" :
                             currentSDKType == Input.SDKType.MSFS ? "MSFS" : "SDK";
                 statusTxt = isPaused ? $"Status: {sdk} Paused" : $"Status: {sdk} Receiving Data";
-                statusColor = isPaused ? StatusColor.Yellow : StatusColor.Green;
+                statusColor = isPaused ? StatusColor.Orange : StatusColor.Green;
 
                 RequestStatusUpdate(rdbtnInputSDKStatus, statusTxt, false, statusColor);
             }
@@ -520,14 +520,14 @@ namespace _norvoNo
                 status = isPaused ? "Paused" : "";
                 Color color = isPaused ? colorBlue : colorBlack;
 
-                RequestPortUpdate(PortType.COM, PortAction.Status, rx: serialDataBytesIn, statusText: status, statusColor: color);
+                RequestPortUpdate(PortType.ComPort, PortAction.UpdateDataBytes, dataBytesIn: serialDataBytesIn, labelPrefix: status, labelColor: color);
             }
             else if (isUdpTabOpen)
             {
                 status = isPaused ? "Paused" : "";
                 Color color = isPaused ? colorBlue : colorBlack;
 
-                RequestPortUpdate(PortType.UDP, PortAction.Status, rx: udpDataBytesIn, statusText: status, statusColor: color);
+                RequestPortUpdate(PortType.UdpPort, PortAction.UpdateDataBytes, dataBytesIn: udpDataBytesIn, labelPrefix: status, labelColor: color);
             }
             else if (isTxtfileTabOpen)
             {
@@ -585,7 +585,7 @@ namespace _norvoNo
                     currentValuesMin.roll, currentValuesMax.roll
                 );
 
-                if (kinematicConversionType != Input.KinematicConversionType.Off || e.BodyVelocity != null)
+                if (kinematicConversionType != 0 || e.BodyVelocity != null)
                 {
                     planePos = true;
                     planeInputOrientationPos.UpdateTotals(tempAccel);
@@ -618,14 +618,14 @@ namespace _norvoNo
 
         private float CalculateElapsedTime(DataReceivedEventArgs e)
         {
-            if (kinematicConversionType == Input.KinematicConversionType.Off)
+            if (kinematicConversionType == 0)
             {
                 return 0;
             }
 
             try
             {
-                if (currentInputProfile.dataPlane.timeType == Input.TimeType.Timestamp)
+                if (currentInputProfile.dataPlane.timeType == Input.TimeType.Running)
                 {
                     // A missing or near-zero time falls back to wall-clock intervals, floored at
                     // 0.001 so later divisions never see zero.
@@ -693,7 +693,7 @@ namespace _norvoNo
 
             List<string> parts = new List<string>();
 
-            if (kinematicConversionType != Input.KinematicConversionType.Off)
+            if (kinematicConversionType != 0)
             {
                 parts.Add($"elapsed time: {elapsedTime:F3}");
             }
@@ -705,7 +705,7 @@ namespace _norvoNo
                 parts.Add($"HMD yaw:{headOuts.yaw:F2}, pitch:{headOuts.pitch:F2}, roll:{headOuts.roll:F2}");
             }
 
-            if (currentInputProfile.dataPlane.frameAddition != Input.Addition.None)
+            if (currentInputProfile.dataPlane.frameAddition != Input.FrameAddition.None)
             {
                 parts.Add($"frame:{e.Frame:F2}");
             }
@@ -815,8 +815,8 @@ namespace _norvoNo
             {
                 case InputState.State.Ready:
                     ShowTxtfileProgress(progress: 100);
-                    RequestButtonStateUpdate(btnTxtFileLoad, txt: "Release");
-                    RequestButtonStateUpdate(btnStimulationRunInputs, txt: "Run TxtFile");
+                    RequestButtonStateUpdate(btnTxtFileLoad, text: "Release");
+                    RequestButtonStateUpdate(btnStimulationRunInputs, text: "Run TxtFile");
 
                     if (settingsGUI.IsOpen)
                     {
@@ -826,20 +826,20 @@ namespace _norvoNo
 
                 case InputState.State.Running:
                     ShowTxtfileProgress();
-                    RequestButtonStateUpdate(btnTxtFileLoad, txt: "Restart");
-                    RequestButtonStateUpdate(btnStimulationRunInputs, txt: "Pause TxtFile");
+                    RequestButtonStateUpdate(btnTxtFileLoad, text: "Restart");
+                    RequestButtonStateUpdate(btnStimulationRunInputs, text: "Pause TxtFile");
                     break;
 
                 case InputState.State.Paused:
                     ShowTxtfileProgress();
-                    RequestButtonStateUpdate(btnTxtFileLoad, txt: "Restart");
-                    RequestButtonStateUpdate(btnStimulationRunInputs, txt: "Resume TxtFile");
+                    RequestButtonStateUpdate(btnTxtFileLoad, text: "Restart");
+                    RequestButtonStateUpdate(btnStimulationRunInputs, text: "Resume TxtFile");
                     break;
 
                 case InputState.State.Ended:
                     ShowTxtfileProgress(progress: 0);
-                    RequestButtonStateUpdate(btnTxtFileLoad, txt: "Load");
-                    RequestButtonStateUpdate(btnStimulationRunInputs, txt: "Resume Inputs");
+                    RequestButtonStateUpdate(btnTxtFileLoad, text: "Load");
+                    RequestButtonStateUpdate(btnStimulationRunInputs, text: "Resume Inputs");
 
                     if (settingsGUI.IsOpen)
                     {
@@ -863,7 +863,7 @@ namespace _norvoNo
             }
 
             // Update UI controls
-            RequestScrollBarUpdate(scrlbrTxtfile, 100 - (progress ?? 0), isTxtfilebar: true);
+            RequestScrollBarUpdate(scrlbrTxtfile, 100 - (progress ?? 0));
             RequestProgressBarUpdate(pgrsbarFileRun, progress ?? 0);
             RequestLabelUpdate(lblTxtfileTime, FormatMilliseconds(milliseconds));
 

@@ -79,10 +79,11 @@ namespace _norvoNo
         private void OnSimConnectDataReceived(ThreeAxis position, ThreeAxis velocity)
         {
             DataReceivedEventArgs args = new DataReceivedEventArgs(
-                position: position,
-                timeStamp: DateTime.Now,
-                message: "MSFS",
-                sourceAddress: "")
+                body: position,
+                head: null, time: null, frame: null,
+                timestamp: DateTime.Now,
+                source: "MSFS",
+                data: "")
             {
                 BodyVelocity = velocity
             };
@@ -365,14 +366,14 @@ namespace _norvoNo
                 case "User":
                     User newUser = new User(
                         name: newClassName,
-                        peakAmp: new ThreeAxis(
+                        stimPeak: new ThreeAxis(
                            TrackbarToStim(trkbarStimPeakYaw),
                            TrackbarToStim(trkbarStimPeakPitch),
                            TrackbarToStim(trkbarStimPeakRoll)),
-                        channelSensitivity: chnlSens,
-                        channelSmoothed: chnlSmooth,
-                        advPeakGUIAsChanged: ckboxStimPeakSync.Checked,
-                        advChnlSensGUIAsChanged: ckboxChnlSensSync.Checked,
+                        chnlSens: chnlSens,
+                        chnlSmooth: chnlSmooth,
+                        stimPeakSync: ckboxStimPeakSync.Checked,
+                        chnlSensSync: ckboxChnlSensSync.Checked,
                         residualImpedance,
                         impedance: userImpedance);
 
@@ -570,11 +571,11 @@ namespace _norvoNo
                 kinematicConversionType = (int)currentSettings.appliedKinState - (int)currentInputProfile.dataPlane.kinematicState;
                 if (kinematicConversionType == -1)
                 {
-                    RequestButtonStateUpdate(btnSetInitialVelocity, enabledState: true, visibleState: true);
+                    RequestButtonStateUpdate(btnSetInitialVelocity, visible: true, enabled: true);
                 }
                 else
                 {
-                    RequestButtonStateUpdate(btnSetInitialVelocity, enabledState: false, visibleState: false);
+                    RequestButtonStateUpdate(btnSetInitialVelocity, visible: false, enabled: false);
                 }
                 AppendToLoggerThreadSafe($"Kinematic Conversion Type Updated: {kinematicConversionType}");
 

@@ -915,7 +915,8 @@ namespace _norvoNo
         {
             On = 0,
             ShuttingDown = 1,
-            Off = 2
+            Off = 2,
+            Pending = 3
         }
 
         private enum DatalogSection

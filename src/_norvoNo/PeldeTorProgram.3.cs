@@ -119,7 +119,7 @@ namespace _norvoNo
 
             bool monitorFull = _publicFunctions.ReadFromRegistry<bool>("Monitor_Show_Full");
             int monitorDir = _publicFunctions.ReadFromRegistry<int>("Monitor_Send_Receive_Index");
-            settingsGUI.DataDisplay = (monitorFull) ? DataDisplayMode.Full : DataDisplayMode.Mini;
+            settingsGUI.DataDisplay = (monitorFull) ? DataDisplayMode.Full : DataDisplayMode.Stripped;
             // Stored indices 0 to 4 map to the five directions; any other value, including an
             // out-of-range registry entry, falls back to Both.
             settingsGUI.MonitorDirection = monitorDir switch

@@ -290,22 +290,22 @@ namespace _norvoNo
 
             if (gc1.disorient.CheckSwitch(input1) || gc2.disorient.CheckSwitch(input2))
             {
-                RequestCheckboxUpdate(ckboxDisorient, checkedState: true);
+                RequestCheckboxUpdate(ckboxDisorient, isChecked: true);
             }
 
             if (gc1.dataLog.CheckSwitch(input1) || gc2.dataLog.CheckSwitch(input2))
             {
-                RequestCheckboxUpdate(ckboxLogDataToFile, checkedState: true);
+                RequestCheckboxUpdate(ckboxLogDataToFile, isChecked: true);
             }
 
             if (gc1.sdkEnable.CheckSwitch(input1) || gc2.sdkEnable.CheckSwitch(input2))
             {
-                ConnectSDK(currentSDKType, calFuncCheck: true);
+                ConnectSDK(currentSDKType, false, toggle: true);
             }
 
             if (gc1.vrEnable.CheckSwitch(input1) || gc2.vrEnable.CheckSwitch(input2))
             {
-                ConnectHMD(calFuncCheck: true);
+                ConnectHMD(false, toggle: true);
             }
 
             if (gc1.comOpen.CheckSwitch(input1) || gc2.comOpen.CheckSwitch(input2))
@@ -781,7 +781,7 @@ namespace _norvoNo
                 {
                     case nameof(tbpageSDK):
                         {
-                            ConnectSDK(currentSDKType, calFuncCheck: true);
+                            ConnectSDK(currentSDKType, !gcActive);
                             break;
                         }
 
@@ -877,7 +877,7 @@ namespace _norvoNo
             }
             else
             {
-                ConnectHMD(calFuncCheck: true);
+                ConnectHMD(false, toggle: true);
             }
         }
 

@@ -115,7 +115,7 @@ namespace _norvoNo
                         identicalMatrixCounter = 0;
                         shouldResetHMD = false;
                         RequestLabelUpdate(lblHmdStatus, "Status: HMD position reset",
-                            colorFore: colorGreen);
+                            foreColor: colorGreen);
                     }
 
                     // More than 10 consecutive identical poses mark the headset as paused. Any
@@ -128,7 +128,7 @@ namespace _norvoNo
                         if (identicalMatrixCounter > 10)
                         {
                             RequestLabelUpdate(lblHmdStatus, "Status: Headset paused",
-                                colorFore: colorBlue);
+                                foreColor: colorBlue);
                         }
                     }
                     else
@@ -136,7 +136,7 @@ namespace _norvoNo
                         if (identicalMatrixCounter > 0)
                         {
                             RequestLabelUpdate(lblHmdStatus, "Status: Headset streaming data from OpenXR.",
-                                colorFore: colorGreen);
+                                foreColor: colorGreen);
                             identicalMatrixCounter = 0;
                         }
                     }
@@ -229,7 +229,7 @@ namespace _norvoNo
             // When |sinp| reaches 1 or more, Asin would return NaN, so pitch is pinned to ±90
             // degrees with the sign of sinp.
             if (Math.Abs(sinp) >= 1d)
-                angles.pitch = (float)(CopySign(MathF.PI / 2, (float)sinp) * (180d / Math.PI));
+                angles.pitch = (float)(CopySign((float)Math.PI / 2, (float)sinp) * (180d / Math.PI));
             else
                 angles.pitch = (float)(Math.Asin(sinp) * (180d / Math.PI));
 

@@ -398,7 +398,7 @@ namespace _norvoNo
                 // In percent mode the suffix always uses the Position column, whatever kinematic
                 // state is applied.
                 lblAlphaUnit.Text = lblBetaUnit.Text = lblGammaUnit.Text = lblTransformedYawUnit.Text
-                = lblTransformedPitchUnit.Text = lblTransformedRollUnit.Text = unitLabels[(int)UnitUse.Units, (int)movementUnit] + unitLabels[(int)UnitUse.Movement, (int)Kinematic.Position];
+                = lblTransformedPitchUnit.Text = lblTransformedRollUnit.Text = unitLabels[(int)UnitUse.Units, (int)movementUnit] + unitLabels[(int)UnitUse.Movement, (int)Input.KinematicState.Position];
                 lblPsiUnit.Text = lblThetaUnit.Text = lblPhiUnit.Text = unitLabels[(int)UnitUse.Units, (int)movementUnit];
             }
 
@@ -766,7 +766,7 @@ namespace _norvoNo
         {
             if (rdbtnElectrodeCurrentsYaw.Checked == true && updatedManually == true)
             {
-                UpdateShowChannelGraphics((int)Channel.Yaw);
+                UpdateShowChannelGraphics((int)Axis.Yaw);
             }
         }
 
@@ -774,7 +774,7 @@ namespace _norvoNo
         {
             if (rdbtnElectrodeCurrentsPitchRoll.Checked == true && updatedManually == true)
             {
-                UpdateShowChannelGraphics((int)Channel.Pitch);
+                UpdateShowChannelGraphics((int)Axis.Pitch);
             }
         }
 
@@ -782,7 +782,7 @@ namespace _norvoNo
         {
             if (rdbtnElectrodeCurrentsRoll.Checked == true && updatedManually == true)
             {
-                UpdateShowChannelGraphics((int)Channel.Roll);
+                UpdateShowChannelGraphics((int)Axis.Roll);
             }
 
         }
@@ -794,11 +794,11 @@ namespace _norvoNo
             // through the CheckedChanged handlers, which only act while updatedManually is true.
             bool prevUpdatedManually = updatedManually;
             updatedManually = false;
-            if (chnl == (int)Channel.Yaw)
+            if (chnl == (int)Axis.Yaw)
             {
                 rdbtnElectrodeCurrentsYaw.Checked = true;
             }
-            else if (chnl == (int)Channel.Pitch)
+            else if (chnl == (int)Axis.Pitch)
             {
                 rdbtnElectrodeCurrentsPitchRoll.Checked = true;
             }
@@ -821,7 +821,7 @@ namespace _norvoNo
                 if (rdbtnElectrodeCurrentsRoll.Checked == true)
                 {
                     rdbtnElectrodeCurrentsPitchRoll.Checked = true;
-                    showChannel = (int)Channel.Pitch;
+                    showChannel = (int)Axis.Pitch;
                 }
                 rdbtnElectrodeCurrentsRoll.Visible = false;
                 rdbtnElectrodeCurrentsPitchRoll.Text = "P/R";
@@ -836,7 +836,7 @@ namespace _norvoNo
         private void UpdateHardwareBytesOut(int bytes)
         {
             // The byte count is shown with a unit prefix from the Units row.
-            lblHardwareBytesOut.Text = "Data Bytes Out: " + _publicFunctions.ApplyPrefixes(bytes, UnitUse.Units);
+            lblHardwareBytesOut.Text = "Data Bytes Out: " + _publicFunctions.ApplyPrefixes(bytes, (int)UnitUse.Units);
         }
 
         private void rdbtnElectrodeCurrentsYaw_Click(object? sender, EventArgs e)

@@ -22,7 +22,7 @@ namespace _norvoNo
         {
             // Each tick creates the instance, then looks for a headset, then polls events, so the
             // label text here stays until the first tick finds an instance.
-            RequestLabelUpdate(lblHmdStatus, "Status: Looking for OpenXR Instance", forecolor: colorBlack);
+            RequestLabelUpdate(lblHmdStatus, "Status: Looking for OpenXR Instance", foreColor: colorBlack);
             RequestButtonStateUpdate(btnHMDConnect, "Help", true, true);
 
             // Start the OpenXR monitoring timer
@@ -205,7 +205,7 @@ namespace _norvoNo
                             break;
 
                         case StructureType.EventDataInstanceLossPending:
-                            RequestLabelUpdate(lblHmdStatus, "Status: VR Runtime shutting down", forecolor: colorOrange);
+                            RequestLabelUpdate(lblHmdStatus, "Status: VR Runtime shutting down", foreColor: colorOrange);
                             // StopOpenXR destroys the instance, so the next PollEvent on the old
                             // handle fails and the loop ends.
                             StopOpenXR();
@@ -252,7 +252,7 @@ namespace _norvoNo
                 Result result = xrApi.GetSystem(xrInstance, &systemInfo, ref xrSystemId);
                 if (result != Result.Success)
                 {
-                    RequestLabelUpdate(lblHmdStatus, "Status: Waiting for headset...", forecolor: colorBlue);
+                    RequestLabelUpdate(lblHmdStatus, "Status: Waiting for headset...", foreColor: colorBlue);
                     return false;
                 }
 
@@ -406,27 +406,27 @@ namespace _norvoNo
             switch (result)
             {
                 case Result.ErrorSessionNotRunning:
-                    RequestLabelUpdate(lblHmdStatus, "Status: Session not running", forecolor: colorOrange);
+                    RequestLabelUpdate(lblHmdStatus, "Status: Session not running", foreColor: colorOrange);
                     break;
                 case Result.ErrorFormFactorUnavailable:
                 // Both results mean no usable headset, so they share the same message.
                 case Result.ErrorApiLayerNotPresent:
-                    RequestLabelUpdate(lblHmdStatus, "Status: No HMD detected", forecolor: colorOrange);
+                    RequestLabelUpdate(lblHmdStatus, "Status: No HMD detected", foreColor: colorOrange);
                     break;
                 case Result.ErrorInstanceLost:
-                    RequestLabelUpdate(lblHmdStatus, "Status: Connection lost", forecolor: colorRed);
+                    RequestLabelUpdate(lblHmdStatus, "Status: Connection lost", foreColor: colorRed);
                     break;
                 case Result.ErrorRuntimeFailure:
-                    RequestLabelUpdate(lblHmdStatus, "Status: VR Runtime not responding", forecolor: colorRed);
+                    RequestLabelUpdate(lblHmdStatus, "Status: VR Runtime not responding", foreColor: colorRed);
                     break;
                 case Result.ErrorInitializationFailed:
-                    RequestLabelUpdate(lblHmdStatus, "Status: Initialization failed", forecolor: colorRed);
+                    RequestLabelUpdate(lblHmdStatus, "Status: Initialization failed", foreColor: colorRed);
                     break;
                 case Result.ErrorApiVersionUnsupported:
-                    RequestLabelUpdate(lblHmdStatus, "Status: API version unsupported", forecolor: colorRed);
+                    RequestLabelUpdate(lblHmdStatus, "Status: API version unsupported", foreColor: colorRed);
                     break;
                 default:
-                    RequestLabelUpdate(lblHmdStatus, $"Status: OpenXR error ({result})", forecolor: colorRed);
+                    RequestLabelUpdate(lblHmdStatus, $"Status: OpenXR error ({result})", foreColor: colorRed);
                     break;
             }
         }
@@ -441,11 +441,11 @@ namespace _norvoNo
             switch (newState)
             {
                 case SessionState.Idle:
-                    RequestLabelUpdate(lblHmdStatus, "Status: OpenXR ready - Waiting for headset focus", forecolor: colorBlue);
+                    RequestLabelUpdate(lblHmdStatus, "Status: OpenXR ready - Waiting for headset focus", foreColor: colorBlue);
                     break;
                 case SessionState.Ready:
-                    RequestLabelUpdate(lblHmdStatus, "Status: Headset ready", forecolor: colorGreen);
-                    RequestButtonStateUpdate(btnHMDConnect, btnEnabled: true);
+                    RequestLabelUpdate(lblHmdStatus, "Status: Headset ready", foreColor: colorGreen);
+                    RequestButtonStateUpdate(btnHMDConnect, enabled: true);
                     // ConnectHMD runs before BeginSession, which is allowed because it only needs
                     // the state to be at least Ready.
                     if (autoConnectHeadset)
@@ -460,22 +460,22 @@ namespace _norvoNo
                     break;
 
                 case SessionState.Synchronized:
-                    RequestLabelUpdate(lblHmdStatus, "Status: Session synchronized", forecolor: colorGreen);
+                    RequestLabelUpdate(lblHmdStatus, "Status: Session synchronized", foreColor: colorGreen);
                     break;
 
                 case SessionState.Visible:
-                    RequestLabelUpdate(lblHmdStatus, "Status: Headset visible", forecolor: colorGreen);
+                    RequestLabelUpdate(lblHmdStatus, "Status: Headset visible", foreColor: colorGreen);
                     break;
 
                 case SessionState.Focused:
-                    RequestLabelUpdate(lblHmdStatus, "Status: Headset focused - Ready for tracking", forecolor: colorGreen);
+                    RequestLabelUpdate(lblHmdStatus, "Status: Headset focused - Ready for tracking", foreColor: colorGreen);
                     // HMDResetPos needs Synchronized or later and a linked headset; otherwise it
                     // only shows "Cannot reset".
                     HMDResetPos();
                     break;
 
                 case SessionState.Stopping:
-                    RequestLabelUpdate(lblHmdStatus, "Status: Session stopping", forecolor: colorOrange);
+                    RequestLabelUpdate(lblHmdStatus, "Status: Session stopping", foreColor: colorOrange);
                     // On Stopping, OpenXR requires EndSession; the flag keeps it from being called
                     // twice here and in CleanupOpenXR.
                     if (xrSessionRunning)
@@ -492,12 +492,12 @@ namespace _norvoNo
                     break;
 
                 case SessionState.LossPending:
-                    RequestLabelUpdate(lblHmdStatus, "Status: Session ending", forecolor: colorOrange);
+                    RequestLabelUpdate(lblHmdStatus, "Status: Session ending", foreColor: colorOrange);
                     StopOpenXR();
                     break;
 
                 default:
-                    RequestLabelUpdate(lblHmdStatus, $"Status: Session state - {newState}", forecolor: colorBlue);
+                    RequestLabelUpdate(lblHmdStatus, $"Status: Session state - {newState}", foreColor: colorBlue);
                     break;
             }
         }
@@ -595,7 +595,7 @@ namespace _norvoNo
                 // can find the loader's folder. The substring check skips repeats but can also
                 // match a longer path that contains this one.
                 if (!string.IsNullOrEmpty(directory) &&
-                    !currentPath.Contains(directory, StringComparison.OrdinalIgnoreCase))
+                    currentPath.IndexOf(directory, StringComparison.OrdinalIgnoreCase) < 0)
                 {
                     Environment.SetEnvironmentVariable("PATH", currentPath + ";" + directory);
                 }
@@ -797,7 +797,7 @@ namespace _norvoNo
             // is refused.
             if (xrSession.Handle == 0 || !isHMDLinked || xrSessionState < SessionState.Synchronized)
             {
-                RequestLabelUpdate(lblHmdStatus, "Status: Cannot reset HMD - Not ready", forecolor: colorRed);
+                RequestLabelUpdate(lblHmdStatus, "Status: Cannot reset HMD - Not ready", foreColor: colorRed);
                 return;
             }
 
@@ -871,9 +871,9 @@ namespace _norvoNo
                 CleanupOpenXR();
 
                 RequestProgressBarUpdate(pgrsbarHMDEnable, 0);
-                RequestButtonStateUpdate(btnHMDConnect, btnText: "Link", btnEnabled: false);
+                RequestButtonStateUpdate(btnHMDConnect, text: "Link", enabled: false);
             }
-            RequestLabelUpdate(lblHmdStatus, "Status: Disconnected - Will retry initialization", forecolor: colorBlack);
+            RequestLabelUpdate(lblHmdStatus, "Status: Disconnected - Will retry initialization", foreColor: colorBlack);
 
             // Will rebuild instance in the monitor on next timer tick
             Task.Delay(50).ContinueWith(_ => isShuttingDownVR = false);
@@ -909,16 +909,16 @@ namespace _norvoNo
 
             // Update UI
             RequestProgressBarUpdate(pgrsbarHMDEnable, isHMDLinked ? 100 : 0);
-            RequestButtonStateUpdate(btnHMDConnect, btnText: (isHMDLinked ? "Unlink" : "Link"));
+            RequestButtonStateUpdate(btnHMDConnect, text: (isHMDLinked ? "Unlink" : "Link"));
 
             // Show status change
             if (isHMDLinked && !wasLinked)
             {
-                RequestLabelUpdate(lblHmdStatus, "Status: HMD Linked - Streaming data", forecolor: colorGreen);
+                RequestLabelUpdate(lblHmdStatus, "Status: HMD Linked - Streaming data", foreColor: colorGreen);
             }
             else if (!isHMDLinked && wasLinked)
             {
-                RequestLabelUpdate(lblHmdStatus, "Status: HMD Unlinked - Data paused", forecolor: colorBlue);
+                RequestLabelUpdate(lblHmdStatus, "Status: HMD Unlinked - Data paused", foreColor: colorBlue);
             }
         }
 

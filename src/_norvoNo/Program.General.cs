@@ -43,12 +43,12 @@ namespace _norvoNo
                 // The ready event is set only after Open succeeded; on failure it stays unset and
                 // the port is reported closed.
                 serialPortReadyEvent.Set();
-                RequestPortUpdate(PortType.COM, PortAction.Open, true, null, null, null, 100);
+                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, true, null, null, null, 100);
             }
             catch (Exception ex)
             {
                 _ = _publicFunctions.CustomMessageBox(true, "ERROR", ex.Message, false, new Button { Text = "Return" });
-                RequestPortUpdate(PortType.COM, PortAction.Open, false, null, null, null, 0);
+                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, false, null, null, null, 0);
             }
         }
 
@@ -59,11 +59,11 @@ namespace _norvoNo
             if (numOfGameControllers == 1)
             {
                 // The argument is true only if the port is still open after the close attempt.
-                StartStopGCInput(!serialPortIn.IsOpen, id: 1, ManualStop: true);
+                StartStopGCInput(!serialPortIn.IsOpen, num: 1, continueMonitoring: true);
             }
             else if (numOfGameControllers == 2)
             {
-                StartStopGCInput(!serialPortIn.IsOpen, id: 3, ManualStop: true);
+                StartStopGCInput(!serialPortIn.IsOpen, num: 3, continueMonitoring: true);
             }
         }
 
@@ -85,7 +85,7 @@ namespace _norvoNo
 
             if (!formClosingEvent.IsSet)
             {
-                RequestPortUpdate(PortType.COM, PortAction.Open, false, null, null, null, 0);
+                RequestPortUpdate(PortType.ComPort, PortAction.UpdateStatus, false, null, null, null, 0);
             }
         }
 
@@ -110,7 +110,7 @@ namespace _norvoNo
         private void ResetComDataBits()
         {
             serialDataBytesIn = 0;
-            RequestPortUpdate(PortType.COM, PortAction.UpdateDataBits, dataBits: 0);
+            RequestPortUpdate(PortType.ComPort, PortAction.UpdateDataBytes, dataBytesIn: 0);
         }
 
         // - Com Data Bits in label
@@ -178,11 +178,11 @@ namespace _norvoNo
             CloseUdpPort();
             if (numOfGameControllers == 1)
             {
-                StartStopGCInput(!udpListenerOn, id: 1, ManualStop: true);
+                StartStopGCInput(!udpListenerOn, num: 1, continueMonitoring: true);
             }
             else if (numOfGameControllers == 2)
             {
-                StartStopGCInput(!udpListenerOn, id: 3, ManualStop: true);
+                StartStopGCInput(!udpListenerOn, num: 3, continueMonitoring: true);
             }
         }
 
@@ -199,22 +199,22 @@ namespace _norvoNo
                 // StartUdpListener rethrows a bind failure (for example a port already in use),
                 // which lands in the catch below and reports the port as closed.
                 await StartUdpListener();
-                RequestPortUpdate(PortType.UDP, PortAction.Open, true, null, null, null, 100);
+                RequestPortUpdate(PortType.UdpPort, PortAction.UpdateStatus, true, null, null, null, 100);
                 // With one game controller the main input is id 1; with two it is id 3. Any other
                 // count starts no controller input.
                 if (numOfGameControllers == 1) // need to open main input
                 {
-                    StartStopGCInput(true, id: 1, ManualStop: true);
+                    StartStopGCInput(true, num: 1, continueMonitoring: true);
                 }
                 else if (numOfGameControllers == 2)
                 {
-                    StartStopGCInput(true, id: 3, ManualStop: true);
+                    StartStopGCInput(true, num: 3, continueMonitoring: true);
                 }
             }
             catch (Exception ex)
             {
                 _ = _publicFunctions.CustomMessageBox(true, "UDP ERROR", "Failed to open UDP socket: " + ex.Message, false, new Button { Text = "OK" });
-                RequestPortUpdate(PortType.UDP, PortAction.Open, false, null, null, null, 0);
+                RequestPortUpdate(PortType.UdpPort, PortAction.UpdateStatus, false, null, null, null, 0);
             }
         }
 
@@ -256,7 +256,7 @@ namespace _norvoNo
             // touched during shutdown.
             if (!formClosingEvent.IsSet)
             {
-                RequestPortUpdate(PortType.UDP, PortAction.Open, false, null, null, null, 0);
+                RequestPortUpdate(PortType.UdpPort, PortAction.UpdateStatus, false, null, null, null, 0);
             }
         }
 

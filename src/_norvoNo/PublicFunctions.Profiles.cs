@@ -53,6 +53,9 @@ namespace _norvoNo
             string childName = RegistryKeyName<T>(registryName);
             regKey.DeleteSubKeyTree(childName, false);
             using RegistryKey child = regKey.CreateSubKey(childName);
+            // The name as given, which ReadAllFromRegistry restores: Mono's registry keeps key
+            // names in lower case only.
+            SetRegistryValue(child, RegistryKeys.Name, registryName);
             switch (value)
             {
                 case User user:
@@ -461,7 +464,8 @@ namespace _norvoNo
 
         /// <summary>
         /// Fills itemList with every profile saved under registryLocation\&lt;type name&gt;, each
-        /// read through ReadFromRegistry. The default profile is saved first when it is missing, so
+        /// read through ReadFromRegistry and given back the name it was saved under (its Name
+        /// value). The default profile is saved first when it is missing, so
         /// it is always listed (first) and is read back as its own object; the built-in presets of
         /// the type follow unless a saved profile already has their name. Text files and game
         /// controllers have no default entry.
@@ -481,6 +485,7 @@ namespace _norvoNo
             {
                 T item = ReadFromRegistry<T>(registryName);
                 if (item == null) continue;
+                item.name = _registry.ReadValue<string>(RegistryKeys.Name, null, classType + @"\" + registryName) ?? item.name;
                 if (hasDefault && item.name == defaultItem.name) itemList.Insert(0, item);
                 else itemList.Add(item);
             }

@@ -38,7 +38,7 @@ namespace _norvoNo
         /// <summary>
         /// Read a value from registry with type safety and defaults
         /// </summary>
-        public T ReadValue<T>(string valueName, T defaultValue, string? subPath = null)
+        public T ReadValue<T>(string valueName, T defaultValue = default, string? subPath = null)
         {
             // All paths are relative to HKEY_CURRENT_USER. A null subPath reads directly under the
             // base path.
@@ -78,6 +78,21 @@ namespace _norvoNo
             }
         }
 
+        /// <summary>
+        /// Write a string value directly under the base path, creating the key if it is absent.
+        /// The value comes first, the name second. Failures are ignored, as in DeleteValue.
+        /// </summary>
+        public void WriteValue(string value, string valueName)
+        {
+            try
+            {
+                using var key = Registry.CurrentUser.CreateSubKey(_basePath, writable: true);
+                key?.SetValue(valueName, value);
+            }
+            catch (Exception)
+            {
+            }
+        }
 
         /// <summary>
         /// Check if a registry key exists
