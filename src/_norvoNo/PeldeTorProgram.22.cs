@@ -213,6 +213,26 @@ namespace _norvoNo
 
             // Initialize serial port event handlers
             InitializeSerialPorts();
+
+            // Mono never raises SerialPort.DataReceived outside Windows, so there the two ports
+            // are polled and their handlers called the same way.
+            if (Type.GetType("Mono.Runtime") != null) Task.Run(() => SerialPortPoller());
+        }
+
+        private async Task SerialPortPoller()
+        {
+            while (!commCancellation.Token.IsCancellationRequested)
+            {
+                try
+                {
+                    if (serialPortHardware.IsOpen && serialPortHardware.BytesToRead > 0)
+                        serialPortHardware_DataReceived(serialPortHardware, null);
+                    if (serialPortIn.IsOpen && serialPortIn.BytesToRead > 0)
+                        serialPortIn_DataReceived(serialPortIn, null);
+                }
+                catch { }
+                await Task.Delay(1);
+            }
         }
         private async Task BackgroundSender()
         {

@@ -36,10 +36,9 @@ namespace _norvoNo
             try
             {
                 serialPortIn.Open();
-                // Bytes that arrived before the handler is attached are dropped, so the first
-                // DataReceived only sees fresh data.
+                // Bytes that arrived before the port opened are dropped, so the first
+                // DataReceived only sees fresh data (the handler is attached once, at start).
                 serialPortIn.DiscardInBuffer(); // stop stale data
-                serialPortIn.DataReceived += serialPortIn_DataReceived;
                 // The ready event is set only after Open succeeded; on failure it stays unset and
                 // the port is reported closed.
                 serialPortReadyEvent.Set();

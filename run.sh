@@ -1,0 +1,13 @@
+#!/usr/bin/env bash
+# Starts the program under Xvfb with Mono, with the stimulation hardware stand-in answering on the
+# pseudo-terminal /dev/ttyUSB9 (what it receives goes to bin/hardware.log). Build first with
+# run-tests.sh (or dotnet build tests/PeldeTor.Tests/PeldeTor.Tests.csproj). The README names
+# the other stand-ins and the environment variables that feed them.
+set -euo pipefail
+cd "$(dirname "$0")"
+stubs/hardware/run.sh /dev/ttyUSB9 "${HARDWARE_BOARD:-stubs/hardware/board.txt}" 2> bin/hardware.log &
+hardware=$!
+for i in $(seq 50); do [ -e /dev/ttyUSB9 ] && break; sleep 0.1; done
+cd bin
+MONO_IOMAP=all LD_PRELOAD="$PWD/libptyioctl.so" xvfb-run -a -s "-screen 0 1280x1024x24" mono PeldeTorProgram.exe || true
+kill "$hardware" 2>/dev/null || true
