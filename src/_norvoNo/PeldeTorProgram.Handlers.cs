@@ -65,7 +65,9 @@ namespace _norvoNo
 
         private void tbcntrInput_SelectedIndexChanged(object sender, EventArgs e)
         {
-            isTxtfileCurrentTab = (tbcntrInput.SelectedTab == tbpageInputTxtFile);
+            // By index: while a page is being removed the selection can point past the last page.
+            int index = tbcntrInput.SelectedIndex;
+            isTxtfileCurrentTab = index >= 0 && index < tbcntrInput.TabPages.Count && tbcntrInput.TabPages[index] == tbpageInputTxtFile;
         }
 
         // Adding or removing pages can move the selection without a SelectedIndexChanged.

@@ -152,7 +152,12 @@ namespace _norvoNo
                     FontStyle style = family.IsStyleAvailable(control.Font.Style) ? control.Font.Style : FontStyle.Regular;
                     if (family.IsStyleAvailable(style))
                     {
-                        control.Font = new Font(family, control.Font.Size, style, control.Font.Unit);
+                        Font font = new Font(family, control.Font.Size, style, control.Font.Unit);
+                        // libgdiplus (Mono) cannot measure a font of a private collection; there the
+                        // same family is taken by name from the fonts the system knows.
+                        try { _ = font.Height; }
+                        catch (ArgumentException) { font = new Font(family.Name, control.Font.Size, style, control.Font.Unit); }
+                        control.Font = font;
                     }
                 }
                 ApplyFontsByTag(control, fontsByTag);
