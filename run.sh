@@ -9,5 +9,5 @@ stubs/hardware/run.sh /dev/ttyUSB9 "${HARDWARE_BOARD:-stubs/hardware/board.txt}"
 hardware=$!
 for i in $(seq 50); do [ -e /dev/ttyUSB9 ] && break; sleep 0.1; done
 cd bin
-MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts/fonts.conf" LD_PRELOAD="$PWD/libptyioctl.so" xvfb-run -a -s "-screen 0 1280x1024x24" mono PeldeTorProgram.exe || true
+MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts/fonts.conf" LD_PRELOAD="$PWD/libptyioctl.so" xvfb-run -a -s "-screen 0 1920x1080x24" mono PeldeTorProgram.exe || true
 kill "$hardware" 2>/dev/null || true

@@ -8,9 +8,9 @@ namespace PeldeTor.Tests
 {
     /// <summary>
     /// Profiles saved to and read from the registry through PublicFunctions, as the forms call it,
-    /// and its timer conversion. The registry methods take only registryLocation from the main
-    /// form, so the form is left unbuilt (no constructor run) with that one field set as its
-    /// initializer sets it.
+    /// and its timer conversion. These methods take only registryLocation and the settings window
+    /// state from the main form, so the form is left unbuilt (no constructor run) with those two
+    /// fields set as their initializers set them.
     /// </summary>
     public class PublicFunctionsTests
     {
@@ -19,6 +19,8 @@ namespace PeldeTor.Tests
         private static PublicFunctions NewPublicFunctions()
         {
             var form = (PeldeTorProgram)FormatterServices.GetUninitializedObject(typeof(PeldeTorProgram));
+            // Never built, so it must never be disposed by the finalizer either.
+            GC.SuppressFinalize(form);
             form.registryLocation = RegistryLocation;
             // SaveProfile reports to the monitor, which asks whether the settings window is open.
             typeof(PeldeTorProgram).GetField("settingsGUI", BindingFlags.Instance | BindingFlags.NonPublic)
@@ -45,7 +47,8 @@ namespace PeldeTor.Tests
         /// <summary>
         /// Writes copies of the default profile with every kept value changed, and checks each
         /// value reads back the same; the paths in notKept are left as they are. Each pass flips
-        /// another set of the bools, so every bool is changed once and no two move together.
+        /// another set of the bools, so every bool is changed in some pass and no two always move
+        /// together.
         /// </summary>
         private static void RoundTrip<T>(PublicFunctions functions, T defaultProfile, params string[] notKept) where T : IHasName
         {
