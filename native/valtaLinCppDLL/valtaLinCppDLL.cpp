@@ -188,9 +188,14 @@ EXPORT void RMatrix(float* yaw, float* pitch, float* roll, float psi, float thet
     *yaw = out[2];
 }
 
-// Electrode currents in mA for one phase. Electrodes: e1 left mastoid, e2 right mastoid, e3
-// forehead, e4 neck. Roll runs e1 -> e2, pitch runs from both mastoids (half each) to e3, yaw runs
-// e3 -> e4. Channel values are written as the perceived halves (pitchLeft + pitchRight = pitch).
+// Electrode currents in mA for one phase. Electrodes (the head graphic's labels): e1 forehead,
+// e2 left mastoid, e3 right mastoid, e4 neck; the ground limit of UpdateStimTrackbar ties yaw to
+// e2/e3, pitch to e1/e2/e3 and roll to e2/e3/e4. Yaw runs e2 -> e3; pitch runs from e1 through a
+// left path to e2 and a right path to e3 (half each); roll runs e2 -> e4 -> e3, its left path
+// e2 -> e4 and its right path e4 -> e3 (half each). Channel values are written as the perceived
+// halves (pitchLeft + pitchRight = pitch). A path carries current while its include (the path
+// CheckState: 1 checked, 2 indeterminate, which a CheckBox also counts as checked) is not 0 and
+// both of its electrodes are connected (included or grounded).
 // Onset rates are limits per write: onsetRateSens on the channels, onsetRateHardware on the
 // electrodes, each stepping from the value the out parameter holds, so zero input ramps to 0.
 EXPORT void StimCalculation(float yawIn, float pitchIn, float rollIn,
@@ -213,36 +218,46 @@ EXPORT void StimCalculation(float yawIn, float pitchIn, float rollIn,
     if (std::fabs(p) < singleThreshold) p = 0;
     if (std::fabs(r) < singleThreshold) r = 0;
 
-    // phantom yaw (1 only, 2 greater, 3 average, 4 sum; +5 = shown switched) moves yaw onto the roll path
-    switch (phantomYawType % 5)
+    // phantom yaw (SelectPhantomYaw: 1 sum, 2 average, 3 greater, 4 only, 5 switch) moves yaw onto
+    // the roll path; 6..10 are the same types the other way round, roll onto the yaw path (the
+    // 3 Electrode mode, which has no e4 for the roll paths, uses 7)
+    if (phantomYawType > 0 && phantomYawType <= 10)
     {
-        case 1: r = y; y = 0; break;
-        case 2: r = std::fabs(y) > std::fabs(r) ? y : r; y = 0; break;
-        case 3: r = (y + r) / 2; y = 0; break;
-        case 4: r = Clamp(y + r, -1, 1); y = 0; break;
+        float& from = phantomYawType > 5 ? r : y;
+        float& to = phantomYawType > 5 ? y : r;
+        float f = from, t = to;
+        from = 0;
+        switch ((phantomYawType - 1) % 5)
+        {
+            case 0: to = Clamp(f + t, -1, 1); break;
+            case 1: to = (f + t) / 2; break;
+            case 2: to = std::fabs(f) > std::fabs(t) ? f : t; break;
+            case 3: to = f; break;
+            case 4: to = f; from = t; break;
+        }
     }
 
-    // channel hop: channels sharing electrodes are scaled together so their combined demand stays within 1
-    float demand = chnlHopType == 1 ? std::sqrt(y * y + p * p + r * r) : (chnlHopType == 2 ? std::fabs(y) + std::fabs(p) + std::fabs(r) : 0);
+    // channel hop (1 absolute values, 2 squares): channels sharing electrodes are scaled together so their combined demand stays within 1
+    float demand = chnlHopType == 1 ? std::fabs(y) + std::fabs(p) + std::fabs(r) : (chnlHopType == 2 ? std::sqrt(y * y + p * p + r * r) : 0);
     if (demand > 1)
     {
         y /= demand; p /= demand; r /= demand;
     }
 
-    // a path is open only while both of its electrodes are connected (included or grounded)
+    // a path is open only while it is included and both of its electrodes are connected
     bool on[4] = { *e1_incl != 0, *e2_incl != 0, *e3_incl != 0, *e4_incl != 0 };
-    float yawT = on[2] && on[3] ? y * stimYaw : 0;
-    float pitchLT = on[0] && on[2] ? p * stimPitch / 2 : 0, pitchRT = on[1] && on[2] ? p * stimPitch / 2 : 0;
-    float rollT = on[0] && on[1] ? r * stimRoll / 2 : 0;
+    float yawT = yaw_incl && on[1] && on[2] ? y * stimYaw : 0;
+    float pitchLT = pitchLeft_incl && on[0] && on[1] ? p * stimPitch / 2 : 0, pitchRT = pitchRight_incl && on[0] && on[2] ? p * stimPitch / 2 : 0;
+    float rollLT = rollLeft_incl && on[1] && on[3] ? r * stimRoll / 2 : 0, rollRT = rollRight_incl && on[3] && on[2] ? r * stimRoll / 2 : 0;
 
     *yaw_val = Step(*yaw_val, yawT, onsetRateSens);
     *pitchLeft_val = Step(*pitchLeft_val, pitchLT, onsetRateSens);
     *pitchRight_val = Step(*pitchRight_val, pitchRT, onsetRateSens);
-    *rollLeft_val = Step(*rollLeft_val, rollT, onsetRateSens);
-    *rollRight_val = Step(*rollRight_val, rollT, onsetRateSens);
+    *rollLeft_val = Step(*rollLeft_val, rollLT, onsetRateSens);
+    *rollRight_val = Step(*rollRight_val, rollRT, onsetRateSens);
 
-    float roll = *rollLeft_val + *rollRight_val;
-    float target[4] = { roll + *pitchLeft_val, -roll + *pitchRight_val, *yaw_val - *pitchLeft_val - *pitchRight_val, -*yaw_val };
+    float target[4] = { *pitchLeft_val + *pitchRight_val, *yaw_val - *pitchLeft_val + *rollLeft_val,
+                        -*yaw_val - *pitchRight_val - *rollRight_val, *rollRight_val - *rollLeft_val };
 
     // residual: what the driven electrodes do not return among themselves flows through the
     // grounded ones, shared with the channel paths by impedance; residualThreshold caps it (mA)
@@ -251,7 +266,7 @@ EXPORT void StimCalculation(float yawIn, float pitchIn, float rollIn,
     for (int i = 0; i < 4; i++)
         if (*incl[i] == 1)
             net += target[i];
-    float residual = -net * (zChannel > 0 && zResidual > 0 ? zChannel / (zChannel + zResidual) : 1);
+    float residual = residual_incl ? -net * (zChannel > 0 && zResidual > 0 ? zChannel / (zChannel + zResidual) : 1) : 0;
     if (residualThreshold > 0 && std::fabs(residual) > residualThreshold)
     {
         float scale = residualThreshold / std::fabs(residual);

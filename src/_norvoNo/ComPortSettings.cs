@@ -11,7 +11,8 @@ namespace _norvoNo
         /// <summary>
         /// Input and hardware profiles both hold one of these, so an argument left out takes a
         /// fixed value rather than either profile's: no line endings, no start/stop messages. The
-        /// hardware preset passes eight arguments and the registry readers eleven.
+        /// hardware preset passes eight arguments, the hardware registry reader eleven and the
+        /// input one thirteen.
         /// </summary>
         public ComPortSettings(string port = "", int baudRateIndex = 0, int dataBitsIndex = 0, int stopBitsIndex = 0, int parityBitsIndex = 0,
             bool xOnXoff = false, bool dtrEnable = false, bool rtsEnable = false, bool newLineEnding = false, bool carriageReturn = false,

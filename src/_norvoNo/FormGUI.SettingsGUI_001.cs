@@ -322,9 +322,7 @@ namespace _norvoNo
                         _guiSettingsForm.BringToFront();
                     };
 
-                    // This second handler is attached to PassDTR as well, so each DTR event also
-                    // writes the RTS field with the same value.
-                    _guiSettingsForm.PassDTR += (bool RTSEnable) =>
+                    _guiSettingsForm.PassRTS += (bool RTSEnable) =>
                     {
                         if (settingsGUI.IsHardwareMode)
                         {
@@ -516,6 +514,9 @@ namespace _norvoNo
                         DeleteTxtfile();
                         _guiSettingsForm.BringToFront();
                     };
+
+                    // The converter's own icon on the Text File tab is hidden (HideComponents).
+                    _guiSettingsForm.PassTxtfileConvert += () => pcboxTxtfileConvert_Click(null, EventArgs.Empty);
 
                     _guiSettingsForm.PassTxtfileInterval += (float interval) =>
                     {

@@ -156,6 +156,10 @@ namespace _norvoNo
             PassTxtfileDelete?.Invoke();
             OpenMenuSpot(menuTxtfileDelete);
         }
+        private void menuTxtfileConvertSelect_Click(object? sender, EventArgs e)
+        {
+            PassTxtfileConvert?.Invoke();
+        }
         private void menutxtboxTxtfileInterval_TextChanged(object? sender, EventArgs e)
         {
             // This uses the same self-detach and manualUpdateText guard as the ownship id box,

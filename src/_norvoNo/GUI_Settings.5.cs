@@ -422,6 +422,7 @@ namespace _norvoNo
         public event Action<int> PassTxtfileIndex;
         public event Action PassTxtfileBrowse;
         public event Action PassTxtfileDelete;
+        public event Action PassTxtfileConvert;
         public event Action<float> PassTxtfileInterval;
         public event Action<bool> PassTxtfileLoad;
         public event Action<int> PassDataLogSelection;

@@ -778,6 +778,7 @@ namespace _norvoNo
             menuTxtfileConvertSelect.Name = "menuTxtfileConvertSelect";
             menuTxtfileConvertSelect.Size = new System.Drawing.Size(111, 22);
             menuTxtfileConvertSelect.Text = "Select ";
+            menuTxtfileConvertSelect.Click += menuTxtfileConvertSelect_Click;
             // 
             // menuTxtfileDelete
             // 

@@ -331,8 +331,9 @@ namespace _norvoNo
             } else if (hardwareTestMode == HardwareTestMode.ActivePassive) {
                 HardwareTestModePort();
             } else {
-                // Manual reconnection attempt
+                // Manual reconnection attempt; its result is shown as at start
                 ScanForHardwareConnection();
+                RequestPortUpdate(PortType.HardwarePort, PortAction.UpdateStatus);
             }
         }
 

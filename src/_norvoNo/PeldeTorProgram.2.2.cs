@@ -192,9 +192,9 @@ public partial class PeldeTorProgram : Form
             }
         }
 
-        // Commands are sent only in these states or in connected hardware test mode. The Off state
-        // is included here as written.
-        if (stimState == StimState.Off || stimState == StimState.ShuttingDown || hardwareTestMode == HardwareTestMode.ActiveConnected)
+        // Commands are sent only while stimulating or shutting down, or in connected hardware test
+        // mode.
+        if (stimState == StimState.On || stimState == StimState.ShuttingDown || hardwareTestMode == HardwareTestMode.ActiveConnected)
         {
             if (newConnection)
                 SendHardwareMessage($"<stim {currentHardwareMode.numOfPhases} {command}>", serialPortHardware.PortName);

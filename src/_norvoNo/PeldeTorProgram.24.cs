@@ -472,6 +472,7 @@ namespace _norvoNo
             ckboxEnableHotKey.Text = "Enable Hot Key";
             ckboxEnableHotKey.TextAlign = ContentAlignment.MiddleCenter;
             ckboxEnableHotKey.UseVisualStyleBackColor = false;
+            ckboxEnableHotKey.CheckedChanged += new EventHandler(ckboxEnableHotKey_CheckedChanged);
             // 
             // gpboxInputUnits
             // 

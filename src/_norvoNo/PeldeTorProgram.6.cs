@@ -310,12 +310,12 @@ namespace _norvoNo
 
             if (gc1.comOpen.CheckSwitch(input1) || gc2.comOpen.CheckSwitch(input2))
             {
-                RequestPortUpdate(PortType.ComPort, PortAction.Toggle);
+                RequestPortUpdate(PortType.ComPort, PortAction.Toggle, !serialPortIn.IsOpen);
             }
             
             if (gc1.udpOpen.CheckSwitch(input1) || gc2.udpOpen.CheckSwitch(input2))
             {
-                RequestPortUpdate(PortType.UdpPort, PortAction.Toggle);
+                RequestPortUpdate(PortType.UdpPort, PortAction.Toggle, !udpListenerOn);
             }
 
             if (gc1.txtStart.CheckSwitch(input1) || gc2.txtStart.CheckSwitch(input2))
@@ -851,6 +851,15 @@ namespace _norvoNo
         private void ckboxHmdAutoConnect_CheckedChanged(object sender, EventArgs e)
         {
             autoConnectHeadset = ckboxHmdAutoConnect.Checked;
+        }
+
+        private void ckboxEnableHotKey_CheckedChanged(object sender, EventArgs e)
+        {
+            // The Pause key, with no modifier, toggles stimulation from any window while checked.
+            if (ckboxEnableHotKey.Checked)
+                RegisterHotKey(Handle, MYACTION_HOTKEY_ID, 0, (int)Keys.Pause);
+            else
+                UnregisterHotKey(Handle, MYACTION_HOTKEY_ID);
         }
 
         private void rdbtnHardwareStatus_Click(object sender, EventArgs e)

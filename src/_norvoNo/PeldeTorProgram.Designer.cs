@@ -349,7 +349,7 @@ namespace _norvoNo
             this.lblHardwareImpedanceYaw.TabIndex = 0;
             this.lblHardwareImpedanceYaw.Text = "Yaw:";
             this.cmboxHardwareModeSelection.BackColor = System.Drawing.SystemColors.Window;
-            this.cmboxHardwareModeSelection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmboxHardwareModeSelection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             this.cmboxHardwareModeSelection.DropDownWidth = 120;
             this.cmboxHardwareModeSelection.Font = new System.Drawing.Font("Maven Pro", 8.0f);
             this.cmboxHardwareModeSelection.FormattingEnabled = true;

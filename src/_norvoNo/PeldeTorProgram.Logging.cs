@@ -20,9 +20,9 @@ namespace _norvoNo
         /// </summary>
         private void WriteToLogFile()
         {
-            // Logging happens only while logData is set and stimState is Off. In any other state
-            // the call returns and writes nothing.
-            if (currentDataLog.logData && stimState == StimState.Off)
+            // Logging happens only while logData is set and stimulation is On, as the data-log
+            // panel shows. In any other state the call returns and writes nothing.
+            if (currentDataLog.logData && stimState == StimState.On)
             {
                 // On this branch the file is created and the header written. The append branch
                 // below needs currentFile, which is set here.

@@ -43,7 +43,8 @@ namespace _norvoNo
             GetStartStopValues();
             InputUnitButtons(inputProfile.dataPlane.unit);
 
-            Input.NoisePreset noisePreset = noisePresetsList.Find(p => p.name == inputProfile.noisePresetName);
+            // A profile that names no preset takes the default one, so the noise tab always edits one.
+            Input.NoisePreset noisePreset = noisePresetsList.Find(p => p.name == (inputProfile.noisePresetName ?? Defaults.defaultNoisePreset.name));
             if (noisePreset != null)
             {
                 currentNoisePreset = noisePreset;
@@ -179,23 +180,24 @@ namespace _norvoNo
 
         /// <summary>
         /// Sets which channels the electrodes can carry. An electrode counts when the hardware mode
-        /// includes it and, while a board is connected, the board does not report it disconnected
-        /// (0). A channel needs two electrodes of its set, the same sets the ground limit checks
-        /// in UpdateStimTrackbar: yaw E2/E3, pitch E1/E2/E3, roll E2/E3/E4. The left and right
-        /// paths of pitch and roll take the mode's path states.
+        /// includes it and, while a board on the text protocol (whose pong reports e1..e4) is
+        /// connected, the board does not report it disconnected (0). The channels use the sets the
+        /// ground limit checks in UpdateStimTrackbar: yaw runs E2 to E3, pitch from E1 and roll
+        /// from E4 to either side (E2 left, E3 right). The left and right paths of pitch and roll
+        /// take the mode's path states.
         /// </summary>
         private void CheckPotentialElectrodes()
         {
             if (currentHardwareMode is null) return;
 
-            bool e1 = currentHardwareMode.e1_incl != 0 && !(hardwareConnected && hardwareE1 == 0);
-            bool e2 = currentHardwareMode.e2_incl != 0 && !(hardwareConnected && hardwareE2 == 0);
-            bool e3 = currentHardwareMode.e3_incl != 0 && !(hardwareConnected && hardwareE3 == 0);
-            bool e4 = currentHardwareMode.e4_incl != 0 && !(hardwareConnected && hardwareE4 == 0);
+            bool e1 = currentHardwareMode.e1_incl != 0 && !(hardwareConnected && newConnection && hardwareE1 == 0);
+            bool e2 = currentHardwareMode.e2_incl != 0 && !(hardwareConnected && newConnection && hardwareE2 == 0);
+            bool e3 = currentHardwareMode.e3_incl != 0 && !(hardwareConnected && newConnection && hardwareE3 == 0);
+            bool e4 = currentHardwareMode.e4_incl != 0 && !(hardwareConnected && newConnection && hardwareE4 == 0);
 
             bool yaw = e2 && e3;
-            bool pitch = (e1 ? 1 : 0) + (e2 ? 1 : 0) + (e3 ? 1 : 0) >= 2;
-            bool roll = (e2 ? 1 : 0) + (e3 ? 1 : 0) + (e4 ? 1 : 0) >= 2;
+            bool pitch = e1 && (e2 || e3);
+            bool roll = e4 && (e2 || e3);
 
             SetChannelIncludes(ref electrodesPrimary, yaw, pitch, roll);
             SetChannelIncludes(ref electrodesSecondary, yaw, pitch, roll);

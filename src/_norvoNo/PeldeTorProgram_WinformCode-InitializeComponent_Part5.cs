@@ -197,7 +197,7 @@ namespace _norvoNo
             // cmboxInputSelection
             //
             this.cmboxInputSelection.BackColor = SystemColors.WindowFrame;
-            this.cmboxInputSelection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmboxInputSelection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             this.cmboxInputSelection.DropDownWidth = 120;
             this.cmboxInputSelection.Font = new Font("Maven Pro", 8f);
             this.cmboxInputSelection.ForeColor = SystemColors.Window;

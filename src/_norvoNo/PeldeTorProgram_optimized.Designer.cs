@@ -471,7 +471,7 @@ namespace _norvoNo
             // 
             // cmboxUserSelection
             // 
-            cmboxUserSelection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            cmboxUserSelection.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             cmboxUserSelection.Font = new System.Drawing.Font("Maven Pro", 8F);
             cmboxUserSelection.FormattingEnabled = true;
             cmboxUserSelection.Location = new System.Drawing.Point(77, 22);

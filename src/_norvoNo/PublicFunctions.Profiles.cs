@@ -91,6 +91,8 @@ namespace _norvoNo
                     SetRegistryValue(child, RegistryKeys.Signal_Stim_Byte_Position, input.signalStim?.bytePos?.start);
                     SetRegistryValue(child, RegistryKeys.Signal_Stim_Byte_Type, input.signalStim?.bytePos?.type);
                     SetComPortValues(child, input.com);
+                    SetRegistryValue(child, RegistryKeys.COM_Start_Message, input.com?.startMessage);
+                    SetRegistryValue(child, RegistryKeys.COM_Stop_Message, input.com?.stopMessage);
                     SetRegistryValue(child, RegistryKeys.TXT_Path, input.txt?.txtPath);
                     SetRegistryValue(child, RegistryKeys.TXT_Interval_Period, input.txt?.intervalPeriod);
                     SetRegistryValue(child, RegistryKeys.TXT_Auto_Restart, input.txt?.autoRestart);
@@ -98,6 +100,8 @@ namespace _norvoNo
                     SetRegistryValue(child, RegistryKeys.UDP_Listen_Port, input.udp?.listenPort);
                     SetRegistryValue(child, RegistryKeys.UDP_Address, input.udp?.address?.ToString());
                     SetRegistryValue(child, RegistryKeys.UDP_Startstop_Send, input.udp?.startstopSend);
+                    SetRegistryValue(child, RegistryKeys.UDP_Start_Message, input.udp?.startMessage);
+                    SetRegistryValue(child, RegistryKeys.UDP_Stop_Message, input.udp?.stopMessage);
                     // Read back by enum name, not by number.
                     SetRegistryValue(child, RegistryKeys.UDP_Format, input.udp?.format.ToString());
                     SetRegistryValue(child, RegistryKeys.UDP_Ownship_Entity_Id, input.udp?.ownshipEntityId);

@@ -18,6 +18,19 @@ namespace PeldeTor.Tests
                 Assert.Contains(form.Get<TabPage>("tbpageInputTxtFile"), tabs);
                 Assert.Same(form.Get<TabPage>("tbpageInputTxtFile"), form.Get<Button>("btnTxtFileLoad").Parent);
                 Assert.Same(form.Get<TabPage>("tbpageInputUDP"), form.Get<Button>("btnUdpOpenSocket").Parent);
+
+                // A hardware mode without the neck electrode (E4) leaves roll no path.
+                var mode = form.Get<HardwareMode>("currentHardwareMode");
+                int e4 = mode.e4_incl;
+                mode.e4_incl = 0;
+                form.Call("CheckPotentialElectrodes");
+                mode.e4_incl = e4;
+                ProgramUnderTest.Pump(100);
+                Assert.False(form.Get<CheckBox>("ckboxPathRollLeft").Enabled);
+                Assert.True(form.Get<CheckBox>("ckboxPathPitchLeft").Enabled);
+                var electrodes = form.Get<PeldeTorProgram.ElectrodeGroup>("electrodesPrimary");
+                Assert.Equal(0, electrodes.rollLeft.incl + electrodes.rollRight.incl);
+                Assert.Equal(1, electrodes.yaw.incl);
             }
             finally { form.Close(); }
         }

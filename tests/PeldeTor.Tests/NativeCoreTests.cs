@@ -98,7 +98,7 @@ namespace PeldeTor.Tests
             Tick(1);
             Assert.Equal(0.05f, g.yaw.val, 5);
             for (int i = 0; i < 100; i++) Tick(1);
-            Assert.Equal(2f, g.e3.val);
+            Assert.Equal((2f, -2f), (g.e2.val, g.e3.val));
 
             int ticks = 0;
             while (ticks < 200 && (g.e1.val != 0 || g.e2.val != 0 || g.e3.val != 0 || g.e4.val != 0))
@@ -108,6 +108,9 @@ namespace PeldeTor.Tests
             }
             Assert.Equal((0f, 0f, 0f, 0f), (g.e1.val, g.e2.val, g.e3.val, g.e4.val));
             Assert.InRange(ticks, 2, 199);
+            g.yaw.incl = 0; // a path whose include is 0 carries no current
+            Tick(1);
+            Assert.Equal((0f, 0f, 0f), (g.yaw.val, g.e2.val, g.e3.val));
         }
 
         [Fact]

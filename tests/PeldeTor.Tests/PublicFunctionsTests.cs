@@ -36,12 +36,11 @@ namespace PeldeTor.Tests
             RoundTrip(functions, Defaults.defaultSettings);
             RoundTrip(functions, Defaults.defaultDataLog, "currentFile", "currentInput", "currentRawData", "stimCommand", "currentName", "newFile");
             // The board's identity always comes from Defaults, never from the saved profile, and
-            // no profile keeps the serial or UDP start and stop messages (the reader never had them).
+            // the hardware profile keeps no serial start and stop messages (only the input one does).
             RoundTrip(functions, Defaults.defaultHardwareMode, "PNO", "serialNumber", "hardwareVersion", "boardName", "boardNumber",
                 "firmwareVersion", "multistimCapable", "americanProduced", "com.startMessage", "com.stopMessage");
             // The headset has no noise source; only the aircraft data takes noise.
-            RoundTrip(functions, Defaults.defaultInput, "com.startMessage", "com.stopMessage", "udp.startMessage", "udp.stopMessage",
-                "dataHMD.incl.noise");
+            RoundTrip(functions, Defaults.defaultInput, "dataHMD.incl.noise");
         }
 
         /// <summary>

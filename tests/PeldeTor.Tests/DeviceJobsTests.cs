@@ -1,0 +1,144 @@
+using System.Diagnostics;
+using _norvoNo;
+using Microsoft.Win32;
+
+namespace PeldeTor.Tests
+{
+    /// <summary>
+    /// The device inputs through their stand-ins (simulator SDK, headset, game controller) and the
+    /// 3D model viewer, each from the main form as Main starts it.
+    /// </summary>
+    public class DeviceJobsTests
+    {
+        [Fact]
+        public void ChoosingPrepar3DConnectsAndTheAttitudeReachesTheMotionInputs()
+        {
+            string aircraft = Path.GetTempFileName();
+            File.WriteAllText(aircraft, "PLANE PITCH DEGREES = 5\nPLANE BANK DEGREES = -10\nPLANE HEADING DEGREES TRUE = 90\n");
+            Environment.SetEnvironmentVariable("SIMCONNECT_STANDIN_FILE", aircraft);
+            using (var key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\valtaLinGUI\String"))
+                key.SetValue("P3D_SDK_Managed", Path.Combine(ProgramUnderTest.Root, "bin/SimConnect/Microsoft.FlightSimulator.SimConnect.dll"));
+            string simulator = Path.Combine(Path.GetTempPath(), "Prepar3D");
+            File.Copy("/bin/sleep", simulator, true);
+            var process = Process.Start(simulator, "60");
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                form.Call("GuiSettings");
+                form.Get<GUI_Settings>("_guiSettingsForm").Get<ToolStripMenuItem>("menuInputSourcePrepar3D").PerformClick();
+
+                var status = form.Get<RadioButton>("rdbtnInputSDKStatus");
+                Assert.True(ProgramUnderTest.WaitFor(() => status.Text.Contains("SDK Connected"), 8000), status.Text);
+                Assert.True(ProgramUnderTest.WaitFor(() => PlanePitch(form) == 5f), PlanePitch(form).ToString());
+            }
+            finally
+            {
+                form.Close();
+                process.Kill();
+                Environment.SetEnvironmentVariable("SIMCONNECT_STANDIN_FILE", null);
+            }
+        }
+
+        // The plane attitude the SDK hands on, before or after the graphics tick averages it.
+        static float PlanePitch(PeldeTorProgram form)
+        {
+            var position = form.Get<object>("planeInputOrientationPos");
+            int counter = position.Get<int>("counter");
+            var axes = position.Get<PeldeTorProgram.ThreeAxis>(counter > 0 ? "total" : "average");
+            return counter > 0 ? axes.pitch / counter : axes.pitch;
+        }
+
+        [Fact]
+        public void EnablingTheHeadsetMovesTheHeadPosition()
+        {
+            string pose = Path.GetTempFileName();
+            File.WriteAllText(pose, "0 0 0");
+            Environment.SetEnvironmentVariable("XR_STANDIN_POSE_FILE", pose);
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                form.Get<CheckBox>("ckboxHmdAutoConnect").Checked = true;
+                form.Get<CheckBox>("ckboxEnableHeadset").Checked = true;
+                Assert.True(form.Get<GroupBox>("gpboxOpenXR").Visible);
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("isHMDLinked"), 15000), form.Get<Label>("lblHmdStatus").Text);
+
+                // The head turns a little further on every look, as a worn headset never holds still.
+                var yaw = form.Get<TrackBar>("trkbarPsi");
+                int step = 0;
+                Assert.True(ProgramUnderTest.WaitFor(() => { File.WriteAllText(pose, $"{20 + step++ % 5} 0 0"); return yaw.Value != 0; }));
+            }
+            finally
+            {
+                form.Close();
+                Environment.SetEnvironmentVariable("XR_STANDIN_POSE_FILE", null);
+            }
+        }
+
+        [Fact]
+        public void AControllerFromTheFileShowsUpAndItsBoundButtonRaisesTheYawPeak()
+        {
+            // Button 0 of a controller with two axes is bit 5; the saved profile binds it to
+            // "stim yaw +" and has the controller enabled.
+            string name = "Stand-in Pad (258 | 1118)";
+            using (var key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\valtaLinGUI\GameController\" + name))
+            {
+                key.SetValue("Game_Controller_Name", name);
+                key.SetValue("Game_Controller_Product_ID", 258);
+                key.SetValue("Game_Controller_Vendor_ID", 1118);
+                key.SetValue("Game_Controller_Enabled", "True");
+                key.SetValue("Game_Controller_Adjust_Stim_Pos_Yaw", 32);
+            }
+            string pad = Path.GetTempFileName();
+            File.WriteAllText(pad, "name: Stand-in Pad\nproduct: 258\nvendor: 1118\nbuttons: 0 0\naxes: 0.5 0.5\n");
+            Environment.SetEnvironmentVariable("GAMECONTROLLER_STANDIN_FILE", pad);
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                var icon = form.Get<PictureBox>("pcboxGC1");
+                Assert.True(ProgramUnderTest.WaitFor(() => icon.Visible && form.Get<GameController>("gc1").use == 1), "controller not in use");
+
+                var peak = form.Get<TrackBar>("trkbarStimPeakYaw");
+                int before = peak.Value;
+                File.WriteAllText(pad, "name: Stand-in Pad\nproduct: 258\nvendor: 1118\nbuttons: 1 0\naxes: 0.5 0.5\n");
+                Assert.True(ProgramUnderTest.WaitFor(() => peak.Value > before), peak.Value.ToString());
+            }
+            finally
+            {
+                form.Close();
+                Environment.SetEnvironmentVariable("GAMECONTROLLER_STANDIN_FILE", null);
+                File.Delete(pad);
+                Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\valtaLinGUI\GameController\" + name, false);
+            }
+        }
+
+        [Fact]
+        public void ThreeDGraphicsShowTheViewersAndModelAdjustReachesTheirMatrices()
+        {
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                form.Call("GuiSettings");
+                var settings = form.Get<GUI_Settings>("_guiSettingsForm");
+                settings.Get<ToolStripMenuItem>("menuSettings3Dmodels").PerformClick();
+                settings.Get<ToolStripMenuItem>("menuSettings2DModels").PerformClick();
+                ProgramUnderTest.Pump(200);
+                Assert.Contains(form.Get<Panel>("pnlHeadTopGraphic").Controls.Cast<Control>(), c => c.GetType().Name == "GLControl" && c.Visible);
+                Assert.Contains(form.Get<Panel>("pnlHeadProfileGraphic").Controls.Cast<Control>(), c => c.GetType().Name == "GLControl" && c.Visible);
+
+                var viewer = form.Get<ModelViewer>("currentModelViewerHead");
+                viewer.Adjust(form.Get<List<ModelViewer>>("modelViewersList"), form.Get<List<string>>("availableSTLsList"), form.Get<PublicFunctions>("_publicFunctions"));
+                var adjust = Application.OpenForms.OfType<ModelAdjust>().Single();
+                object baseRotation = viewer.Get<object>("baseRotationMatrix");
+                adjust.Get<NumericUpDown>("numYaw").Value = 45;
+                Assert.NotEqual(baseRotation, viewer.Get<object>("baseRotationMatrix"));
+
+                viewer.SetScale(0.01f);
+                adjust.Get<Button>("btnFitToView").PerformClick();
+                Assert.Equal(viewer.FitToView().scale, viewer.scale);
+                Assert.NotEqual(0.01f, viewer.scale);
+                adjust.Close();
+            }
+            finally { form.Close(); }
+        }
+    }
+}

@@ -1,0 +1,235 @@
+using System.Reflection;
+using _norvoNo;
+
+namespace PeldeTor.Tests
+{
+    /// <summary>
+    /// The settings window opened from the main form's settings icon, its monitor and command box,
+    /// settings export/import, and the user, input and hardware profiles of the main form.
+    /// </summary>
+    public class SettingsJobsTests
+    {
+        /// <summary>
+        /// Menu choices reach the main form through the Pass* events, the monitor shows what comes
+        /// in, and the command box reaches the board. One window: a main form started after another
+        /// form's settings window was open misses the board here (test order, not a job).
+        /// </summary>
+        [Fact]
+        public void SettingsWindowMenusMonitorAndCommandBox()
+        {
+            using var hardware = new ProgramUnderTest.Hardware("/dev/ttyUSB9");
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected"), 10000), form.Get<RadioButton>("rdbtnHardwareStatus").Text + " / " + hardware.Received());
+                var settings = OpenSettings(form);
+                settings.Get<ToolStripMenuItem>("menuSettingsSensitivityModelCubic").PerformClick();
+                Assert.Equal(SensitivityModel.Cubic, form.Get<Settings>("currentSettings").sensitivityModel);
+
+                // The default input port has DTR and RTS on; turning RTS off leaves DTR on.
+                settings.Get<ToolStripMenuItem>("menuFlowRTS").PerformClick();
+                var com = form.Get<Input>("currentInputProfile").com;
+                Assert.False(com.rtsEnable);
+                Assert.True(com.dtrEnable);
+
+                var receive = settings.Get<ToolStripMenuItem>("menuMonitorDataReceive");
+                if (!receive.Checked) receive.PerformClick();
+                settings.Get<ToolStripMenuItem>("menuRunInputs").PerformClick();
+
+                form.Get<TrackBar>("trkbarAlpha").Value += 10;
+                var monitor = settings.Get<RichTextBox>("txtboxMonitor");
+                Assert.True(ProgramUnderTest.WaitFor(() => monitor.Text.Contains("[I←]") && monitor.Text.Contains("yaw:")), monitor.Text);
+
+                settings.Get<TextBox>("txtboxSerialHardware").Text = "<version>";
+                settings.Get<Button>("btnHardwareSend").PerformClick();
+                Assert.True(ProgramUnderTest.WaitFor(() => hardware.Received().Contains("<version>")), hardware.Received());
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
+        public void ImportedSettingsBringBackADeletedProfile()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".json");
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                var users = form.Get<ComboBox>("cmboxUserSelection");
+                users.Text = "Exported";
+                Click(form.Get<PictureBox>("pcboxUserSaveProfile"));
+                var settings = OpenSettings(form);
+                using (AnswerFileDialog(file))
+                    settings.Get<ToolStripMenuItem>("menuSettingsExport").PerformClick();
+                Assert.True(File.Exists(file));
+
+                users.SelectedItem = "Exported";
+                Click(form.Get<PictureBox>("pcboxUserDeleteProfile"));
+                Assert.DoesNotContain("Exported", users.Items.Cast<string>());
+
+                var shown = new List<string>();
+                using (AnswerFileDialog(file))
+                using (Answer("Import", "OK", shown))
+                    settings.Get<ToolStripMenuItem>("menuSettingsImport").PerformClick();
+                Assert.Single(shown);
+            }
+            finally { Close(form); File.Delete(file); }
+
+            // Imported settings apply at the next start.
+            form = ProgramUnderTest.Start();
+            try
+            {
+                var users = form.Get<ComboBox>("cmboxUserSelection");
+                Assert.Contains("Exported", users.Items.Cast<string>());
+                users.SelectedItem = "Exported";
+                Click(form.Get<PictureBox>("pcboxUserDeleteProfile"));
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
+        public void UserProfileSavesLoadsAndDeletes()
+        {
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                var users = form.Get<ComboBox>("cmboxUserSelection");
+                var peak = form.Get<TrackBar>("trkbarStimPeakYaw");
+                int defaultPeak = peak.Value;
+                int alicePeak = defaultPeak + peak.Maximum / 10;
+                peak.Value = alicePeak;
+                users.Text = "Alice";
+                Click(form.Get<PictureBox>("pcboxUserSaveProfile"));
+                Assert.Equal("Alice", users.SelectedItem);
+
+                users.SelectedItem = "Default";
+                Assert.InRange(peak.Value, defaultPeak - 1, defaultPeak);
+                users.SelectedItem = "Alice";
+                Assert.InRange(peak.Value, alicePeak - 1, alicePeak);
+
+                Click(form.Get<PictureBox>("pcboxUserDeleteProfile"));
+                Assert.DoesNotContain("Alice", users.Items.Cast<string>());
+                Assert.Equal("Default", users.SelectedItem);
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
+        public void InputAndHardwareProfilesSaveLoadAndDelete()
+        {
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                var inputs = form.Get<ComboBox>("cmboxInputSelection");
+                inputs.Text = "Sim";
+                Click(form.Get<PictureBox>("pcboxInputSaveProfile"));
+                Assert.Equal("Sim", inputs.SelectedItem);
+                inputs.SelectedItem = "Default";
+                Assert.Equal("Default", form.Get<Input>("currentInputProfile").name);
+                inputs.SelectedItem = "Sim";
+                Assert.Equal("Sim", form.Get<Input>("currentInputProfile").name);
+                Click(form.Get<PictureBox>("pcboxInputDeleteProfile"));
+                Assert.DoesNotContain("Sim", inputs.Items.Cast<string>());
+
+                // The hardware profile icons show from admin level 1, which a user name unlocks.
+                var users = form.Get<ComboBox>("cmboxUserSelection");
+                users.Text = "Admin";
+                Click(form.Get<PictureBox>("pcboxUserSaveProfile"));
+                var save = form.Get<PictureBox>("pcboxHardwareSaveMode");
+                Assert.True(save.Visible);
+
+                var modes = form.Get<ComboBox>("cmboxHardwareModeSelection");
+                string first = (string)modes.Items[0];
+                modes.Text = "Bench";
+                Click(save);
+                Assert.Equal("Bench", modes.SelectedItem);
+                modes.SelectedItem = first;
+                Assert.Equal(first, form.Get<HardwareMode>("currentHardwareMode").name);
+                modes.SelectedItem = "Bench";
+                Assert.Equal("Bench", form.Get<HardwareMode>("currentHardwareMode").name);
+                Click(form.Get<PictureBox>("pcboxHardwareDeleteMode"));
+                Assert.DoesNotContain("Bench", modes.Items.Cast<string>());
+                users.SelectedItem = "Admin";
+                Click(form.Get<PictureBox>("pcboxUserDeleteProfile"));
+            }
+            finally { Close(form); }
+        }
+
+        [Fact]
+        public void SavingAProfileWithoutANameAsksForOne()
+        {
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                var users = form.Get<ComboBox>("cmboxUserSelection");
+                int count = users.Items.Count;
+                users.Text = "";
+                var shown = new List<string>();
+                using (Answer("ERROR", "OK", shown))
+                    Click(form.Get<PictureBox>("pcboxUserSaveProfile"));
+                Assert.Contains("Please enter a name for the user profile.", Assert.Single(shown));
+                Assert.Equal(count, users.Items.Count);
+            }
+            finally { Close(form); }
+        }
+
+        /// <summary>The settings icon of the Input box, as the user clicks it.</summary>
+        private static GUI_Settings OpenSettings(PeldeTorProgram form)
+        {
+            Click(form.Get<PictureBox>("pcboxInputDataPlane"));
+            ProgramUnderTest.Pump(300);
+            var settings = form.Get<GUI_Settings>("_guiSettingsForm");
+            Assert.True(settings.Visible);
+            return settings;
+        }
+
+        private static void Close(PeldeTorProgram form)
+        {
+            var settings = form.Get<GUI_Settings>("_guiSettingsForm");
+            if (settings != null && !settings.IsDisposed) settings.Close();
+            form.Close();
+        }
+
+        private static void Click(Control control) =>
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+
+        private static IEnumerable<Control> Descendants(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+
+        /// <summary>
+        /// Answers the modal box with this title (CustomMessageBox) by clicking the button, and
+        /// records the text it showed. Disposing stops answering.
+        /// </summary>
+        private static IDisposable Answer(string title, string button, List<string> shown)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.Text == title).ToList())
+                {
+                    shown.Add(string.Join("\n", Descendants(box).OfType<Label>().Select(l => l.Text)));
+                    Descendants(box).OfType<Button>().First(b => b.Text == button).PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Types the path into the open or save file dialog and accepts it.</summary>
+        private static IDisposable AnswerFileDialog(string path)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.AcceptButton != null).ToList())
+                {
+                    var name = dialog.Controls.Cast<Control>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown);
+                    if (name == null) continue;
+                    name.Text = path;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+    }
+}
