@@ -5,9 +5,10 @@
 # the other stand-ins and the environment variables that feed them.
 set -euo pipefail
 cd "$(dirname "$0")"
+rm -f /dev/ttyUSB9
 stubs/hardware/run.sh /dev/ttyUSB9 "${HARDWARE_BOARD:-stubs/hardware/board.txt}" 2> bin/hardware.log &
 hardware=$!
+trap 'kill "$hardware" 2>/dev/null || true' EXIT
 for i in $(seq 50); do [ -e /dev/ttyUSB9 ] && break; sleep 0.1; done
 cd bin
 MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts/fonts.conf" LD_PRELOAD="$PWD/libptyioctl.so" xvfb-run -a -s "-screen 0 1920x1080x24" mono PeldeTorProgram.exe || true
-kill "$hardware" 2>/dev/null || true

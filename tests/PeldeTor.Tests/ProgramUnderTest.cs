@@ -66,6 +66,7 @@ namespace PeldeTor.Tests
             public Hardware(string link = "/dev/ttyUSB9", params string[] board)
             {
                 Link = link;
+                if (File.Exists(link)) File.Delete(link);
                 string args = string.Join(" ", board.Length > 0 ? board : new[] { Path.Combine(Root, "stubs/hardware/board.txt") });
                 process = Process.Start(new ProcessStartInfo("bash", $"-c \"exec {Root}/stubs/hardware/run.sh {link} {args} 2> {log}\"") { UseShellExecute = false });
                 var clock = Stopwatch.StartNew();
