@@ -67,16 +67,6 @@ namespace _norvoNo
         {
             return hz > 0 ? Math.Max(1000f / hz, 1f) : Timeout.Infinite;
         }
-
-        public float ConvertToRad(float deg)
-        {
-            return _CppDLL.ConvertToRad(deg);
-        }
-
-        public float ConvertToDeg(float rad)
-        {
-            return _CppDLL.ConvertToDeg(rad);
-        }
         #endregion
     }
 }
