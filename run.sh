@@ -11,4 +11,6 @@ hardware=$!
 trap 'kill "$hardware" 2>/dev/null || true' EXIT
 for i in $(seq 50); do [ -e /dev/ttyUSB9 ] && break; sleep 0.1; done
 cd bin
-MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts/fonts.conf" LD_PRELOAD="$PWD/libptyioctl.so" xvfb-run -a -s "-screen 0 1920x1080x24" mono PeldeTorProgram.exe || true
+# The pipe keeps the display while a copy that the program restarts (RESET REGISTRY) runs: that copy
+# inherits the pipe, and cat ends only when both have ended.
+MONO_IOMAP=all FONTCONFIG_FILE="$PWD/fonts/fonts.conf" LD_PRELOAD="$PWD/libptyioctl.so" xvfb-run -a -s "-screen 0 1920x1080x24" sh -c 'mono PeldeTorProgram.exe | cat' || true

@@ -369,6 +369,7 @@ namespace _norvoNo
                 {
                     headPosInput.UpdateTotals(headOuts);
                 }
+                LatencyInstrumentation.RecordInput(e.Source);
 
                 // Update display
                 UpdateMonitorDisplay(e, time, outs, headOuts);

@@ -200,6 +200,7 @@ public partial class PeldeTorProgram : Form
                 SendHardwareMessage($"<stim {currentHardwareMode.numOfPhases} {command}>", serialPortHardware.PortName);
             else
                 SendDataToHardware();
+            LatencyInstrumentation.RecordOutput();
         }
         System.Threading.Thread.EndCriticalRegion();
 

@@ -822,6 +822,8 @@ namespace _norvoNo
                 catch { }
             }
             hardwareConnected = false;
+            // A start stopped by the Software Manager check read no profiles: nothing to save.
+            if (currentSettings == null) return;
 
             // Native text-file memory is released before the Txtfile profiles are written back to
             // the registry.

@@ -26,6 +26,7 @@ namespace _norvoNo
                 return;
             }
 
+            LatencyInstrumentation.EnsureInitialized();
             DisplayVersion(); // Version Number
             GetAdjustableSizing();
             formClosingEvent.Reset();

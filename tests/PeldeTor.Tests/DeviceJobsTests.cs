@@ -137,6 +137,9 @@ namespace PeldeTor.Tests
                 Assert.Equal(viewer.FitToView().scale, viewer.scale);
                 Assert.NotEqual(0.01f, viewer.scale);
                 adjust.Close();
+                // Back to the flat graphics, which the next start reads.
+                settings.Get<ToolStripMenuItem>("menuSettings3Dmodels").PerformClick();
+                settings.Get<ToolStripMenuItem>("menuSettings2DModels").PerformClick();
             }
             finally { form.Close(); }
         }

@@ -82,6 +82,34 @@ namespace PeldeTor.Tests
             finally { form.Close(); }
         }
 
+        /// <summary>With PELDETOR_LATENCY_LOG=1 the stimulation frames are logged with their latency from the last UDP sample.</summary>
+        [Fact]
+        public void LatencyLogTimesTheFramesFromTheLastUdpSample()
+        {
+            string temp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Environment.SetEnvironmentVariable("PELDETOR_LATENCY_LOG", "1");
+            Environment.SetEnvironmentVariable("TEMP", temp);
+            using var hardware = new ProgramUnderTest.Hardware("/dev/ttyUSB9");
+            var form = ProgramUnderTest.Start();
+            using var sender = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
+            try
+            {
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected")));
+                IncludeSource(form, "menuInputSourceUDP", "tbpageInputUDP");
+                int port = OpenUdpSocket(form);
+                form.Get<Button>("btnStimulationStart").PerformClick();
+                byte[] line = Encoding.UTF8.GetBytes("0.5,-0.3,0.2\n");
+                sender.Send(line, line.Length, new IPEndPoint(IPAddress.Loopback, port));
+                string folder = Path.Combine(temp, "valtalin-latency");
+                // Rows reach the file 32 at a time.
+                Func<string[]> rows = () => Directory.GetFiles(folder).SelectMany(f => new StreamReader(new FileStream(f, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)).ReadToEnd().Split('\n')).ToArray();
+                Assert.True(ProgramUnderTest.WaitFor(() => rows().Length > 32, 10000));
+                Assert.Equal("sample,wall_time_iso,input_ticks,output_ticks,latency_ms,source", rows()[0]);
+                Assert.StartsWith("UDP:127.0.0.1:", rows()[1].Split(',')[5]);
+            }
+            finally { form.Close(); }
+        }
+
         [Fact]
         public void UdpCigiEntityStateMovesTheInputs()
         {

@@ -34,5 +34,42 @@ namespace PeldeTor.Tests
             }
             finally { form.Close(); }
         }
+
+        /// <summary>
+        /// A click on the title switches to the compact layout, the controls follow the window's
+        /// size, and the next start comes up in the layout the last one closed in.
+        /// </summary>
+        [Fact]
+        public void TitleClickSwitchesToTheCompactLayoutKeptForTheNextStart()
+        {
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                Click(form.Get<Label>("lblTitle"));
+                Assert.Same(form.Get<GroupBox>("gpboxGraphics"), form.Get<Control>("graphTimeChart").Parent);
+                Assert.False(form.Get<TabControl>("tbcntrlHardware").Visible);
+                Assert.Equal("All", form.Get<Label>("lblStimPeakYaw").Text);
+
+                var start = form.Get<Button>("btnStimulationStart");
+                int width = start.Width;
+                form.Width /= 2;
+                ProgramUnderTest.Pump(100);
+                Assert.InRange(start.Width, width / 3, width * 2 / 3);
+            }
+            finally { form.Close(); }
+
+            form = ProgramUnderTest.Start();
+            try
+            {
+                Assert.Same(form.Get<GroupBox>("gpboxGraphics"), form.Get<Control>("graphTimeChart").Parent);
+                Click(form.Get<Label>("lblTitle"));
+                Assert.Same(form.Get<Panel>("pnlFront"), form.Get<Control>("graphTimeChart").Parent);
+                Assert.Equal("Yaw", form.Get<Label>("lblStimPeakYaw").Text);
+            }
+            finally { form.Close(); }
+        }
+
+        private static void Click(Control control) =>
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
     }
 }

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.Reflection;
 using _norvoNo;
 
@@ -168,6 +169,61 @@ namespace PeldeTor.Tests
                     Click(form.Get<PictureBox>("pcboxUserSaveProfile"));
                 Assert.Contains("Please enter a name for the user profile.", Assert.Single(shown));
                 Assert.Equal(count, users.Items.Count);
+            }
+            finally { Close(form); }
+        }
+
+        /// <summary>
+        /// A Software Manager older than 2.0 stops the start; "CHECK FOR UPDATES" starts the one
+        /// the registry names.
+        /// </summary>
+        [Fact]
+        public void SoftwareManagerIsCheckedAtStartAndStartedForUpdates()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string manager = Path.Combine(folder, "norvoNoManager.exe"), started = Path.Combine(folder, "started");
+            using var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\VALTALIN");
+            try
+            {
+                // An assembly of version 1.0.0.0 stands for an old Software Manager.
+                key.SetValue("SoftwareManagerPath", typeof(SettingsJobsTests).Assembly.Location);
+                var shown = new List<string>();
+                PeldeTorProgram refused;
+                using (Answer("Software Manager Update Required", "OK", shown))
+                    refused = ProgramUnderTest.Start();
+                Assert.Single(shown);
+                Assert.False(refused.Visible);
+
+                File.WriteAllText(manager, $"#!/bin/sh\ntouch {started}\n");
+                Process.Start("chmod", $"+x {manager}").WaitForExit();
+                key.SetValue("SoftwareManagerPath", manager);
+                var form = ProgramUnderTest.Start();
+                try
+                {
+                    OpenSettings(form).Get<ToolStripMenuItem>("menuSettingsCheckForUpdate").PerformClick();
+                    Assert.True(ProgramUnderTest.WaitFor(() => File.Exists(started)));
+                }
+                finally { Close(form); }
+            }
+            finally { key.DeleteValue("SoftwareManagerPath"); Directory.Delete(folder, true); }
+        }
+
+        /// <summary>"RESET REGISTRY", once confirmed, deletes the saved profiles and ends the program to start it again.</summary>
+        [Fact]
+        public void ResetRegistryDeletesTheProfilesAndEndsTheProgram()
+        {
+            const string saved = @"SOFTWARE\valtaLinGUI\User\Reset";
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                form.Get<ComboBox>("cmboxUserSelection").Text = "Reset";
+                Click(form.Get<PictureBox>("pcboxUserSaveProfile"));
+                Assert.NotNull(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(saved));
+                var settings = OpenSettings(form);
+                using (Answer("IMPORTANT", "Continue", new List<string>()))
+                    settings.Get<ToolStripMenuItem>("menuSettingsResetRegistry").PerformClick();
+                Assert.True(ProgramUnderTest.WaitFor(() => !form.Visible));
+                Assert.Null(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(saved));
             }
             finally { Close(form); }
         }

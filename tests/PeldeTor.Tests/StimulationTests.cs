@@ -98,6 +98,25 @@ namespace PeldeTor.Tests
             finally { form.Close(); }
         }
 
+        /// <summary>While stimulating, the live display shows the yaw electrode's current and the time graph its trace.</summary>
+        [Fact]
+        public void LiveDisplayShowsTheElectrodeCurrentAndTheTimeGraph()
+        {
+            using var hardware = new ProgramUnderTest.Hardware("/dev/ttyUSB9");
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected")));
+                form.Get<TrackBar>("trkbarAlpha").Value = form.Get<TrackBar>("trkbarAlpha").Maximum;
+                form.Get<Button>("btnStimulationStart").PerformClick();
+                var yaw = form.Get<Label>("lblElectrodeYaw");
+                Assert.True(ProgramUnderTest.WaitFor(() => yaw.Text.EndsWith(" mA") && form.Get<PictureBox>("pcboxElectrodeYaw").Visible), yaw.Text);
+                var graph = form.Get<System.Windows.Forms.DataVisualization.Charting.Chart>("graphTimeChart");
+                Assert.True(ProgramUnderTest.WaitFor(() => graph.Series["Yaw"].Points.Any(p => p.YValues[0] != 0)));
+            }
+            finally { form.Close(); }
+        }
+
         [Fact]
         public void DataLogGetsHeaderAndRowsWhileStimulating()
         {
@@ -167,6 +186,17 @@ namespace PeldeTor.Tests
                 Assert.Contains(form.Get<TabPage>("tbpageHardware2ChnlDC"), tabs.Cast<TabPage>());
                 Assert.Contains(form.Get<TabPage>("tbpageTesting"), tabs.Cast<TabPage>());
                 Assert.True(form.Get<PictureBox>("pcboxHardwarePortSettings").Visible);
+
+                // The Testing tab's first button puts the unconnected hardware in test mode; a
+                // click on the port bar then stands for a connected board.
+                var status = form.Get<RadioButton>("rdbtnHardwareStatus");
+                var bar = form.Get<ProgressBar>("pgrsbarHardwarePort");
+                Assert.True(ProgramUnderTest.WaitFor(() => status.Text == "Status: No hardware found"));
+                form.Get<TabControl>("tbcntrlHardware").SelectedTab = form.Get<TabPage>("tbpageTesting");
+                form.Get<Button>("button1").PerformClick();
+                Assert.True(ProgramUnderTest.WaitFor(() => status.Text == "Status: Test Mode" && bar.Value == 25), status.Text);
+                form.Call("pgrsbarHardwarePort_Click", bar, EventArgs.Empty);
+                Assert.True(ProgramUnderTest.WaitFor(() => status.Text.StartsWith("Status: Test Port") && bar.Value == 75), status.Text);
             }
             finally { form.Close(); }
         }
