@@ -49,6 +49,22 @@ namespace PeldeTor.Tests
         }
 
         [Fact]
+        public void ClosingWhileStimulatingRampsToZeroAndStopsTheBoard()
+        {
+            using var hardware = new ProgramUnderTest.Hardware("/dev/ttyUSB9");
+            var form = ProgramUnderTest.Start();
+            Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected")));
+            form.Get<TrackBar>("trkbarAlpha").Value = form.Get<TrackBar>("trkbarAlpha").Maximum;
+            form.Get<Button>("btnStimulationStart").PerformClick();
+            Assert.True(ProgramUnderTest.WaitFor(() => StimLevels(hardware.Received()).Any(l => l.Any(v => v != 0))));
+
+            form.Close();
+            Assert.True(ProgramUnderTest.WaitFor(() => hardware.Received().Contains("received <stop>")));
+            var received = hardware.Received();
+            Assert.All(StimLevels(received.Substring(0, received.IndexOf("received <stop>"))).Last(), v => Assert.Equal(0, v));
+        }
+
+        [Fact]
         public void StatusByteBoardGetsBinaryFrames()
         {
             // A board that answers only the binary probe is driven with five-byte frames.
@@ -78,7 +94,7 @@ namespace PeldeTor.Tests
                 Assert.Equal(0, form.Get<ProgressBar>("pgrsbarHardwarePort").Value);
                 form.Call("pgrsbarHardwarePort_Click", null, EventArgs.Empty);
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected") && form.Get<ProgressBar>("pgrsbarHardwarePort").Value == 100));
-                Assert.True(form.Get<Button>("btnStimulationStart").Enabled);
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Button>("btnStimulationStart").Enabled));
             }
             finally { form.Close(); }
         }
@@ -197,6 +213,30 @@ namespace PeldeTor.Tests
                 Assert.True(ProgramUnderTest.WaitFor(() => status.Text == "Status: Test Mode" && bar.Value == 25), status.Text);
                 form.Call("pgrsbarHardwarePort_Click", bar, EventArgs.Empty);
                 Assert.True(ProgramUnderTest.WaitFor(() => status.Text.StartsWith("Status: Test Port") && bar.Value == 75), status.Text);
+                form.Call("pcboxUserDeleteProfile_Click", null, EventArgs.Empty);
+            }
+            finally { form.Close(); }
+        }
+
+        /// <summary>With more than one phase, an edited stim rate goes to the board from the port settings icon (admin level 2).</summary>
+        [Fact]
+        public void EditedStimRateIsSentByThePortSettingsIcon()
+        {
+            using var hardware = new ProgramUnderTest.Hardware("/dev/ttyUSB9");
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected") && form.Get<bool>("multistimEnabled")));
+                form.Get<ComboBox>("cmboxUserSelection").Text = "Admin Harrow";
+                form.Call("pcboxUserSaveProfile_Click", null, EventArgs.Empty);
+                form.Get<ComboBox>("cmboxHardwarePhases").SelectedIndex = 2;
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Label>("lblHardwareMcSpeed").Text == "stim rate"));
+                form.Get<TextBox>("txtboxHardwareMcSpeed").Text = "2.5";
+                var icon = form.Get<PictureBox>("pcboxHardwarePortSettings");
+                Assert.True(icon.Visible);
+                form.Call("pcboxHardwarePortSettings_Click", icon, EventArgs.Empty);
+                Assert.True(ProgramUnderTest.WaitFor(() => hardware.Received().Contains("received <rate 2500>")), hardware.Received());
+                form.Call("pcboxUserDeleteProfile_Click", null, EventArgs.Empty);
             }
             finally { form.Close(); }
         }
