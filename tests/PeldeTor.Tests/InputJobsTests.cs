@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using _norvoNo;
+using static PeldeTor.Tests.ProgramUnderTest;
 
 namespace PeldeTor.Tests
 {
@@ -293,14 +294,6 @@ namespace PeldeTor.Tests
             return port;
         }
 
-        /// <summary>Opens the Settings window from the input group's icon.</summary>
-        private static GUI_Settings OpenSettings(PeldeTorProgram form)
-        {
-            Click(form.Get<PictureBox>("pcboxInputDataPlane"));
-            ProgramUnderTest.Pump(200);
-            return form.Get<GUI_Settings>("_guiSettingsForm");
-        }
-
         /// <summary>Ticks a source in the Settings window's Input Control menu; its tab must appear.</summary>
         private static GUI_Settings IncludeSource(PeldeTorProgram form, string menuItem, string tab)
         {
@@ -317,39 +310,5 @@ namespace PeldeTor.Tests
         /// <summary>The motion sliders show yaw right, pitch down and roll right.</summary>
         private static bool MotionShown(PeldeTorProgram form) =>
             form.Get<TrackBar>("trkbarAlpha").Value > 0 && form.Get<TrackBar>("trkbarBeta").Value < 0 && form.Get<TrackBar>("trkbarGamma").Value > 0;
-
-        private static void Click(Control control) => typeof(Control).GetMethod("OnClick", AnyInstance).Invoke(control, new object[] { EventArgs.Empty });
-
-        /// <summary>
-        /// While a modal loop runs, answers a file dialog with the path, OKs a message box, and
-        /// OKs the program's error box, keeping its message in errors.
-        /// </summary>
-        private static IDisposable AnswerDialogs(string path, List<string> errors = null)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                {
-                    if (open.GetType().GetField("owner", AnyInstance)?.GetValue(open) is FileDialog dialog)
-                    {
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", AnyInstance).GetValue(dialog)).Text = path;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", AnyInstance).GetValue(dialog)).PerformClick();
-                    }
-                    else if (open.GetType().Name == "MessageBoxForm")
-                    {
-                        open.DialogResult = DialogResult.OK;
-                    }
-                    else if (open.Text == "ERROR" && errors != null)
-                    {
-                        var controls = open.Controls[0].Controls;
-                        errors.Add(controls[0].Text);
-                        controls[2].Controls.Cast<Button>().First(b => b.Text == "OK").PerformClick();
-                    }
-                }
-            };
-            timer.Start();
-            return timer;
-        }
     }
 }

@@ -1,4 +1,5 @@
 using _norvoNo;
+using static PeldeTor.Tests.ProgramUnderTest;
 
 namespace PeldeTor.Tests
 {
@@ -68,8 +69,5 @@ namespace PeldeTor.Tests
             }
             finally { form.Close(); }
         }
-
-        private static void Click(Control control) =>
-            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
     }
 }

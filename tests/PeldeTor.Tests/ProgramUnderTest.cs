@@ -10,6 +10,8 @@ namespace PeldeTor.Tests
     /// </summary>
     public static class ProgramUnderTest
     {
+        private const System.Reflection.BindingFlags AnyInstance = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic;
+
         public static readonly string Root = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ProgramUnderTest).Assembly.Location), ".."));
 
         public static PeldeTorProgram Start()
@@ -24,15 +26,61 @@ namespace PeldeTor.Tests
         /// <summary>A field of the form (controls and state are private), read by name.</summary>
         public static T Get<T>(this object owner, string name)
         {
-            var field = owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+            var field = owner.GetType().GetField(name, AnyInstance);
             return (T)field.GetValue(owner);
         }
 
         /// <summary>Calls a private method of the form, e.g. a handler, by name.</summary>
         public static object Call(this object owner, string name, params object[] args)
         {
-            var method = owner.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+            var method = owner.GetType().GetMethod(name, AnyInstance);
             return method.Invoke(owner, args);
+        }
+
+        /// <summary>A click as the user makes it, also on a picture box or label (no PerformClick).</summary>
+        public static void Click(Control control) =>
+            typeof(Control).GetMethod("OnClick", AnyInstance).Invoke(control, new object[] { EventArgs.Empty });
+
+        /// <summary>Opens the Settings window from the input group's icon.</summary>
+        public static GUI_Settings OpenSettings(PeldeTorProgram form)
+        {
+            Click(form.Get<PictureBox>("pcboxInputDataPlane"));
+            Pump(300);
+            var settings = form.Get<GUI_Settings>("_guiSettingsForm");
+            Assert.True(settings.Visible);
+            return settings;
+        }
+
+        /// <summary>
+        /// While a modal loop runs, answers a file dialog with the path, OKs a message box, and
+        /// OKs the program's error box, keeping its message in errors.
+        /// </summary>
+        public static IDisposable AnswerDialogs(string path, List<string> errors = null)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (open.GetType().GetField("owner", AnyInstance)?.GetValue(open) is FileDialog dialog)
+                    {
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", AnyInstance).GetValue(dialog)).Text = path;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", AnyInstance).GetValue(dialog)).PerformClick();
+                    }
+                    else if (open.GetType().Name == "MessageBoxForm")
+                    {
+                        open.DialogResult = DialogResult.OK;
+                    }
+                    else if (open.Text == "ERROR" && errors != null)
+                    {
+                        var controls = open.Controls[0].Controls;
+                        errors.Add(controls[0].Text);
+                        controls[2].Controls.Cast<Button>().First(b => b.Text == "OK").PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         public static void Pump(int milliseconds)

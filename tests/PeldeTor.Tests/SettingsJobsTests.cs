@@ -1,6 +1,7 @@
 using System.Diagnostics;
 using System.Reflection;
 using _norvoNo;
+using static PeldeTor.Tests.ProgramUnderTest;
 
 namespace PeldeTor.Tests
 {
@@ -59,7 +60,7 @@ namespace PeldeTor.Tests
                 users.Text = "Exported";
                 Click(form.Get<PictureBox>("pcboxUserSaveProfile"));
                 var settings = OpenSettings(form);
-                using (AnswerFileDialog(file))
+                using (AnswerDialogs(file))
                     settings.Get<ToolStripMenuItem>("menuSettingsExport").PerformClick();
                 Assert.True(File.Exists(file));
 
@@ -68,7 +69,7 @@ namespace PeldeTor.Tests
                 Assert.DoesNotContain("Exported", users.Items.Cast<string>());
 
                 var shown = new List<string>();
-                using (AnswerFileDialog(file))
+                using (AnswerDialogs(file))
                 using (Answer("Import", "OK", shown))
                     settings.Get<ToolStripMenuItem>("menuSettingsImport").PerformClick();
                 Assert.Single(shown);
@@ -228,25 +229,12 @@ namespace PeldeTor.Tests
             finally { Close(form); }
         }
 
-        /// <summary>The settings icon of the Input box, as the user clicks it.</summary>
-        private static GUI_Settings OpenSettings(PeldeTorProgram form)
-        {
-            Click(form.Get<PictureBox>("pcboxInputDataPlane"));
-            ProgramUnderTest.Pump(300);
-            var settings = form.Get<GUI_Settings>("_guiSettingsForm");
-            Assert.True(settings.Visible);
-            return settings;
-        }
-
         private static void Close(PeldeTorProgram form)
         {
             var settings = form.Get<GUI_Settings>("_guiSettingsForm");
             if (settings != null && !settings.IsDisposed) settings.Close();
             form.Close();
         }
-
-        private static void Click(Control control) =>
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
 
         private static IEnumerable<Control> Descendants(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
@@ -264,24 +252,6 @@ namespace PeldeTor.Tests
                 {
                     shown.Add(string.Join("\n", Descendants(box).OfType<Label>().Select(l => l.Text)));
                     Descendants(box).OfType<Button>().First(b => b.Text == button).PerformClick();
-                }
-            };
-            timer.Start();
-            return timer;
-        }
-
-        /// <summary>Types the path into the open or save file dialog and accepts it.</summary>
-        private static IDisposable AnswerFileDialog(string path)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.AcceptButton != null).ToList())
-                {
-                    var name = dialog.Controls.Cast<Control>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown);
-                    if (name == null) continue;
-                    name.Text = path;
-                    ((Button)dialog.AcceptButton).PerformClick();
                 }
             };
             timer.Start();
