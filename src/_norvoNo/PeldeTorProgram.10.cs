@@ -436,9 +436,8 @@ namespace _norvoNo
                     // Try to send stop command quickly, but don't wait for full timeout
                     try
                     {
-                        if (newConnection && !isDisconnecting) {
-                            SendHardwareMessage("<stop>", currentHardwareMode.com.port);
-                            Task.Delay(100).Wait(); // Brief delay to allow message to send
+                        if (newConnection) {
+                            SendStopCommandDirect();
                         }
                     }
                     catch  {

@@ -18,10 +18,9 @@ namespace _norvoNo
         /// </exclude>
         private void serialPortIn_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // The event is reset in the finally block below and set again only after
-            // OnDataReceived has handled the previous chunk, so a read is skipped while earlier
-            // data is still being processed; unread bytes stay in the driver buffer for the next
-            // event.
+            // The event is reset while a chunk is handled and set again by OnDataReceived once it
+            // has handled it, so a read is skipped while earlier data is still being processed;
+            // unread bytes stay in the driver buffer for the next event.
             if (!serialPortReadyEvent.Wait(0))
             {
                 return;
@@ -32,6 +31,8 @@ namespace _norvoNo
                 return;
             }
 
+            serialPortReadyEvent.Reset();
+            bool handedOn = false;
             try
             {
                 int bytesToRead = serialPortIn.BytesToRead;
@@ -57,6 +58,7 @@ namespace _norvoNo
                     serialData = resized;
                 }
 
+                handedOn = true;
                 ProcessIncomingData(serialData, "COM:" + serialPortIn.PortName);
 
                 // Update UI status
@@ -69,9 +71,8 @@ namespace _norvoNo
             }
             finally
             {
-                // Runs on every path, including the early returns after the Wait succeeds, so each
-                // consumed ready signal is cleared exactly once.
-                serialPortReadyEvent.Reset();
+                // The paths that hand no chunk on (no bytes, a failed read) let the reader read again.
+                if (!handedOn) serialPortReadyEvent.Set();
             }
         }
 

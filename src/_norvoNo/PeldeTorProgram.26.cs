@@ -175,11 +175,13 @@ namespace _norvoNo
             }
 
             /// <summary>
-            /// Has no effect until Start has created the timer, and it does not update the stored
-            /// interval, so GetInterval keeps returning the value given to Initialize.
+            /// Keeps the new due time and interval for GetInterval and the next Start, and changes
+            /// the running timer if Start has created it.
             /// </summary>
             public void ChangeInterval(int dueTime, int interval)
             {
+                _dueTime = dueTime;
+                _interval = interval;
                 _timer?.Change(dueTime, interval);
             }
 

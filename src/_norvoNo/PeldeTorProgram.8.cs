@@ -451,13 +451,13 @@ namespace _norvoNo
         #region Trackbar Buildout: trkbarStimPeak*trkbarChnlSens*
         /// <summary>
         /// Scales current to trackbar position by the ratio Maximum / maxCurrent. For example, with
-        /// maxCurrent 4 and Maximum 400, 2.0 gives 200. The int cast truncates, and the result is
-        /// clamped to the trackbar range.
+        /// maxCurrent 4 and Maximum 400, 2.0 gives 200. It is rounded to the nearest step and clamped
+        /// to the trackbar range.
         /// </summary>
         private void StimToTrackbar(float stimValue, TrackBar trackbar)
         {
             float trackbarValue = stimValue * trackbar.Maximum / currentSettings.stim.maxCurrent;
-            trackbar.Value = _CppDLL.CheckRangeInt((int)trackbarValue, trackbar.Minimum, trackbar.Maximum, true);
+            trackbar.Value = _CppDLL.CheckRangeInt((int)Math.Round(trackbarValue), trackbar.Minimum, trackbar.Maximum, true);
         }
 
         private float TrackbarToStim(TrackBar trackbar)
@@ -470,7 +470,7 @@ namespace _norvoNo
             // Maps smoothing to a trackbar position as value / 5 - 10, so 50 maps to 0 and 100
             // maps to 10. TrackbarToSmooth is the inverse, (v + 10) * 5.
             float trackValue = smoothValue / 5 - 10;
-            trackbar.Value = _CppDLL.CheckRangeInt((int)trackValue, trackbar.Minimum, trackbar.Maximum, true);
+            trackbar.Value = _CppDLL.CheckRangeInt((int)Math.Round(trackValue), trackbar.Minimum, trackbar.Maximum, true);
         }
 
         private float TrackbarToSmooth(TrackBar trackbar)
@@ -483,7 +483,7 @@ namespace _norvoNo
             // Maps sensitivity to a trackbar position as (sens - 1) * 10, so 1.5x maps to 5 and
             // 1.0x maps to 0. TrackbarToSens is the inverse, v / 10 + 1.
             float trackValue = (sensValue - 1) * 10;
-            trackbar.Value = _CppDLL.CheckRangeInt((int)trackValue, trackbar.Minimum, trackbar.Maximum, true);
+            trackbar.Value = _CppDLL.CheckRangeInt((int)Math.Round(trackValue), trackbar.Minimum, trackbar.Maximum, true);
         }
 
         private float TrackbarToSens(TrackBar trackbar)

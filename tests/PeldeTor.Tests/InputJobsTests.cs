@@ -21,7 +21,7 @@ namespace PeldeTor.Tests
         [Fact]
         public void TextFilePlaysBackFromTheTextFileTab()
         {
-            string file = NewTextFile("0.010", 300);
+            string file = NewTextFile("0.020", 300);
             var form = ProgramUnderTest.Start();
             try
             {
@@ -30,12 +30,16 @@ namespace PeldeTor.Tests
                 AddTextFile(form, file);
                 form.Get<Button>("btnTxtFileLoad").PerformClick();
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Button>("btnTxtFileLoad").Text == "Release"));
-                // The header's timecodes (10 ms apart) set the playback period.
-                Assert.Equal("10", form.Get<TextBox>("txtboxTxtfilePeriod").Text);
+                // The header's timecodes (20 ms apart) set the playback period.
+                Assert.Equal("20", form.Get<TextBox>("txtboxTxtfilePeriod").Text);
 
                 form.Get<Button>("btnStimulationRunInputs").PerformClick();
-                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Label>("lblTxtfileTime").Text != time && MotionShown(form)
-                    && form.Get<Button>("btnTxtFileLoad").Text == "Restart"));
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Label>("lblTxtfileTime").Text != time && MotionShown(form)));
+                // The rows play at their own period: 100 rows in 2 s.
+                int row = form.Get<int>("txtfileRowCount");
+                ProgramUnderTest.Pump(2000);
+                Assert.InRange(form.Get<int>("txtfileRowCount") - row, 85, 115);
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Button>("btnTxtFileLoad").Text == "Restart", 10000));
             }
             finally { form.Close(); File.Delete(file); }
         }
@@ -199,7 +203,24 @@ namespace PeldeTor.Tests
                     ProgramUnderTest.Pump(50);
                     return MotionShown(form);
                 }));
-                Assert.NotEqual("Data Bytes In: 0", form.Get<Label>("lblComDataBytesIn").Text);
+                var bytesIn = form.Get<Label>("lblComDataBytesIn");
+                Assert.NotEqual("Data Bytes In: 0", bytesIn.Text);
+
+                // A malformed line is reported, and the lines after it are still read.
+                var errors = new List<string>();
+                form.Get<CheckBox>("ckboxSettingsShowMessages").Checked = true;
+                using (AnswerDialogs(null, errors))
+                {
+                    Process.Start("sh", $"-c \"printf '0.5,0.2\\n' > {far}\"").WaitForExit();
+                    Assert.True(ProgramUnderTest.WaitFor(() => errors.Count > 0));
+                }
+                Assert.StartsWith("Too few arguments", errors[0]);
+                string bytesBefore = bytesIn.Text;
+                int alpha = form.Get<TrackBar>("trkbarAlpha").Value;
+                // 100 lines at 50 a second, yaw rising to 1.
+                var lines = Process.Start("sh", $"-c \"for y in $(seq 0.01 0.01 1); do printf '%s,-0.3,0.2\\n' $y; sleep 0.02; done > {far}\"");
+                Assert.True(ProgramUnderTest.WaitFor(() => lines.HasExited, 10000));
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<TrackBar>("trkbarAlpha").Value > alpha && bytesIn.Text != bytesBefore));
             }
             finally
             {
@@ -269,7 +290,7 @@ namespace PeldeTor.Tests
             var text = new StringBuilder("Aircraft Value Include Time Hours: False\nAircraft Value Include Time Minutes: False\n" +
                 "Aircraft Value Include Time Seconds: True\nAircraft Value Include Time Milliseconds: True\n");
             for (int row = 0; row < count; row++)
-                text.Append($"{(row == 0 ? firstTimecode : "0.010")}\t{0.5 + row / 1000.0:0.000}\t-0.3\t0.2\n");
+                text.Append($"{(row == 0 ? firstTimecode : "0.020")}\t{0.5 + row / 1000.0:0.000}\t-0.3\t0.2\n");
             File.WriteAllText(file, text.ToString());
             return file;
         }

@@ -99,6 +99,11 @@ namespace PeldeTor.Tests
                 int defaultPeak = peak.Value;
                 int alicePeak = defaultPeak + peak.Maximum / 10;
                 peak.Value = alicePeak;
+                // Sensitivity 1.3x on yaw, 0.8x on roll.
+                form.Get<CheckBox>("ckboxChnlSensSync").Checked = false;
+                var sens = new[] { "trkbarChnlSensYaw", "trkbarChnlSensRoll" }.Select(t => form.Get<TrackBar>(t)).ToArray();
+                sens[0].Value = 3;
+                sens[1].Value = -2;
                 users.Text = "Alice";
                 Click(form.Get<PictureBox>("pcboxUserSaveProfile"));
                 Assert.Equal("Alice", users.SelectedItem);
@@ -107,6 +112,7 @@ namespace PeldeTor.Tests
                 Assert.InRange(peak.Value, defaultPeak - 1, defaultPeak);
                 users.SelectedItem = "Alice";
                 Assert.InRange(peak.Value, alicePeak - 1, alicePeak);
+                Assert.Equal(new[] { 3, -2 }, sens.Select(t => t.Value));
 
                 Click(form.Get<PictureBox>("pcboxUserDeleteProfile"));
                 Assert.DoesNotContain("Alice", users.Items.Cast<string>());

@@ -88,13 +88,38 @@ namespace PeldeTor.Tests
             try
             {
                 var status = form.Get<RadioButton>("rdbtnHardwareStatus");
-                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected")));
+                Assert.True(ProgramUnderTest.WaitFor(() => status.Text == "Status: Hardware connected on /dev/ttyUSB9"), status.Text);
+                // Closing the port while stimulating stops the board first.
+                form.Get<TrackBar>("trkbarAlpha").Value = form.Get<TrackBar>("trkbarAlpha").Maximum;
+                form.Get<Button>("btnStimulationStart").PerformClick();
+                Assert.True(ProgramUnderTest.WaitFor(() => StimLevels(hardware.Received()).Any(l => l.Any(v => v != 0))));
                 form.Call("pgrsbarHardwarePort_Click", null, EventArgs.Empty);
                 Assert.True(ProgramUnderTest.WaitFor(() => status.Text == "Status: Port Closed"));
+                Assert.True(ProgramUnderTest.WaitFor(() => hardware.Received().Contains("received <stop>")));
                 Assert.Equal(0, form.Get<ProgressBar>("pgrsbarHardwarePort").Value);
                 form.Call("pgrsbarHardwarePort_Click", null, EventArgs.Empty);
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected") && form.Get<ProgressBar>("pgrsbarHardwarePort").Value == 100));
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Button>("btnStimulationStart").Enabled));
+            }
+            finally { form.Close(); }
+        }
+
+        /// <summary>The mc update rate of the hardware mode sets how many frames a second the board gets.</summary>
+        [Fact]
+        public void McUpdateRateSetsTheFrameRate()
+        {
+            using var hardware = new ProgramUnderTest.Hardware("/dev/ttyUSB9");
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected")));
+                Assert.Equal("100", form.Get<TextBox>("txtboxHardwareMcSpeed").Text);
+                form.Get<TextBox>("txtboxHardwareMcSpeed").Text = "50";
+                form.Get<Button>("btnStimulationStart").PerformClick();
+                Assert.True(ProgramUnderTest.WaitFor(() => StimLevels(hardware.Received()).Count > 0));
+                int before = StimLevels(hardware.Received()).Count;
+                ProgramUnderTest.Pump(2000);
+                Assert.InRange(StimLevels(hardware.Received()).Count - before, 75, 125);
             }
             finally { form.Close(); }
         }
