@@ -173,18 +173,40 @@ namespace PeldeTor.Tests
             try
             {
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected")));
-                var hotKey = Message.Create(form.Handle, 0x0312, (IntPtr)1, IntPtr.Zero);
-                var wndProc = typeof(PeldeTorProgram).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                wndProc.Invoke(form, new object[] { hotKey });
-                ProgramUnderTest.Pump(200);
+                // Pause pressed on the display (xvfb-run's DISPLAY).
+                void PressPause() => Process.Start("xdotool", "key Pause").WaitForExit();
+                PressPause();
+                ProgramUnderTest.Pump(300);
                 Assert.DoesNotContain("received <start>", hardware.Received());
 
                 form.Get<CheckBox>("ckboxEnableHotKey").Checked = true;
-                wndProc.Invoke(form, new object[] { hotKey });
+                PressPause();
                 Assert.True(ProgramUnderTest.WaitFor(() => hardware.Received().Contains("received <start>")));
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Label>("lblStimulationStatus").Text == "RUNNING"));
+                PressPause();
+                Assert.True(ProgramUnderTest.WaitFor(() => hardware.Received().Contains("received <stop>")));
             }
             finally { form.Close(); }
+        }
+
+        [Fact]
+        public void PulledOutBoardShowsGoneAndConnectsWhenPluggedInAgain()
+        {
+            var hardware = new ProgramUnderTest.Hardware("/dev/ttyUSB9");
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                var status = form.Get<RadioButton>("rdbtnHardwareStatus");
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected")));
+                // The link gone (the stand-in behind it still answering) is the board pulled out.
+                File.Delete(hardware.Link);
+                Assert.True(ProgramUnderTest.WaitFor(() => status.Text == "Status: Port Closed"), status.Text);
+                Assert.False(form.Get<bool>("hardwareConnected"));
+                hardware.Dispose();
+                hardware = new ProgramUnderTest.Hardware("/dev/ttyUSB9");
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected") && form.Get<ProgressBar>("pgrsbarHardwarePort").Value == 100));
+            }
+            finally { form.Close(); hardware.Dispose(); }
         }
 
         [Fact]
