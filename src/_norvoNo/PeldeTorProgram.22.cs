@@ -334,20 +334,24 @@ namespace _norvoNo
         }
         private void OnDeviceRemoved(string portName)
         {
-            // Add to unavailable ports list
-            unavailablePorts.Add(portName);
-
-            if (portName == currentHardwareMode.com.port)
+            // A removed port is no longer listed: add it to the unavailable ports list
+            if (!SerialPort.GetPortNames().ToList().Contains(portName))
             {
-                StopSerialHardware();
-            }
-            if (portName == currentInputProfile.com.port)
-            {
-                // The COM selection is cleared when the removed port was the input profile's
-                // port.
-                cmboxComPorts.SelectedIndex = -1; // Reset selection
+                unavailablePorts.Add(portName);
+
+                if (portName == currentHardwareMode.com.port)
+                {
+                    StopSerialHardware();
+                }
+                if (portName == currentInputProfile.com.port)
+                {
+                    // The COM selection is cleared when the removed port was the input profile's
+                    // port.
+                    cmboxComPorts.SelectedIndex = -1; // Reset selection
+                }
             }
 
+            // Electrodes are rechecked on every removal, even for ports that were not listed.
             CheckPotentialElectrodes();
         }
 
