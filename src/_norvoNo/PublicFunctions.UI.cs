@@ -389,14 +389,14 @@ namespace _norvoNo
 
         #region Bits
         /// <summary>
-        /// The axis an axis binding points at. Axis i takes the bit pair 2i (low end) and 2i+1
-        /// (high end), as CheckControllerState packs them, so the lowest set bit gives the axis.
+        /// The axis an axis binding points at. Axis i takes bit i, as the axis menus set it, so the
+        /// lowest set bit gives the axis.
         /// </summary>
         public int GetIndexFromIncl(int incl)
         {
             int bit = 0;
             while (bit < 31 && ((incl >> bit) & 1) == 0) bit++;
-            return bit / 2;
+            return bit;
         }
 
         /// <summary>

@@ -78,7 +78,7 @@ namespace PeldeTor.Tests
         public void AControllerFromTheFileShowsUpAndItsBoundButtonRaisesTheYawPeak()
         {
             // Button 0 of a controller with two axes is bit 5; the saved profile binds it to
-            // "stim yaw +" and has the controller enabled.
+            // "stim yaw +", yaw to Axis 1 and roll to Axis 0 (bit i), and has the controller enabled.
             string name = "Stand-in Pad (258 | 1118)";
             using (var key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\valtaLinGUI\GameController\" + name))
             {
@@ -87,6 +87,8 @@ namespace PeldeTor.Tests
                 key.SetValue("Game_Controller_Vendor_ID", 1118);
                 key.SetValue("Game_Controller_Enabled", "True");
                 key.SetValue("Game_Controller_Adjust_Stim_Pos_Yaw", 32);
+                key.SetValue("Game_Controller_Axis_Yaw", 2);
+                key.SetValue("Game_Controller_Axis_Roll", 1);
             }
             string pad = Path.GetTempFileName();
             File.WriteAllText(pad, "name: Stand-in Pad\nproduct: 258\nvendor: 1118\nbuttons: 0 0\naxes: 0.5 0.5\n");
@@ -96,6 +98,10 @@ namespace PeldeTor.Tests
             {
                 var icon = form.Get<PictureBox>("pcboxGC1");
                 Assert.True(ProgramUnderTest.WaitFor(() => icon.Visible && form.Get<GameController>("gc1").use == 1), "controller not in use");
+                File.WriteAllText(pad, "name: Stand-in Pad\nproduct: 258\nvendor: 1118\nbuttons: 0 0\naxes: 0.2 1\n");
+                var yaw = form.Get<TrackBar>("trkbarAlpha");
+                var roll = form.Get<TrackBar>("trkbarGamma");
+                Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value > 0 && roll.Value < 0), $"{yaw.Value} {roll.Value}");
 
                 var peak = form.Get<TrackBar>("trkbarStimPeakYaw");
                 int before = peak.Value;
