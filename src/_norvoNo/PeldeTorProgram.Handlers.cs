@@ -67,7 +67,9 @@ namespace _norvoNo
         {
             // By index: while a page is being removed the selection can point past the last page.
             int index = tbcntrInput.SelectedIndex;
-            isTxtfileCurrentTab = index >= 0 && index < tbcntrInput.TabPages.Count && tbcntrInput.TabPages[index] == tbpageInputTxtFile;
+            TabPage page = index >= 0 && index < tbcntrInput.TabPages.Count ? tbcntrInput.TabPages[index] : null;
+            isTxtfileCurrentTab = page == tbpageInputTxtFile;
+            isSDKTabOpen = page == tbpageSDK;
         }
 
         // Adding or removing pages can move the selection without a SelectedIndexChanged.

@@ -30,6 +30,11 @@ namespace PeldeTor.Tests
                 var status = form.Get<RadioButton>("rdbtnInputSDKStatus");
                 Assert.True(ProgramUnderTest.WaitFor(() => status.Text.Contains("SDK Connected"), 8000), status.Text);
                 Assert.True(ProgramUnderTest.WaitFor(() => PlanePitch(form) == 5f), PlanePitch(form).ToString());
+
+                // The SDK tab tells whether the aircraft's values have stopped or flow again.
+                Assert.True(ProgramUnderTest.WaitFor(() => status.Text.Contains("Paused")), status.Text);
+                int heading = 90;
+                Assert.True(ProgramUnderTest.WaitFor(() => { File.WriteAllText(aircraft, $"PLANE HEADING DEGREES TRUE = {++heading}\n"); return status.Text.Contains("Receiving Data"); }), status.Text);
             }
             finally
             {
