@@ -105,12 +105,13 @@ namespace _norvoNo
         }
 
         /// <summary>
-        /// Levels follow the main form's AdminUnlock: the custom SDK and the hardware port are
-        /// offered only at level 2.
+        /// Levels follow the main form's AdminUnlock: the custom SDK, the noise source and the hardware
+        /// port are offered only at level 2.
         /// </summary>
         public void AdminUnlockSettings(int adminUnlock)
         {
             menuInputSourceCustomSDK.Visible = adminUnlock > 1;
+            menuInputSourceNoise.Visible = adminUnlock > 1;
             menuSerialSwitchToOutput.Visible = adminUnlock > 1;
             tlstrpSwitchToOutput.Visible = adminUnlock > 1;
         }

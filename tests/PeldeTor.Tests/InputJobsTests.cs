@@ -217,12 +217,16 @@ namespace PeldeTor.Tests
             var form = ProgramUnderTest.Start();
             try
             {
-                IncludeSource(form, "menuInputSourceNoise", "tbpageNoise");
+                // The noise source is offered to the highest admin level only.
+                form.Get<ComboBox>("cmboxUserSelection").Text = "Admin Harrow";
+                form.Call("pcboxUserSaveProfile_Click", null, EventArgs.Empty);
+                Assert.True(IncludeSource(form, "menuInputSourceNoise", "tbpageNoise").Get<ToolStripMenuItem>("menuInputSourceNoise").Available);
                 form.Get<CheckBox>("ckboxNoiseYawSine").Checked = true;
                 form.Get<Button>("btnNoiseStartStop").PerformClick();
                 Assert.Equal("Stop", form.Get<Button>("btnNoiseStartStop").Text);
                 form.Get<Button>("btnStimulationRunInputs").PerformClick();
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<TrackBar>("trkbarAlpha").Value != 0));
+                form.Call("pcboxUserDeleteProfile_Click", null, EventArgs.Empty);
             }
             finally { form.Close(); }
         }
