@@ -558,8 +558,9 @@ EXPORT int FreeMemoryByte(signed char* pMemory)
 
 // Converts a camera's raw text file to the program's motion text format. Each sample is the text
 // between the time start and end markers followed by the text between the angular start and end
-// markers (three numbers). Rows are written tab-separated, "[time since the first sample, in the
-// file's own unit]\tyaw\tpitch\troll", the angular values as fractions of the largest magnitude.
+// markers (three numbers). Rows are written tab-separated, "[seconds since the first sample, as
+// s.mmm]\tyaw\tpitch\troll", the angular values as fractions of the largest magnitude, after the
+// header lines that tell the text-file reader whether the rows carry a running-clock time column.
 // Returns a status line (kept by the library; the caller does not free it).
 EXPORT const char* ConvertInsta360txt(const char* cInTxtPath, const char* cOutTxtPath, const char* cParseTimeStart, const char* cParseTimeEnd,
                                       const char* cParseVelocityStart, const char* cParseVelocityEnd, int includeTimecodes)
@@ -625,10 +626,13 @@ EXPORT const char* ConvertInsta360txt(const char* cInTxtPath, const char* cOutTx
     FILE* out = cOutTxtPath ? std::fopen(cOutTxtPath, "w") : nullptr;
     if (!out)
         return (status = "Error: unable to create the output file").c_str();
+    const char* timed = includeTimecodes ? "True" : "False";
+    std::fprintf(out, "Aircraft Value Include Time Hours: False\nAircraft Value Include Time Minutes: False\nAircraft Value Include Time Seconds: %s\n"
+                      "Aircraft Value Include Time Milliseconds: %s\nAircraft Value Timecode Type: 0\n", timed, timed);
     for (size_t i = 0; i < times.size(); i++)
     {
         if (includeTimecodes)
-            std::fprintf(out, "%.10g\t", times[i] - times[0]);
+            std::fprintf(out, "%.3f\t", times[i] - times[0]);
         for (int k = 0; k < 3; k++)
             std::fprintf(out, k < 2 ? "%.3f\t" : "%.3f\n", peak > 0 ? vals[i * 3 + k] / peak : 0.0f);
     }

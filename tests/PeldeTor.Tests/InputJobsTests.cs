@@ -236,7 +236,7 @@ namespace PeldeTor.Tests
         {
             string raw = Path.Combine(Path.GetTempPath(), "InputJobsTests.raw.txt");
             string converted = Path.Combine(Path.GetTempPath(), "InputJobsTests.converted.txt");
-            File.WriteAllText(raw, "t=0.0;v=[1,-2,4]\nt=0.5;v=[2,0,-4]\n");
+            File.WriteAllText(raw, "t=0.0;v=[1,-2,4]\nt=0.5;v=[2,-1,2]\n");
             File.Delete(converted);
             var form = ProgramUnderTest.Start();
             try
@@ -255,9 +255,17 @@ namespace PeldeTor.Tests
                 converter.Get<CheckBox>("ckboxTimecodes").Checked = true;
                 converter.Get<Button>("btnConvertTxt").PerformClick();
 
-                Assert.Equal("0\t0.250\t-0.500\t1.000\n0.5\t0.500\t0.000\t-1.000\n", File.ReadAllText(converted));
+                Assert.EndsWith("0.000\t0.250\t-0.500\t1.000\n0.500\t0.500\t-0.250\t0.500\n", File.ReadAllText(converted));
                 Assert.StartsWith("Converted 2 samples", converter.Get<TextBox>("txtboxHardware").Text);
                 Assert.Contains(converted, form.Get<ComboBox>("cmboxTxtfileSelection").Items.Cast<string>());
+
+                // Played from the Text File tab, the time column is read as time: rows 500 ms apart.
+                form.Get<TabControl>("tbcntrInput").SelectedTab = form.Get<TabPage>("tbpageInputTxtFile");
+                Click(form.Get<Button>("btnTxtFileLoad"));
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Button>("btnTxtFileLoad").Text == "Release"));
+                Assert.Equal("500", form.Get<TextBox>("txtboxTxtfilePeriod").Text);
+                form.Get<Button>("btnStimulationRunInputs").PerformClick();
+                Assert.True(ProgramUnderTest.WaitFor(() => MotionShown(form)));
             }
             finally { form.Close(); File.Delete(raw); File.Delete(converted); }
         }
