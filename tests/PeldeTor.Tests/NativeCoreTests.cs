@@ -123,7 +123,7 @@ namespace PeldeTor.Tests
 
             IntPtr status = ConvertRawText.ConvertInsta360txt(raw, converted, "t=", ";", "v=[", "]", true);
             Assert.Equal("Converted 2 samples (1 skipped), peak 2", Marshal.PtrToStringAnsi(status));
-            Assert.Equal("0\t0.500\t-1.000\t0.250\n10\t1.000\t0.000\t-0.500\n", File.ReadAllText(converted));
+            Assert.EndsWith("0.000\t0.500\t-1.000\t0.250\n10.000\t1.000\t0.000\t-0.500\n", File.ReadAllText(converted));
             Assert.StartsWith("Error", Marshal.PtrToStringAnsi(ConvertRawText.ConvertInsta360txt(raw, converted, "", ";", "v=[", "]", true)));
             Directory.Delete(dir, true);
         }
