@@ -69,12 +69,14 @@ namespace _norvoNo
 
         /// <summary>
         /// Opens every drop-down from the menu strip down to the item, so the user sees the value
-        /// that was just changed. Nothing is opened while the form is hidden or while a profile
-        /// is being loaded into the menus.
+        /// that was just changed. Nothing is opened while the form is hidden, while a profile
+        /// is being loaded into the menus or while the user types in the main window with the menu
+        /// closed. The drop-downs are raised over the form the main form brings to the front, and a
+        /// text box gets the keyboard back from the main form's tab change.
         /// </summary>
         private void OpenMenuSpot(ToolStripItem item)
         {
-            if (item == null || !Visible || !updatedManually)
+            if (item == null || !Visible || !updatedManually || !item.Owner.Visible && _publicFunctions._mainProgram.ContainsFocus)
             {
                 return;
             }
@@ -86,8 +88,10 @@ namespace _norvoNo
             foreach (ToolStripDropDownItem parent in parents)
             {
                 parent.ShowDropDown();
+                parent.DropDown.BringToFront();
             }
             item.Select();
+            (item as ToolStripControlHost)?.Focus();
         }
 
         /// <summary>
@@ -644,6 +648,7 @@ namespace _norvoNo
                 (max ? menutxtboxValMaxYaw : menutxtboxValMinYaw).Text = box.Text;
                 (max ? menutxtboxValMaxPitch : menutxtboxValMinPitch).Text = box.Text;
                 (max ? menutxtboxValMaxRoll : menutxtboxValMinRoll).Text = box.Text;
+                OpenMenuSpot(box);
                 return;
             }
 
@@ -863,8 +868,11 @@ namespace _norvoNo
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    new RegistryManager().ImportFromJson(File.ReadAllText(dialog.FileName));
-                    _publicFunctions.CustomMessageBox(false, "Import", "Settings imported. They apply the next time the program starts.", false, new Button() { Text = "OK" });
+                    // ImportFromJson leaves the registry as it was for a file that is not a JSON object.
+                    var registry = new RegistryManager();
+                    string before = registry.ExportToJson();
+                    registry.ImportFromJson(File.ReadAllText(dialog.FileName));
+                    _publicFunctions.CustomMessageBox(false, "Import", registry.ExportToJson() == before ? "Nothing imported: the file holds no settings that differ from the current ones." : "Settings imported. They apply the next time the program starts.", false, new Button() { Text = "OK" });
                 }
             }
         }

@@ -466,7 +466,22 @@ namespace _norvoNo
             {
                 components.Dispose();
             }
+            // Mono leaves a menu item's drop-down undisposed: its text boxes would be finalized at
+            // exit, after their fonts, and fail there.
+            if (disposing) DisposeDropDowns(menuMainStrip.Items);
             base.Dispose(disposing);
+        }
+
+        private static void DisposeDropDowns(ToolStripItemCollection items)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                if (item is ToolStripDropDownItem menu && menu.HasDropDownItems)
+                {
+                    DisposeDropDowns(menu.DropDownItems);
+                    menu.DropDown.Dispose();
+                }
+            }
         }
     }
 }

@@ -658,12 +658,13 @@ namespace _norvoNo
             if (registry != null)
             {
                 // Text files are deleted before the registry tree, and the application restarts so
-                // it reloads from an empty registry.
+                // it reloads from an empty registry. The forms close first, so what their closing
+                // saves is deleted too.
                 DeleteAllTxtFiles();
+                System.Windows.Forms.Application.Exit();
                 Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(registryLocation);
                 MemAllocCheck();
                 Process.Start(System.Windows.Forms.Application.ExecutablePath);
-                System.Windows.Forms.Application.Exit();
             }
             else
             {
@@ -757,6 +758,8 @@ namespace _norvoNo
             // Signalled first so anything waiting on formClosingEvent sees shutdown before the
             // timers and ports below are torn down.
             formClosingEvent.Set(); // Signal form is closing
+            // The settings window closes with the main window: left open, its menus fail at exit.
+            if (settingsGUI.IsOpen) _guiSettingsForm.Close();
             _publicFunctions.AppendToLogger(Level.Information, "Shutting down general loop..."); 
             showErrors = false;
             _publicFunctions.AppendToLogger(Level.Information, "Shutting down UI timer...");

@@ -83,6 +83,8 @@ namespace _norvoNo
                 (tbpageNoise, plane.noise || head.noise),
             };
 
+            // Pages already shown are left alone: clearing them moves the keyboard focus.
+            if (!selectFirstPage && pages.Where(p => p.include).Select(p => p.page).SequenceEqual(tbcntrInput.TabPages.Cast<TabPage>())) return;
             TabPage selected = tbcntrInput.SelectedTab;
             tbcntrInput.SuspendLayout();
             tbcntrInput.TabPages.Clear();

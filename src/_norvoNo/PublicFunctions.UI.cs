@@ -56,7 +56,8 @@ namespace _norvoNo
                 box.Icon = _mainProgram.Icon;
             }
             var layout = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, WrapContents = false };
-            var message = new Label { Text = text, AutoSize = true, MaximumSize = new Size(420, 0), Margin = new Padding(3, 3, 3, 12) };
+            // A fixed wrap width: Mono lays the box out at one width and wraps at another, clipping the buttons.
+            var message = new Label { Text = text, AutoSize = true, MaximumSize = new Size(420, 0), MinimumSize = new Size(420, 0), Margin = new Padding(3, 3, 3, 12) };
             if (isError) message.ForeColor = Color.Red;
             layout.Controls.Add(message);
             var textBox = new TextBox { Width = 300, Visible = input };

@@ -209,7 +209,10 @@ namespace PeldeTor.Tests
             finally { key.DeleteValue("SoftwareManagerPath"); Directory.Delete(folder, true); }
         }
 
-        /// <summary>"RESET REGISTRY", once confirmed, deletes the saved profiles and ends the program to start it again.</summary>
+        /// <summary>
+        /// "RESET REGISTRY", once confirmed, deletes the saved profiles and the preferences (none
+        /// written back by the closing window) and ends the program to start it again.
+        /// </summary>
         [Fact]
         public void ResetRegistryDeletesTheProfilesAndEndsTheProgram()
         {
@@ -225,8 +228,55 @@ namespace PeldeTor.Tests
                     settings.Get<ToolStripMenuItem>("menuSettingsResetRegistry").PerformClick();
                 Assert.True(ProgramUnderTest.WaitFor(() => !form.Visible));
                 Assert.Null(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(saved));
+                Assert.Null(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\valtaLinGUI"));
             }
             finally { Close(form); }
+        }
+
+        /// <summary>
+        /// Closing the main window closes the settings window with its menus, so none of their
+        /// text boxes is left to be finalized at exit (a GDI+ error, or a process that stays).
+        /// </summary>
+        [Fact]
+        public void ClosingTheMainWindowClosesTheSettingsWindowAndItsMenus()
+        {
+            var form = ProgramUnderTest.Start();
+            var port = OpenSettings(form).Get<ToolStripTextBox>("menutxtboxUdpListenPort");
+            form.Close();
+            Assert.True(port.IsDisposed);
+        }
+
+        /// <summary>
+        /// Keys typed into the main window's text file period box and into the settings menu's UDP
+        /// listen port box all arrive: showing the changed value takes no keyboard.
+        /// </summary>
+        [Fact]
+        public void TypedValuesArriveWholeWhileTheSettingsWindowIsOpen()
+        {
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                var settings = OpenSettings(form);
+                form.Get<TabControl>("tbcntrInput").SelectedTab = form.Get<TabPage>("tbpageInputTxtFile");
+                Type(form.Get<TextBox>("txtboxTxtfilePeriod"), "40");
+                Assert.Equal(40, form.Get<Input>("currentInputProfile").txt.intervalPeriod);
+
+                var port = settings.Get<ToolStripTextBox>("menutxtboxUdpListenPort");
+                settings.Get<ToolStripMenuItem>("menuInputControl").ShowDropDown();
+                ((ToolStripMenuItem)port.OwnerItem).ShowDropDown();
+                Type(port.Control, "47311");
+                Assert.Equal(47311, form.Get<Input>("currentInputProfile").udp.listenPort);
+            }
+            finally { Close(form); }
+        }
+
+        /// <summary>Clicks the box and types over its text as a user does (xdotool on the test's display).</summary>
+        private static void Type(Control box, string keys)
+        {
+            var at = box.PointToScreen(new System.Drawing.Point(box.Width / 2, box.Height / 2));
+            var xdotool = Process.Start("xdotool", $"mousemove {at.X} {at.Y} click 1 sleep 0.3 key ctrl+a type --delay 150 {keys}");
+            Assert.True(ProgramUnderTest.WaitFor(() => xdotool.HasExited, 10000));
+            Pump(300);
         }
 
         private static void Close(PeldeTorProgram form)
