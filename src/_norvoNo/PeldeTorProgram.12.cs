@@ -101,8 +101,9 @@ namespace _norvoNo
                 if (isOpen)
                 {
                     // A status the scan queued before the connection ("Searching on ...") is older
-                    // than this one and is dropped, not shown over it later in the same pass.
-                    lock (updateData) updateData.StatusUpdates.Remove(rdbtnHardwareStatus);
+                    // than this one and is dropped, not shown over it later in the same pass (which
+                    // holds the updateData lock).
+                    updateData.StatusUpdates.Remove(rdbtnHardwareStatus);
                     // Test mode shows the test port as open with the bar at 75. A real connection
                     // shows 100.
                     if (hardwareTestMode == HardwareTestMode.ActiveConnected)
