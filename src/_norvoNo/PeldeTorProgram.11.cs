@@ -572,7 +572,12 @@ namespace _norvoNo
                         CallStimulationAction(data.stimAction);
                         break;
                     case UIUpdateFlags.UpdateGameController:
-                        ProcessGameControllerUpdate(data.GC.add, data.GC.data);
+                        var gcUpdates = data.GC.ToArray();
+                        data.GC.Clear();
+                        foreach (var update in gcUpdates)
+                        {
+                            ProcessGameControllerUpdate(update.add, update.data);
+                        }
                         break;
                     case UIUpdateFlags.CheckboxStates:
                         var checkboxCopy = data.CheckboxUpdates?.Values.ToArray();
@@ -883,8 +888,9 @@ namespace _norvoNo
             {
                 if (update.DataBytesIn.HasValue)
                 {
-                    // Build label text with optional prefix
-                    string prefix = update.LabelPrefix ?? "";
+                    // The byte count updates carry no prefix: they keep the pause shown, as they
+                    // keep its colour.
+                    string prefix = update.LabelPrefix ?? (isComTabOpen && isPaused ? "Paused" : "");
                     // The byte count is cast to int, so counts above int.MaxValue are not shown
                     // correctly.
                     string dataBytesFormatted = _publicFunctions.ApplyPrefixes((int)update.DataBytesIn.Value);

@@ -57,7 +57,7 @@ namespace _norvoNo
             {
                 if (update.DataBytesIn.HasValue)
                 {
-                    string prefix = update.LabelPrefix ?? "";
+                    string prefix = update.LabelPrefix ?? (isUdpTabOpen && isPaused ? "Paused" : "");
                     // The count is cast to int before formatting, so a value past int range wraps.
                     string bytesText = _publicFunctions.ApplyPrefixes((int)update.DataBytesIn.Value);
                     string finalText = string.IsNullOrEmpty(prefix)

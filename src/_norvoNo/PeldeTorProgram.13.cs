@@ -109,9 +109,8 @@ namespace _norvoNo
         {
             lock (updateData)
             {
-                // The last game-controller add or remove request wins, and an earlier pending one
-                // is lost.
-                updateData.GC = new GameControllerStatusUpdate() { add = add, data = gameController, UpdatedManually = updatedManually };
+                // Kept in order: two controllers plugged in together are both added.
+                updateData.GC.Add(new GameControllerStatusUpdate() { add = add, data = gameController, UpdatedManually = updatedManually });
             }
             SetUIFlag(UIUpdateFlags.UpdateGameController);
         }

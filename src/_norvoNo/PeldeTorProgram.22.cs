@@ -824,6 +824,8 @@ namespace _norvoNo
                 }
                 catch { }
             }
+            // Nothing more goes through the queue: the sender and the port poller end.
+            commCancellation.Cancel();
             hardwareConnected = false;
             // A start stopped by the Software Manager check read no profiles: nothing to save.
             if (currentSettings == null) return;

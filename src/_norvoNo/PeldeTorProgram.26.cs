@@ -729,7 +729,7 @@ namespace _norvoNo
         public class UIUpdateData
         {
             public Dictionary<PortType, PortUpdate> PortUpdates;
-            public GameControllerStatusUpdate GC;
+            public List<GameControllerStatusUpdate> GC = new();
             public GCStart GCStart;
             public StimulationAction stimAction;
             public List<AxisAdjustment> StimAdjustments = new();

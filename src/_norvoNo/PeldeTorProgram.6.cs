@@ -26,14 +26,17 @@ namespace _norvoNo
 {
     public partial class PeldeTorProgram : Form
     {
+        // Set when an override or add binding is pressed and cleared when it is released, so
+        // they hold from tick to tick while the binding is held.
+        private bool overrideGC1 = false;
+        private bool overrideGC2 = false;
+        private bool addGC1_0 = false;
+        private bool addGC2_0 = false;
+
         private void GameControllerTick()
         {
             int input1 = 0;
             int input2 = 0;
-            bool overrideGC1 = false;
-            bool overrideGC2 = false;
-            bool addGC1_0 = false;
-            bool addGC2_0 = false;
             bool gc1IsSwitch = false;
             bool gc2IsSwitch = false;
 
@@ -228,8 +231,8 @@ namespace _norvoNo
             }
             
             
-            // A result of 2 turns the flag on and 1 turns it off; any other value leaves the local
-            // at its default of false. The flag is a local, so it only affects this tick's merge.
+            // A result of 2 turns the flag on and 1 turns it off; any other value leaves it as it
+            // was.
             var overrideState = gc1.overrideInput.CheckMomentarySwitch(input1);
             if (overrideState == 2)
             {

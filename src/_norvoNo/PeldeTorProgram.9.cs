@@ -720,6 +720,7 @@ namespace _norvoNo
                 // Runs after all thresholds and weights are in place so the electrode check sees
                 // the complete mode.
                 CheckPotentialElectrodes();
+                UpdateHardwareMcSpeedDisplay();
                 updatedManually = true;
             }
         }

@@ -70,6 +70,9 @@ namespace _norvoNo
             TabPage page = index >= 0 && index < tbcntrInput.TabPages.Count ? tbcntrInput.TabPages[index] : null;
             isTxtfileCurrentTab = page == tbpageInputTxtFile;
             isSDKTabOpen = page == tbpageSDK;
+            isComTabOpen = page == tbpageInputComPort;
+            isUdpTabOpen = page == tbpageInputUDP;
+            isTxtfileTabOpen = isTxtfileCurrentTab;
         }
 
         // Adding or removing pages can move the selection without a SelectedIndexChanged.

@@ -1,9 +1,10 @@
-// Stand-in for the WinRT class Windows.Gaming.Input.RawGameController: one game controller
-// described by the text file named in the environment variable GAMECONTROLLER_STANDIN_FILE.
-// No variable or no file: no controller. The file is looked at once a second; a controller that
-// appears raises RawGameControllerAdded, one that goes (or changes name, ids or counts) raises
-// RawGameControllerRemoved. GetCurrentReading reads the file again on every call, so editing it
-// presses buttons and moves axes.
+// Stand-in for the WinRT class Windows.Gaming.Input.RawGameController: one game controller for
+// each text file named in the environment variable GAMECONTROLLER_STANDIN_FILE (several names
+// separated by ':'). No variable or no file: no controller. The files are looked at once a second;
+// a controller that appears raises RawGameControllerAdded, one that goes (or changes name, ids or
+// counts) raises RawGameControllerRemoved. GetCurrentReading reads its file again on every call,
+// so editing it presses buttons and moves axes. Two controllers need different product or vendor
+// ids: the program tells them apart by those.
 //
 // File format, one "key: value" (or "key = value") a line, '#' starts a comment:
 //   name: Stand-in Gamepad         DisplayName (required)
@@ -17,6 +18,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Threading;
 
 namespace Windows.Gaming.Input
@@ -27,7 +29,7 @@ namespace Windows.Gaming.Input
 
         static readonly object sync = new object();
         static readonly Stopwatch clock = Stopwatch.StartNew();
-        static RawGameController connected;
+        static readonly Dictionary<string, RawGameController> connected = new Dictionary<string, RawGameController>();
         static readonly Timer watcher;
 
         public static event EventHandler<RawGameController> RawGameControllerAdded;
@@ -35,7 +37,11 @@ namespace Windows.Gaming.Input
 
         static RawGameController()
         {
-            connected = FromFile();
+            foreach (string path in Paths())
+            {
+                var found = FromFile(path);
+                if (found != null) connected[path] = found;
+            }
             watcher = new Timer(_ => Watch(), null, 1000, 1000);
         }
 
@@ -45,7 +51,7 @@ namespace Windows.Gaming.Input
             {
                 lock (sync)
                 {
-                    return connected == null ? new RawGameController[0] : new[] { connected };
+                    return Paths().Where(connected.ContainsKey).Select(path => connected[path]).ToArray();
                 }
             }
         }
@@ -57,6 +63,7 @@ namespace Windows.Gaming.Input
         public int SwitchCount => switches.Length;
         public int AxisCount => axes.Length;
 
+        string path;
         bool[] buttons = new bool[0];
         GameControllerSwitchPosition[] switches = new GameControllerSwitchPosition[0];
         double[] axes = new double[0];
@@ -67,7 +74,7 @@ namespace Windows.Gaming.Input
         /// </summary>
         public ulong GetCurrentReading(bool[] buttonArray, GameControllerSwitchPosition[] switchArray, double[] axisArray)
         {
-            var now = FromFile();
+            var now = FromFile(path);
             lock (this)
             {
                 if (now != null)
@@ -85,32 +92,35 @@ namespace Windows.Gaming.Input
 
         static void Watch()
         {
-            string path = Environment.GetEnvironmentVariable(FileVariable);
-            bool present = !string.IsNullOrEmpty(path) && File.Exists(path);
-            var found = present ? FromFile() : null;
-            // A file that is there but cannot be read is most likely being written: look again
-            // next time.
-            if (present && found == null)
-                return;
-
-            RawGameController gone = null, come = null;
-            lock (sync)
+            foreach (string path in Paths())
             {
-                if (connected != null && (found == null || !found.SameDevice(connected)))
+                bool present = File.Exists(path);
+                var found = present ? FromFile(path) : null;
+                // A file that is there but cannot be read is most likely being written: look again
+                // next time.
+                if (present && found == null)
+                    continue;
+
+                RawGameController gone = null, come = null;
+                lock (sync)
                 {
-                    gone = connected;
-                    connected = null;
+                    connected.TryGetValue(path, out var before);
+                    if (before != null && (found == null || !found.SameDevice(before)))
+                    {
+                        gone = before;
+                        connected.Remove(path);
+                    }
+                    if (!connected.ContainsKey(path) && found != null)
+                    {
+                        come = found;
+                        connected[path] = found;
+                    }
                 }
-                if (connected == null && found != null)
-                {
-                    come = found;
-                    connected = found;
-                }
+                if (gone != null)
+                    RawGameControllerRemoved?.Invoke(null, gone);
+                if (come != null)
+                    RawGameControllerAdded?.Invoke(null, come);
             }
-            if (gone != null)
-                RawGameControllerRemoved?.Invoke(null, gone);
-            if (come != null)
-                RawGameControllerAdded?.Invoke(null, come);
         }
 
         bool SameDevice(RawGameController other)
@@ -119,18 +129,21 @@ namespace Windows.Gaming.Input
                    ButtonCount == other.ButtonCount && SwitchCount == other.SwitchCount && AxisCount == other.AxisCount;
         }
 
+        /// <summary>The files the variable names, in its order.</summary>
+        static List<string> Paths()
+        {
+            string paths = Environment.GetEnvironmentVariable(FileVariable) ?? "";
+            return paths.Split(new[] { ':' }, StringSplitOptions.RemoveEmptyEntries).Distinct().ToList();
+        }
+
         /// <summary>
         /// The controller the file describes, or null when there is no readable file with a name.
         /// </summary>
-        static RawGameController FromFile()
+        static RawGameController FromFile(string path)
         {
-            string path = Environment.GetEnvironmentVariable(FileVariable);
-            if (string.IsNullOrEmpty(path))
-                return null;
-
             try
             {
-                var controller = new RawGameController();
+                var controller = new RawGameController { path = path };
                 foreach (string rawLine in File.ReadAllLines(path))
                 {
                     string line = rawLine.Split('#')[0];

@@ -123,6 +123,57 @@ namespace PeldeTor.Tests
         }
 
         [Fact]
+        public void TwoControllersAverageTheirYawOverrideAndAdd()
+        {
+            // Two controllers from two files. Axis 0 is yaw, axis 1 a trigger: pulled past 0.8 it
+            // sets bit 3, gc2's "override input" and gc1's "add input". Axis 0's bits are
+            // disregarded, so a moved yaw does not hide the trigger.
+            string[] names = { "Pad One (258 | 1118)", "Pad Two (259 | 1118)" };
+            string[] pads = { Path.GetTempFileName(), Path.GetTempFileName() };
+            for (int i = 0; i < 2; i++)
+            {
+                using var key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\valtaLinGUI\GameController\" + names[i]);
+                key.SetValue("Game_Controller_Name", names[i]);
+                key.SetValue("Game_Controller_Product_ID", 258 + i);
+                key.SetValue("Game_Controller_Vendor_ID", 1118);
+                key.SetValue("Game_Controller_Enabled", "True");
+                key.SetValue("Game_Controller_Axis_Yaw", 1);
+                key.SetValue("Game_Controller_Disregards", 3);
+                key.SetValue(i == 0 ? "Game_Controller_Add" : "Game_Controller_Override", 8);
+            }
+            Action<int, double, double> pad = (i, yaw, trigger) =>
+                File.WriteAllText(pads[i], $"name: Pad {(i == 0 ? "One" : "Two")}\nproduct: {258 + i}\nvendor: 1118\nbuttons: 0\naxes: {yaw} {trigger}\n");
+            pad(0, 0.6, 0.5);
+            pad(1, 0.9, 0.5);
+            Environment.SetEnvironmentVariable("GAMECONTROLLER_STANDIN_FILE", string.Join(":", pads));
+            var form = ProgramUnderTest.Start();
+            try
+            {
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<GameController>("gc1").use == 1 && form.Get<GameController>("gc2").use == 1), "controllers not in use");
+                // Yaw 0.6 and 0.9 average to 0.75: half right (10 of 20).
+                var yaw = form.Get<TrackBar>("trkbarAlpha");
+                Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 10), yaw.Value.ToString());
+                // gc2 alone (0.9) for as long as its override is held, then the average again.
+                pad(1, 0.9, 0.9);
+                Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 16), yaw.Value.ToString());
+                ProgramUnderTest.Pump(500);
+                Assert.Equal(16, yaw.Value);
+                pad(1, 0.9, 0.5);
+                Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 10), yaw.Value.ToString());
+                // The sum, 1.5, clamped to 1 while gc1's add is held.
+                pad(0, 0.6, 0.9);
+                Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 20), yaw.Value.ToString());
+            }
+            finally
+            {
+                form.Close();
+                Environment.SetEnvironmentVariable("GAMECONTROLLER_STANDIN_FILE", null);
+                foreach (string file in pads) File.Delete(file);
+                foreach (string name in names) Registry.CurrentUser.DeleteSubKeyTree(@"SOFTWARE\valtaLinGUI\GameController\" + name, false);
+            }
+        }
+
+        [Fact]
         public void ThreeDGraphicsShowTheViewersAndModelAdjustReachesTheirMatrices()
         {
             var form = ProgramUnderTest.Start();

@@ -82,7 +82,19 @@ namespace PeldeTor.Tests
                     return MotionShown(form);
                 }));
                 Assert.Equal("ack", Encoding.UTF8.GetString(sender.Receive(ref reply)));
-                Assert.NotEqual("Data Bytes In: 0", form.Get<Label>("lblUdpDataBytesIn").Text);
+                var bytesIn = form.Get<Label>("lblUdpDataBytesIn");
+                Assert.NotEqual("Data Bytes In: 0", bytesIn.Text);
+
+                // 25 identical packets (the pause threshold is 10) show Paused; a changed one clears it.
+                Action<string> send = text =>
+                {
+                    sender.Send(Encoding.UTF8.GetBytes(text), text.Length, new IPEndPoint(IPAddress.Loopback, port));
+                    sender.Receive(ref reply);
+                };
+                for (int i = 0; i < 25; i++) send("0.7,-0.3,0.2\n");
+                Assert.True(ProgramUnderTest.WaitFor(() => bytesIn.Text.StartsWith("Paused")), bytesIn.Text);
+                send("0.2,-0.3,0.2\n");
+                Assert.True(ProgramUnderTest.WaitFor(() => bytesIn.Text.StartsWith("Data Bytes In")), bytesIn.Text);
             }
             finally { form.Close(); }
         }
@@ -205,6 +217,17 @@ namespace PeldeTor.Tests
                 }));
                 var bytesIn = form.Get<Label>("lblComDataBytesIn");
                 Assert.NotEqual("Data Bytes In: 0", bytesIn.Text);
+
+                // 25 identical lines (the pause threshold is 10) show Paused; a changed line clears it.
+                Action<string> write = text =>
+                {
+                    Process.Start("sh", $"-c \"printf '{text}\\n' > {far}\"").WaitForExit();
+                    ProgramUnderTest.Pump(50);
+                };
+                for (int i = 0; i < 25; i++) write("0.7,-0.3,0.2");
+                Assert.True(ProgramUnderTest.WaitFor(() => bytesIn.Text.StartsWith("Paused")), bytesIn.Text);
+                write("0.2,-0.3,0.2");
+                Assert.True(ProgramUnderTest.WaitFor(() => bytesIn.Text.StartsWith("Data Bytes In")), bytesIn.Text);
 
                 // A malformed line is reported, and the lines after it are still read.
                 var errors = new List<string>();

@@ -52,8 +52,8 @@ namespace PeldeTor.Tests
         }
 
         /// <summary>
-        /// While a modal loop runs, answers a file dialog with the path, OKs a message box, and
-        /// OKs the program's error box, keeping its message in errors.
+        /// While a modal loop runs, answers a file dialog with the path, OKs a message box, OKs the
+        /// program's error box, keeping its message in errors, and overwrites a saved profile.
         /// </summary>
         public static IDisposable AnswerDialogs(string path, List<string> errors = null)
         {
@@ -76,6 +76,10 @@ namespace PeldeTor.Tests
                         var controls = open.Controls[0].Controls;
                         errors.Add(controls[0].Text);
                         controls[2].Controls.Cast<Button>().First(b => b.Text == "OK").PerformClick();
+                    }
+                    else if (open.Text == "Already Exists")
+                    {
+                        open.Controls[0].Controls[2].Controls.Cast<Button>().First(b => b.Text == "Overwrite").PerformClick();
                     }
                 }
             };

@@ -146,14 +146,21 @@ namespace PeldeTor.Tests
                 Assert.True(save.Visible);
 
                 var modes = form.Get<ComboBox>("cmboxHardwareModeSelection");
+                var rate = form.Get<TextBox>("txtboxHardwareMcSpeed");
                 string first = (string)modes.Items[0];
                 modes.Text = "Bench";
                 Click(save);
                 Assert.Equal("Bench", modes.SelectedItem);
+                // Bench's rate; each mode then shows its own, and saving over Bench keeps 50.
+                rate.Text = "50";
                 modes.SelectedItem = first;
                 Assert.Equal(first, form.Get<HardwareMode>("currentHardwareMode").name);
+                Assert.True(ProgramUnderTest.WaitFor(() => rate.Text == "100"), rate.Text);
                 modes.SelectedItem = "Bench";
                 Assert.Equal("Bench", form.Get<HardwareMode>("currentHardwareMode").name);
+                Assert.True(ProgramUnderTest.WaitFor(() => rate.Text == "50"), rate.Text);
+                using (AnswerDialogs(null)) Click(save);
+                Assert.Equal(50, form.Get<List<HardwareMode>>("hardwareModesList").Find(m => m.name == "Bench").mcSpeed);
                 Click(form.Get<PictureBox>("pcboxHardwareDeleteMode"));
                 Assert.DoesNotContain("Bench", modes.Items.Cast<string>());
                 users.SelectedItem = "Admin";

@@ -62,6 +62,8 @@ namespace PeldeTor.Tests
             Assert.True(ProgramUnderTest.WaitFor(() => hardware.Received().Contains("received <stop>")));
             var received = hardware.Received();
             Assert.All(StimLevels(received.Substring(0, received.IndexOf("received <stop>"))).Last(), v => Assert.Equal(0, v));
+            // The send loop ends with the program.
+            Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Task>("senderTask").IsCompleted));
         }
 
         [Fact]
