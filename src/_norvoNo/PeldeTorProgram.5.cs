@@ -161,6 +161,7 @@ public partial class PeldeTorProgram : Form
                 pcboxGC2.Visible = false;
                 numOfGameControllers = 1;
                 gc2 = new GameController();
+                if (gc1.use > 0) controller_timer.Start(); // gc1 is polled on
             }
             gpboxStimPeak.ForeColor = colorWhite;
         }

@@ -55,7 +55,7 @@ namespace _norvoNo
 
             // The SDK monitor runs only for a profile that includes the SDK.
             ApplySDKType(inputProfile.dataPlane.incl.sdk ? inputProfile.dataPlane.sdkType : Input.SDKType.None);
-            CheckInputIncludes(true);
+            CheckInputIncludes(false);
             UpdateKinematicConversion();
 
             if (settingsGUI.IsOpen)

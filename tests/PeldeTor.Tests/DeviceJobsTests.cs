@@ -163,6 +163,21 @@ namespace PeldeTor.Tests
                 // The sum, 1.5, clamped to 1 while gc1's add is held.
                 pad(0, 0.6, 0.9);
                 Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 20), yaw.Value.ToString());
+                // gc2 unplugged: gc1 alone drives yaw (0.2 is 60 % left); plugged back, the average.
+                pad(0, 0.6, 0.5);
+                Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 10), yaw.Value.ToString());
+                File.Delete(pads[1]);
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<int>("numOfGameControllers") == 1, 3000));
+                pad(0, 0.2, 0.5);
+                Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == -12), yaw.Value.ToString());
+                pad(1, 0.9, 0.5);
+                Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 2, 3000), yaw.Value.ToString());
+                // The last controller unplugged stops the polling.
+                File.Delete(pads[0]);
+                File.Delete(pads[1]);
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<int>("numOfGameControllers") == 0, 3000));
+                var timer = typeof(PeldeTorProgram).GetField("controller_timer", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+                Assert.False(((PeldeTorProgram.ThreadingTimer)timer.GetValue(null)).IsStarted());
             }
             finally
             {

@@ -30,8 +30,9 @@ namespace PeldeTor.Tests
                 AddTextFile(form, file);
                 form.Get<Button>("btnTxtFileLoad").PerformClick();
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Button>("btnTxtFileLoad").Text == "Release"));
-                // The header's timecodes (20 ms apart) set the playback period.
+                // The header's timecodes (20 ms apart) set the playback period; the tab stays shown.
                 Assert.Equal("20", form.Get<TextBox>("txtboxTxtfilePeriod").Text);
+                Assert.Same(form.Get<TabPage>("tbpageInputTxtFile"), form.Get<TabControl>("tbcntrInput").SelectedTab);
 
                 form.Get<Button>("btnStimulationRunInputs").PerformClick();
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Label>("lblTxtfileTime").Text != time && MotionShown(form)));
@@ -39,6 +40,11 @@ namespace PeldeTor.Tests
                 int row = form.Get<int>("txtfileRowCount");
                 ProgramUnderTest.Pump(2000);
                 Assert.InRange(form.Get<int>("txtfileRowCount") - row, 85, 115);
+                // The 150 identical rows in the middle show Paused, the ramp after them clears it.
+                Label period = form.Get<Label>("lblTxtfilePeriod");
+                Assert.True(ProgramUnderTest.WaitFor(() => period.Text == "Paused", 5000), period.Text);
+                Assert.True(ProgramUnderTest.WaitFor(() => period.Text == "Timing Interval", 5000), period.Text);
+                Assert.InRange(form.Get<int>("txtfileRowCount"), 250, 299);
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Button>("btnTxtFileLoad").Text == "Restart", 10000));
             }
             finally { form.Close(); File.Delete(file); }
@@ -316,8 +322,9 @@ namespace PeldeTor.Tests
 
         /// <summary>
         /// A motion text file: a header that turns on the seconds and milliseconds timecode
-        /// fields, then count rows, each timed 10 ms after the one before (the profile's time type
-        /// is Elapsed), but the first, which takes the timecode given.
+        /// fields, then count rows, each timed 20 ms after the one before (the profile's time type
+        /// is Elapsed), but the first, which takes the timecode given. Yaw ramps up but for rows
+        /// 100 to 249, which repeat row 100.
         /// </summary>
         private static string NewTextFile(string firstTimecode, int count)
         {
@@ -325,7 +332,7 @@ namespace PeldeTor.Tests
             var text = new StringBuilder("Aircraft Value Include Time Hours: False\nAircraft Value Include Time Minutes: False\n" +
                 "Aircraft Value Include Time Seconds: True\nAircraft Value Include Time Milliseconds: True\n");
             for (int row = 0; row < count; row++)
-                text.Append($"{(row == 0 ? firstTimecode : "0.020")}\t{0.5 + row / 1000.0:0.000}\t-0.3\t0.2\n");
+                text.Append($"{(row == 0 ? firstTimecode : "0.020")}\t{0.5 + (row < 100 ? row : Math.Max(100, row - 150)) / 1000.0:0.000}\t-0.3\t0.2\n");
             File.WriteAllText(file, text.ToString());
             return file;
         }
