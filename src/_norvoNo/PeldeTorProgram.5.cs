@@ -161,7 +161,7 @@ public partial class PeldeTorProgram : Form
                 pcboxGC2.Visible = false;
                 numOfGameControllers = 1;
                 gc2 = new GameController();
-                if (gc1.use > 0) controller_timer.Start(); // gc1 is polled on
+                StartStopGCInput(false, 2, true); // the emptied slot is off; gc1, if in use, is polled on
             }
             gpboxStimPeak.ForeColor = colorWhite;
         }
