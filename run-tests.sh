@@ -15,8 +15,10 @@ for file in tests/PeldeTor.Tests/*Tests.cs; do
     xvfb-run -a -s "-screen 0 1920x1080x24" env LD_PRELOAD="$PWD/bin/libptyioctl.so" timeout 600 \
       mono "${packages%/}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" bin/PeldeTor.Tests.dll \
       -parallel none -noshadow -noappdomain -method "$test" > bin/test-one.txt 2>&1 || true
-    grep -E '\[FAIL\]|^      |Total:' bin/test-one.txt | grep -v '^      *at ' || true
-    grep -h 'Total: .*Skipped' bin/test-one.txt >> bin/test-output.txt ||
+    # -a: the copy that RESET REGISTRY restarts can write on after the next test empties the file,
+    # leaving NUL bytes before that test's lines.
+    grep -aE '\[FAIL\]|^      |Total:' bin/test-one.txt | grep -v '^      *at ' || true
+    grep -ah 'Total: .*Skipped' bin/test-one.txt >> bin/test-output.txt ||
       echo "   $test  Total: 1, Errors: 1, Failed: 0, Skipped: 0 (the runner gave no totals)" | tee -a bin/test-output.txt
   done
 done
