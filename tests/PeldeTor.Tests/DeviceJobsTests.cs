@@ -172,8 +172,9 @@ namespace PeldeTor.Tests
                 Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == -12), yaw.Value.ToString());
                 pad(1, 0.9, 0.5);
                 Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 2, 3000), yaw.Value.ToString());
-                // The last controller unplugged stops the polling.
+                // Unplugged one at a time (gc2 moves into slot 1), the last one stops the polling.
                 File.Delete(pads[0]);
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<int>("numOfGameControllers") == 1, 3000));
                 File.Delete(pads[1]);
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<int>("numOfGameControllers") == 0, 3000));
                 var timer = typeof(PeldeTorProgram).GetField("controller_timer", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
