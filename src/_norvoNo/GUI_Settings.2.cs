@@ -370,7 +370,7 @@ namespace _norvoNo
             string text;
             // The name comes from the combo box when several controllers exist, otherwise from the
             // single profile item. The 3-character "1. " or "2. " prefix is removed.
-            if (menucmbxGC.Visible)
+            if (menucmbxGC.Available)
             {
                 text = menucmbxGC.Text;
                 if (text.StartsWith("1. "))

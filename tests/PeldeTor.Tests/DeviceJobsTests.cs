@@ -153,6 +153,16 @@ namespace PeldeTor.Tests
                 // Yaw 0.6 and 0.9 average to 0.75: half right (10 of 20).
                 var yaw = form.Get<TrackBar>("trkbarAlpha");
                 Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 10), yaw.Value.ToString());
+                // Controller Channels as the settings window opens: "use controller" ticks the
+                // controller that the combo preselects, gc1, untouched.
+                form.Call("GuiSettings");
+                var settings = form.Get<GUI_Settings>("_guiSettingsForm");
+                var use = settings.Get<ToolStripMenuItem>("menuGCUse");
+                Assert.Equal("1. Pad One (258 | 1118)", settings.Get<ToolStripComboBox>("menucmbxGC").Text);
+                use.PerformClick();
+                Assert.True(use.Checked);
+                Assert.Same(form.Get<GameController>("gc1"), settings.Get<GameController>("_gc"));
+                settings.Close();
                 // gc2 alone (0.9) for as long as its override is held, then the average again.
                 pad(1, 0.9, 0.9);
                 Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 16), yaw.Value.ToString());
