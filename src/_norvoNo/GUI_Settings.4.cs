@@ -274,6 +274,7 @@ public partial class GUI_Settings : Form
                     if (removeIndex > 0)
                     {
                         SendMessage(txtboxMonitor.Handle, WM_SETREDRAW, false, 0);
+                        isProgrammaticScroll = true;
                         try
                         {
                             txtboxMonitor.Select(0, removeIndex);
@@ -286,6 +287,7 @@ public partial class GUI_Settings : Form
                         }
                         finally
                         {
+                            isProgrammaticScroll = false;
                             SendMessage(txtboxMonitor.Handle, WM_SETREDRAW, true, 0);
                             txtboxMonitor.Invalidate();
                         }
