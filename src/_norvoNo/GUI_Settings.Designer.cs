@@ -12,20 +12,20 @@ partial class GUI_Settings
       tlstrpTimeSeparator.Name = "tlstrpTimeSeparator";
       tlstrpTimeSeparator.Size = new System.Drawing.Size(192, 6);
       menuInputTimecodesTimeDelim.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                menuInputTimecodesDelimTimeMoney,
-                menuInputTimecodesDelimTimePercent,
-                menuInputTimecodesDelimTimeEquals,
-                menuInputTimecodesDelimTimeStar,
-                menuInputTimecodesDelimTimePipe,
-                menuInputTimecodesDelimTimeDash,
-                menuInputTimecodesDelimTimeSemiColon,
-                menuInputTimecodesDelimTimeColon,
-                menuInputTimecodesDelimTimePeriod,
-                menuInputTimecodesDelimTimeComma,
-                menuInputTimecodesDelimTimeUnderscore,
-                menuInputTimecodesDelimTimeTab,
+                menuInputTimecodesDelimTimeSpace,
                 menuInputTimecodesDelimTimeNewLine,
-                menuInputTimecodesDelimTimeSpace});
+                menuInputTimecodesDelimTimeTab,
+                menuInputTimecodesDelimTimeUnderscore,
+                menuInputTimecodesDelimTimeComma,
+                menuInputTimecodesDelimTimePeriod,
+                menuInputTimecodesDelimTimeColon,
+                menuInputTimecodesDelimTimeSemiColon,
+                menuInputTimecodesDelimTimeDash,
+                menuInputTimecodesDelimTimePipe,
+                menuInputTimecodesDelimTimeStar,
+                menuInputTimecodesDelimTimeEquals,
+                menuInputTimecodesDelimTimePercent,
+                menuInputTimecodesDelimTimeMoney});
       menuInputTimecodesTimeDelim.Name = "menuInputTimecodesTimeDelim";
       menuInputTimecodesTimeDelim.Size = new System.Drawing.Size(195, 22);
       menuInputTimecodesTimeDelim.Text = "Time Separator";
@@ -76,6 +76,7 @@ partial class GUI_Settings
       menuInputTimecodesDelimTimeDash.Name = "menuInputTimecodesDelimTimeDash";
       menuInputTimecodesDelimTimeDash.Size = new System.Drawing.Size(163, 22);
       menuInputTimecodesDelimTimeDash.Text = "[ - ] dash";
+      menuInputTimecodesDelimTimeDash.Click += menuInputTimecodesDelimTimeDash_Click;
       // 
       // menuInputTimecodesDelimTimeSemiColon
       // 

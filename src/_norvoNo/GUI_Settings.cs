@@ -259,6 +259,7 @@ public partial class GUI_Settings : Form {
 
     private void menuInputTimecodesDelimTimeColon_Click(object sender, EventArgs e) { CheckChanged(sender, true); }
     private void menuInputTimecodesDelimTimeSemiColon_Click(object sender, EventArgs e) { CheckChanged(sender, true); }
+    private void menuInputTimecodesDelimTimeDash_Click(object sender, EventArgs e) { CheckChanged(sender, true); }
     private void menuInputTimecodesDelimTimePipe_Click(object sender, EventArgs e) { CheckChanged(sender, true); }
 
     private void menuInputTimecodesDelimTimeStar_Click(object sender, EventArgs e) { CheckChanged(sender, true); }

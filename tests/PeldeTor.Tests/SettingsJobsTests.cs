@@ -27,6 +27,8 @@ namespace PeldeTor.Tests
                 var settings = OpenSettings(form);
                 settings.Get<ToolStripMenuItem>("menuSettingsSensitivityModelCubic").PerformClick();
                 Assert.Equal(SensitivityModel.Cubic, form.Get<Settings>("currentSettings").sensitivityModel);
+                settings.Get<ToolStripMenuItem>("menuInputTimecodesDelimTimeDash").PerformClick();
+                Assert.Equal(Input.Delimiter.Hyphen, form.Get<Input>("currentInputProfile").dataPlane.timeDelim);
 
                 // The default input port has DTR and RTS on; turning RTS off leaves DTR on.
                 settings.Get<ToolStripMenuItem>("menuFlowRTS").PerformClick();
