@@ -125,7 +125,7 @@ namespace _norvoNo
                 // Shutdown nulls the writer, so outputs arriving after process exit are dropped
                 // silently rather than writing to a disposed stream.
                 if (_writer == null) return;
-                _writer.WriteLine($"{n},{wallIso},{input},{output},{latencyMs:F3},{source}");
+                _writer.WriteLine($"{n},{wallIso},{input},{output},{latencyMs.ToString("F3", System.Globalization.CultureInfo.InvariantCulture)},{source}");
                 // Flushes only on every 32nd sample (n & 31 == 0), e.g. samples 32, 64, 96; rows
                 // in between stay buffered until the next such sample or Shutdown.
                 if ((n & 31) == 0) _writer.Flush();
