@@ -78,8 +78,7 @@ namespace _norvoNo
             origRectForm = this.ClientRectangle;
 
             using Graphics graphics = this.CreateGraphics();
-            // This is the DPI scale relative to 96. For example, at 144 DPI it is 1.5, and it
-            // multiplies every scaled font size.
+            // This is the DPI scale relative to 96. For example, at 144 DPI it is 1.5.
             fontDpiRatio = graphics.DpiY / 96f;
 
             StoreOriginalSizes();
@@ -587,9 +586,9 @@ namespace _norvoNo
             numCoMRoll.Value = (decimal)_modelViewer.orientationCoM.roll;
 
             // Set model position
-            numWinX.Value = (decimal)_modelViewer.posWindow.yaw;
-            numWinY.Value = (decimal)_modelViewer.posWindow.pitch;
-            numWinZ.Value = (decimal)_modelViewer.posWindow.roll;
+            numWinX.Value = Math.Max(numWinX.Minimum, Math.Min(numWinX.Maximum, (decimal)(_modelViewer.posWindow.yaw / GetPositionSensitivity())));
+            numWinY.Value = Math.Max(numWinY.Minimum, Math.Min(numWinY.Maximum, (decimal)(_modelViewer.posWindow.pitch / GetPositionSensitivity())));
+            numWinZ.Value = Math.Max(numWinZ.Minimum, Math.Min(numWinZ.Maximum, (decimal)(_modelViewer.posWindow.roll / GetPositionSensitivity())));
             numYaw.Value = (decimal)_modelViewer.orientationWindow.yaw;
             numPitch.Value = (decimal)_modelViewer.orientationWindow.pitch;
             numRoll.Value = (decimal)_modelViewer.orientationWindow.roll;
@@ -796,12 +795,16 @@ namespace _norvoNo
                 _modelViewer.SetZoom(_originalZoom);
                 _modelViewer.SetLightSettings(_originalAmbient, _originalDiffuse);
                 _modelViewer.showAxis = _originalShowAxis;
+                _updatingControls = true;
                 trackCoMX.Value = Math.Max(trackCoMX.Minimum, Math.Min(trackCoMX.Maximum, (int)(numCoMX.Value * 10)));
                 trackCoMY.Value = Math.Max(trackCoMY.Minimum, Math.Min(trackCoMY.Maximum, (int)(numCoMY.Value * 10)));
                 trackCoMZ.Value = Math.Max(trackCoMZ.Minimum, Math.Min(trackCoMZ.Maximum, (int)(numCoMZ.Value * 10)));
-                // Only the CoM sliders and the fine-scale slider are realigned here. The remaining
-                // sliders keep their positions until their boxes next change.
+                // Only the CoM sliders, the fine-scale slider and the window position are realigned
+                // here. The remaining sliders keep their positions until their boxes next change.
                 trackScaleFine.Value = 0;
+                _updatingControls = false;
+                // The boxes were given the scene position; this puts them back in box units.
+                SyncWindowPositionUIForScale();
 
                 _modelViewer.EndUpdate();
             }
@@ -907,7 +910,7 @@ namespace _norvoNo
             // The smaller axis factor is used, so text does not outgrow a control that was
             // stretched in only one direction.
             float floatScale = Math.Min(scaleWidth, scaleHeight);
-            float fontSize = originalFontSize * floatScale * fontDpiRatio * adjustFontScale;
+            float fontSize = originalFontSize * floatScale * adjustFontScale;
 
             if (fontSize > 0)
             {
