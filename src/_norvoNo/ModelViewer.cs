@@ -1018,8 +1018,9 @@ namespace _norvoNo
                 glControl.Load -= new EventHandler(GLControl_Load);
                 glControl.Paint -= new PaintEventHandler(GLControl_Paint);
                 glControl.Resize -= new EventHandler(GLControl_Resize);
-                // The GL objects are deleted before the control is disposed, while its context can
-                // still be current.
+                // The GL objects are deleted before the control is disposed, with its context
+                // made current.
+                glControl.MakeCurrent();
                 if (vao != 0) GL.DeleteVertexArray(vao);
                 if (vbo != 0) GL.DeleteBuffer(vbo);
                 if (axisVao != 0) GL.DeleteVertexArray(axisVao);
