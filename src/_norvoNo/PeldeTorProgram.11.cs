@@ -15,6 +15,10 @@ namespace _norvoNo
 {
     public partial class PeldeTorProgram : Form
     {
+        // Framing state kept across DataReceived reads, so a frame split between reads is joined.
+        private bool hwRxReadingText = false;
+        private readonly StringBuilder hwRxMessageBuffer = new StringBuilder();
+
         /// <summary>
         /// Sends a ping and waits up to 500 ms for the receive path to set hardwareConnected. With
         /// stm set, the ping is written directly as text. Otherwise a five-byte binary command is
@@ -392,10 +396,9 @@ namespace _norvoNo
         {
             try
             {
-                // Framing state is local to this call. A frame split across two DataReceived reads
-                // is lost, because the tail arrives with no '<' and is skipped.
-                bool isReadingTextMessage = false;
-                StringBuilder messageBuffer = new StringBuilder();
+                // Framing state persists between calls, so a frame split across two DataReceived
+                // reads is completed by the tail.
+                StringBuilder messageBuffer = hwRxMessageBuffer;
 
                 for (int j = 0; j < actualBytesRead; j++)
                 {
@@ -406,11 +409,11 @@ namespace _norvoNo
                     if (received == 0x3C)
                     {
                         messageBuffer.Clear();
-                        isReadingTextMessage = true;
+                        hwRxReadingText = true;
                     }
                     else if (received == 0x3E)
                     {
-                        isReadingTextMessage = false;
+                        hwRxReadingText = false;
                         // A frame with two or more characters between '<' and '>' is treated as
                         // text. One character is treated as a single status byte, taken straight
                         // from the raw buffer just before the '>' rather than from the
@@ -426,14 +429,14 @@ namespace _norvoNo
                         }
                         else
                         {
-                            if (messageBuffer.Length > 0 && j > 0)
+                            if (messageBuffer.Length > 0)
                             {
-                                byte binaryValue = responseBytes[j - 1];
+                                byte binaryValue = j > 0 ? responseBytes[j - 1] : (byte)messageBuffer[0];
                                 ProcessReceivedByte(binaryValue);
                             }
                         }
                     }
-                    else if (isReadingTextMessage)
+                    else if (hwRxReadingText)
                     {
                         // Each byte is cast straight to a char, so only single-byte ASCII text
                         // round-trips correctly.

@@ -6,6 +6,7 @@
 # line (board.txt), read again at each ping, with key=value arguments taking precedence.
 import os
 import sys
+import time
 
 # Keys sent back in the pong, in this order when present.
 PONG_KEYS = ["pno", "seq num", "hardware", "internal name", "board num", "firmware",
@@ -42,6 +43,12 @@ class Device:
         self.phase = None
 
     def send(self, data):
+        # A reply gap (ms) sends each reply in two writes, as a slow link delivers it.
+        gap = float(self.board.get("reply gap", "0")) / 1000
+        if gap > 0:
+            os.write(1, data[:len(data) // 2])
+            time.sleep(gap)
+            data = data[len(data) // 2:]
         os.write(1, data)
 
     def send_text(self, text):

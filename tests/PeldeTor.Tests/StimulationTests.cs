@@ -85,7 +85,9 @@ namespace PeldeTor.Tests
         [Fact]
         public void ManualReconnectClosesAndFindsTheBoardAgain()
         {
-            using var hardware = new ProgramUnderTest.Hardware("/dev/ttyUSB9");
+            var board = Path.GetTempFileName();
+            File.Copy(Path.Combine(ProgramUnderTest.Root, "stubs/hardware/board.txt"), board, true);
+            using var hardware = new ProgramUnderTest.Hardware("/dev/ttyUSB9", board);
             var form = ProgramUnderTest.Start();
             try
             {
@@ -102,6 +104,13 @@ namespace PeldeTor.Tests
                 form.Call("pgrsbarHardwarePort_Click", null, EventArgs.Empty);
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected") && form.Get<ProgressBar>("pgrsbarHardwarePort").Value == 100));
                 Assert.True(ProgramUnderTest.WaitFor(() => form.Get<Button>("btnStimulationStart").Enabled));
+
+                // A reply that reaches the port in two reads, as over a slow link, still finds the board.
+                File.AppendAllText(board, "reply gap: 100\n");
+                form.Call("pgrsbarHardwarePort_Click", null, EventArgs.Empty);
+                Assert.True(ProgramUnderTest.WaitFor(() => status.Text == "Status: Port Closed"));
+                form.Call("pgrsbarHardwarePort_Click", null, EventArgs.Empty);
+                Assert.True(ProgramUnderTest.WaitFor(() => form.Get<bool>("hardwareConnected")), status.Text);
             }
             finally { form.Close(); }
         }
