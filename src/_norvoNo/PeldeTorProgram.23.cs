@@ -64,7 +64,7 @@ namespace _norvoNo
             this.trkbarStimPeakPitch.LargeChange = 10;
             this.trkbarStimPeakPitch.Location = new System.Drawing.Point(60, 55);
             this.trkbarStimPeakPitch.Margin = new System.Windows.Forms.Padding(5);
-            this.trkbarStimPeakPitch.Maximum = MAX_BEGIN_FRAME_FAILURES;
+            this.trkbarStimPeakPitch.Maximum = this.trkbarStimPeakRoll.Maximum;
             this.trkbarStimPeakPitch.Name = "trkbarStimPeakPitch";
             this.trkbarStimPeakPitch.Size = new System.Drawing.Size(243, 18);
             this.trkbarStimPeakPitch.SmallChange = 5;
@@ -100,7 +100,7 @@ namespace _norvoNo
             this.trkbarStimPeakYaw.LargeChange = 10;
             this.trkbarStimPeakYaw.Location = new System.Drawing.Point(60, 25);
             this.trkbarStimPeakYaw.Margin = new System.Windows.Forms.Padding(5);
-            this.trkbarStimPeakYaw.Maximum = MAX_BEGIN_FRAME_FAILURES;
+            this.trkbarStimPeakYaw.Maximum = this.trkbarStimPeakRoll.Maximum;
             this.trkbarStimPeakYaw.Name = "trkbarStimPeakYaw";
             this.trkbarStimPeakYaw.Size = new System.Drawing.Size(243, 18);
             this.trkbarStimPeakYaw.SmallChange = 5;

@@ -119,6 +119,12 @@ namespace PeldeTor.Tests
                 Click(form.Get<PictureBox>("pcboxUserDeleteProfile"));
                 Assert.DoesNotContain("Alice", users.Items.Cast<string>());
                 Assert.Equal("Default", users.SelectedItem);
+
+                // In sync, the roll peak's top value carries over to yaw and pitch.
+                var roll = form.Get<TrackBar>("trkbarStimPeakRoll");
+                form.Get<CheckBox>("ckboxStimPeakSync").Checked = true;
+                roll.Value = roll.Maximum;
+                Assert.Equal(roll.Maximum, peak.Value);
             }
             finally { Close(form); }
         }
