@@ -565,7 +565,7 @@ namespace _norvoNo
                     Array.Copy(values, (count - newSize) % size, newValues, 0, newSize);
                     count = newSize;
                 }
-                else if (newSize > count)
+                else if (newSize >= count)
                 {
                     Array.Copy(values, newValues, count);
                     for (int i = count; i < newSize; i++)
