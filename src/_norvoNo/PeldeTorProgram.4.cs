@@ -127,7 +127,7 @@ namespace _norvoNo
             var config = sdkConfigs[sdkType];
             RequestStatusUpdate(rdbtnInputSDKStatus, $"Status: Restarting {config.DisplayName} connection...", false, StatusColor.Black);
             var monitor = GetMonitorForSDK(sdkType);
-            monitor?.Stop();
+            StopSDKMonitor(sdkType);
             monitor?.Start();
         }
 
@@ -378,7 +378,8 @@ namespace _norvoNo
             string registryPath = _publicFunctions.ReadFromRegistry<string>(registryKey);
             // The cached path is accepted only if the file still exists and matches this process's
             // bitness.
-            if (!string.IsNullOrEmpty(registryPath) && File.Exists(registryPath) && IsCorrectArchitecture(registryPath))
+            if (!string.IsNullOrEmpty(registryPath) && File.Exists(registryPath) &&
+                (isNative ? IsNativeArchitectureMatch(registryPath) : IsCorrectArchitecture(registryPath)))
             {
                 dllPath = registryPath;
                 return true;
@@ -628,6 +629,25 @@ namespace _norvoNo
                 bool isCorrectProcessorArchitecture = Environment.Is64BitProcess == (assemblyName.ProcessorArchitecture == ProcessorArchitecture.Amd64 || assemblyName.ProcessorArchitecture == ProcessorArchitecture.IA64);
 
                 return isCorrectProcessorArchitecture;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+
+        private static bool IsNativeArchitectureMatch(string dllPath)
+        {
+            try
+            {
+                using (var reader = new BinaryReader(File.OpenRead(dllPath)))
+                {
+                    reader.BaseStream.Seek(0x3C, SeekOrigin.Begin);
+                    int peOffset = reader.ReadInt32();
+                    reader.BaseStream.Seek(peOffset + 4, SeekOrigin.Begin);
+                    ushort machine = reader.ReadUInt16();
+                    return Environment.Is64BitProcess == (machine == 0x8664 || machine == 0x0200);
+                }
             }
             catch
             {
