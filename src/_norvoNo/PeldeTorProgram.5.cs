@@ -145,9 +145,9 @@ public partial class PeldeTorProgram : Form
                     ProcessGameControllerUpdate(false, gc); // remove gc2
                     numOfGameControllers = 0;
                     ProcessGameControllerUpdate(true, gc); // gc is treated as gc1 in the added sequence
-                    // After the re-add, gc2 still points to the moved controller, so this clears
-                    // init on that controller now held as gc1.
-                    gc2.init = false;
+                    // The removed controller no longer holds a slot, so its init is cleared as in
+                    // the single-slot case.
+                    gameController.init = false;
                 }
                 else // == 1
                 {
