@@ -440,7 +440,7 @@ namespace _norvoNo
                     {
                         gc1_.yaw = gc2_.yaw;
                     }
-                    else
+                    else if (gc1.yawAxis.incl == 0)
                     {
                         gc1_.yaw = 0.5f;
                     }
@@ -453,7 +453,7 @@ namespace _norvoNo
                     {
                         gc1_.pitch = gc2_.pitch;
                     }
-                    else
+                    else if (gc1.pitchAxis.incl == 0)
                     {
                         gc1_.pitch = 0.5f;
                     }
@@ -466,7 +466,7 @@ namespace _norvoNo
                     {
                         gc1_.roll = gc2_.roll;
                     }
-                    else
+                    else if (gc1.rollAxis.incl == 0)
                     {
                         gc1_.roll = 0.5f;
                     }

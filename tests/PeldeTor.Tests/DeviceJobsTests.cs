@@ -170,6 +170,11 @@ namespace PeldeTor.Tests
                 Assert.Equal(16, yaw.Value);
                 pad(1, 0.9, 0.5);
                 Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 10), yaw.Value.ToString());
+                // Yaw bound on gc1 only: gc1 alone drives it (0.6 is 20 % right).
+                form.Get<GameController>("gc2").yawAxis.incl = 0;
+                Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 4), yaw.Value.ToString());
+                form.Get<GameController>("gc2").yawAxis.incl = 1;
+                Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 10), yaw.Value.ToString());
                 // The sum, 1.5, clamped to 1 while gc1's add is held.
                 pad(0, 0.6, 0.9);
                 Assert.True(ProgramUnderTest.WaitFor(() => yaw.Value == 20), yaw.Value.ToString());
