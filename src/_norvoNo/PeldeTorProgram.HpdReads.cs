@@ -155,8 +155,20 @@ namespace _norvoNo
         /// </summary>
         private void OpenXREventTimer_Tick(object sender, ElapsedEventArgs e)
         {
-            OnXREVentTimerTick();
+            // A tick that starts while the previous one is still running is skipped.
+            if (Interlocked.CompareExchange(ref openXRTickActive, 1, 0) != 0)
+                return;
+            try
+            {
+                OnXREVentTimerTick();
+            }
+            finally
+            {
+                Interlocked.Exchange(ref openXRTickActive, 0);
+            }
         }
+
+        private int openXRTickActive;
 
         /// <summary>
         /// OpenXR monitoring timer
@@ -486,9 +498,10 @@ namespace _norvoNo
                     break;
 
                 case SessionState.Exiting:
-                    // Only unlinks and stops tracking; session and instance handles stay until a
-                    // later loss or StopOpenXR.
+                    // Unlinks, stops tracking and tears down session and instance so the monitor
+                    // rebuilds them on a later tick.
                     ConnectHMD(false);
+                    StopOpenXR();
                     break;
 
                 case SessionState.LossPending:
