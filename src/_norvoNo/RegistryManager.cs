@@ -17,8 +17,8 @@ namespace _norvoNo
         /// </summary>
         public const string SoftwarePath = @"Software\VALTALIN";
         /// <summary>
-        /// Backups live under MainPath itself, so with the default base path an export, clear or
-        /// import of the whole base path includes this subtree.
+        /// Backups live under MainPath itself, so with the default base path a clear or import of
+        /// the whole base path includes this subtree. Exports leave this subtree out.
         /// </summary>
         public const string BackupsPath = @"SOFTWARE\valtaLinGUI\Backups";
 
@@ -266,6 +266,7 @@ namespace _norvoNo
             // Recursively export subkeys
             foreach (var subKeyName in key.GetSubKeyNames())
             {
+                if (string.Equals(path + @"\" + subKeyName, BackupsPath, StringComparison.OrdinalIgnoreCase)) continue;
                 var subParent = new System.Text.Json.Nodes.JsonObject();
                 ExportKeyToJson(path + @"\" + subKeyName, subParent);
                 
@@ -551,10 +552,14 @@ namespace _norvoNo
                 var data = selectedKey.GetValue("Data") as string;
                 if (string.IsNullOrEmpty(data)) return false;
 
-                // Restore replaces the whole tree under the base path. The key is cleared and then
+                // Restore replaces the whole tree under the base path except the backups, which
+                // are written back afterward. The key is cleared and then
                 // rewritten from the backup, so settings added since that backup are gone
                 // afterward.
+                var preservedBackups = new System.Text.Json.Nodes.JsonObject();
+                ExportKeyToJson(BackupsPath, preservedBackups);
                 ImportFromJson(data, clearFirst: true);
+                ImportJsonToKey(BackupsPath, preservedBackups);
                 return true;
             }
             catch (Exception)

@@ -47,5 +47,14 @@ namespace PeldeTor.Tests
             Assert.Equal(42, registry.ReadValue("Peak", 0, @"User\Pilot"));
             Registry.CurrentUser.DeleteSubKeyTree(path);
         }
+
+        [Fact]
+        public void ABackupOfUnchangedSettingsIsNotTakenTwice()
+        {
+            var registry = new RegistryManager();
+            registry.CreateBackup("1.0");
+            Assert.False(registry.CreateBackup("1.0"));
+            Registry.CurrentUser.DeleteSubKeyTree(RegistryManager.BackupsPath, false);
+        }
     }
 }
