@@ -727,9 +727,9 @@ namespace _norvoNo
                     // This writes straight to the port and bypasses outgoingMessages and the
                     // isDisconnecting check. It does not add to the byte counter.
                     serialPortHardware.Write(stopMessage);
-                    // Blocks for MAX_BEGIN_FRAME_FAILURES milliseconds so that the write can leave
+                    // Blocks for 50 milliseconds so that the write can leave
                     // before anything else happens.
-                    Thread.Sleep(MAX_BEGIN_FRAME_FAILURES);
+                    Thread.Sleep(50);
 
                 }
             }

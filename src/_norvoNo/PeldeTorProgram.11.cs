@@ -51,8 +51,8 @@ namespace _norvoNo
                 if (hardwareConnected)
                     return true;
 
-                // The poll interval reuses MAX_BEGIN_FRAME_FAILURES as a number of milliseconds.
-                Thread.Sleep(MAX_BEGIN_FRAME_FAILURES);
+                // The poll interval is 50 milliseconds.
+                Thread.Sleep(50);
             }
 
             return false;

@@ -49,10 +49,7 @@ namespace _norvoNo {
 			origRectbtnInputSDKGuide = new Rectangle(246, 7, 83, 23);
 			origRectbtnresetHMD = new Rectangle(338, 11, 114, 24);
 			origRectbtnSetInitialVelocity = new Rectangle(217, 11, 116, 24);
-			// This height comes from the constant MAX_BEGIN_FRAME_FAILURES rather than a literal.
-			// Several rectangles below do the same, so changing that constant also changes their
-			// size in this layout.
-			origRectbtnStimulationRunInputs = new Rectangle(338, MAX_BEGIN_FRAME_FAILURES, 114, 32);
+			origRectbtnStimulationRunInputs = new Rectangle(338, 50, 114, 32);
 			origRectbtnStimulationStart = new Rectangle(338, 86, 114, 77);
 			origRectbtnTxtFileLoad = new Rectangle(7, 36, 55, 23);
 			origRectbtnUdpCloseSocket = new Rectangle(281, 36, 80, 23);
@@ -66,7 +63,7 @@ namespace _norvoNo {
 			origRectckboxChnlSensSync = new Rectangle(325, 0, 48, 17);
 			origRectckboxComStartStop = new Rectangle(8, 68, 136, 19);
 			origRectckboxDisorient = new Rectangle(222, 0, 95, 19);
-			origRectckboxElectrodeCurrentsAutoswitch = new Rectangle(1, 0, MAX_BEGIN_FRAME_FAILURES, 15);
+			origRectckboxElectrodeCurrentsAutoswitch = new Rectangle(1, 0, 50, 15);
 			origRectckboxEnableHeadset = new Rectangle(215, 0, 102, 19);
 			origRectckboxEnableHotKey = new Rectangle(240, 189, 101, 19);
 			origRectckboxHardwareMultiStim = new Rectangle(8, 68, 79, 19);
@@ -231,8 +228,8 @@ namespace _norvoNo {
 			origRectpcboxElectrodePitchLeft = new Rectangle(42, 31, 40, 60);
 			origRectpcboxElectrodePitchRight = new Rectangle(98, 31, 40, 60);
 			origRectpcboxElectrodeResidual = new Rectangle(80, 36, 20, 115);
-			origRectpcboxElectrodeRollLeft = new Rectangle(35, 125, MAX_BEGIN_FRAME_FAILURES, 30);
-			origRectpcboxElectrodeRollRight = new Rectangle(95, 125, MAX_BEGIN_FRAME_FAILURES, 30);
+			origRectpcboxElectrodeRollLeft = new Rectangle(35, 125, 50, 30);
+			origRectpcboxElectrodeRollRight = new Rectangle(95, 125, 50, 30);
 			origRectpcboxElectrodeYaw = new Rectangle(40, 100, 100, 15);
 			origRectpcboxGC1 = new Rectangle(342, 12, 45, 45);
 			origRectpcboxGC2 = new Rectangle(296, 12, 45, 45);
@@ -246,7 +243,7 @@ namespace _norvoNo {
 			origRectpcboxInputSaveProfile = new Rectangle(205, 22, 30, 23);
 			origRectpcboxLunaLogo = new Rectangle(710, 846, 90, 20);
 			origRectpcboxResetSDK = new Rectangle(338, 64, 23, 23);
-			origRectpcboxRotationPitch = new Rectangle(4, 54, MAX_BEGIN_FRAME_FAILURES, 90);
+			origRectpcboxRotationPitch = new Rectangle(4, 54, 50, 90);
 			origRectpcboxRotationRoll = new Rectangle(90, 77, 60, 70);
 			origRectpcboxRotationYaw = new Rectangle(29, 2, 96, 36);
 			origRectpcboxStimPitchMinus = new Rectangle(48, 55, 15, 15);
@@ -272,9 +269,9 @@ namespace _norvoNo {
 			origRectrdbtnChnlHopSquares = new Rectangle(5, 30, 62, 17);
 			origRectrdbtnChnlSens = new Rectangle(64, 7, 47, 19);
 			origRectrdbtnChnlSmooth = new Rectangle(3, 7, 62, 19);
-			origRectrdbtnElectrodeCurrentsPitchRoll = new Rectangle(127, 15, MAX_BEGIN_FRAME_FAILURES, 16);
-			origRectrdbtnElectrodeCurrentsRoll = new Rectangle(127, 30, MAX_BEGIN_FRAME_FAILURES, 16);
-			origRectrdbtnElectrodeCurrentsYaw = new Rectangle(127, 0, MAX_BEGIN_FRAME_FAILURES, 16);
+			origRectrdbtnElectrodeCurrentsPitchRoll = new Rectangle(127, 15, 50, 16);
+			origRectrdbtnElectrodeCurrentsRoll = new Rectangle(127, 30, 50, 16);
+			origRectrdbtnElectrodeCurrentsYaw = new Rectangle(127, 0, 50, 16);
 			origRectrdbtnHardwareStatus = new Rectangle(12, 185, 166, 19);
 			origRectrdbtnInputDeg = new Rectangle(45, 14, 43, 19);
 			origRectrdbtnInputPer = new Rectangle(91, 14, 33, 19);
@@ -432,7 +429,7 @@ namespace _norvoNo {
 			// at Y 33, Yaw 48, Pitch 63 and Roll 78. The check boxes above and these header labels
 			// share those coordinates, so moving a column means editing both sets.
 			origRectlblNoiseColBrownian = new Rectangle(272, 20, 51, 13);
-			origRectlblNoiseColGaussian = new Rectangle(193, 20, MAX_BEGIN_FRAME_FAILURES, 13);
+			origRectlblNoiseColGaussian = new Rectangle(193, 20, 50, 13);
 			origRectlblNoiseColPerlin = new Rectangle(322, 20, 32, 13);
 			origRectlblNoiseColPink = new Rectangle(244, 20, 26, 13);
 			origRectlblNoiseColSawtooth = new Rectangle(139, 20, 53, 13);
@@ -719,9 +716,9 @@ namespace _norvoNo {
 			updatedRectgpboxStimPeak = new Rectangle(8, 17, 382, 54);
 			updatedRectgpboxChnlSens = new Rectangle(400, 17, 382, 54);
 			updatedRectpgrsbarHardwarePort = new Rectangle(8, 55, 374, 26);
-			// The height of the movement-inputs group in this layout is MAX_BEGIN_FRAME_FAILURES.
+			// The height of the movement-inputs group in this layout is 50.
 			// The graphics group is then placed at Y 281, directly below it.
-			updatedRectgpboxMovementInputs = new Rectangle(5, 229, 790, MAX_BEGIN_FRAME_FAILURES);
+			updatedRectgpboxMovementInputs = new Rectangle(5, 229, 790, 50);
 			updatedRectgpboxGraphics = new Rectangle(5, 281, 790, 554);
 			updatedRectbtnSetInitialVelocity = new Rectangle(39, 12, 116, 34);
 			updatedRectbtnresetHMD = new Rectangle(505, 12, 120, 34);
@@ -745,9 +742,9 @@ namespace _norvoNo {
 			updatedRectlblTransformedRollVal = new Rectangle(279, 249, 60, 20);
 			updatedRectlblTransformedRollUnit = new Rectangle(339, 251, 38, 16);
 			updatedRectckboxElectrodeCurrentsAutoswitch = new Rectangle(1, 0, 70, 20);
-			updatedRectrdbtnElectrodeCurrentsYaw = new Rectangle(334, 3, MAX_BEGIN_FRAME_FAILURES, 20);
-			updatedRectrdbtnElectrodeCurrentsPitchRoll = new Rectangle(334, 23, MAX_BEGIN_FRAME_FAILURES, 20);
-			updatedRectrdbtnElectrodeCurrentsRoll = new Rectangle(334, 43, MAX_BEGIN_FRAME_FAILURES, 20);
+			updatedRectrdbtnElectrodeCurrentsYaw = new Rectangle(334, 3, 50, 20);
+			updatedRectrdbtnElectrodeCurrentsPitchRoll = new Rectangle(334, 23, 50, 20);
+			updatedRectrdbtnElectrodeCurrentsRoll = new Rectangle(334, 43, 50, 20);
 			updatedRectlblElectrodeOne = new Rectangle(147, 8, 94, 20);
 			updatedRectlblElectrodeTwo = new Rectangle(30, 146, 62, 49);
 			updatedRectlblElectrodeThree = new Rectangle(296, 146, 62, 49);

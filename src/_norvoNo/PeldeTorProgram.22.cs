@@ -792,11 +792,11 @@ namespace _norvoNo
                 _publicFunctions.AppendToLogger(Level.Information, "Shutting down stimulation...");
                 AppendToLoggerThreadSafe("Sending Stop Command to Hardware");
                 CallStimulationAction(StimulationAction.Stop);
-                // Each pass sleeps MAX_BEGIN_FRAME_FAILURES ms and adds the same amount to i, so
+                // Each pass sleeps 50 ms and adds the same amount to i, so
                 // the wait ends once electrodesAtZero turns true or after about 3000 ms in total.
-                for (int i = 0; electrodesAtZero == false && i < 3000; i += MAX_BEGIN_FRAME_FAILURES)
+                for (int i = 0; electrodesAtZero == false && i < 3000; i += 50)
                 {
-                    Thread.Sleep(MAX_BEGIN_FRAME_FAILURES);
+                    Thread.Sleep(50);
                 }
                 if (electrodesAtZero)
                 {

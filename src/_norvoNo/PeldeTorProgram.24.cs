@@ -247,7 +247,7 @@ namespace _norvoNo
             btnStimulationRunInputs.BackColor = SystemColors.Window;
             btnStimulationRunInputs.Font = new Font("Maven Pro Medium", 8.999999F, FontStyle.Bold, GraphicsUnit.Point, 0);
             btnStimulationRunInputs.ForeColor = SystemColors.ControlText;
-            btnStimulationRunInputs.Location = new Point(338, MAX_BEGIN_FRAME_FAILURES);
+            btnStimulationRunInputs.Location = new Point(338, 50);
             btnStimulationRunInputs.Name = "btnStimulationRunInputs";
             btnStimulationRunInputs.Size = new Size(114, 32);
             btnStimulationRunInputs.TabIndex = 28;

@@ -221,7 +221,7 @@ public partial class PeldeTorProgram : Form
         this.rdbtnElectrodeCurrentsRoll.Font = new System.Drawing.Font("Maven Pro", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.rdbtnElectrodeCurrentsRoll.Location = new System.Drawing.Point(127, 30);
         this.rdbtnElectrodeCurrentsRoll.Name = "rdbtnElectrodeCurrentsRoll";
-        this.rdbtnElectrodeCurrentsRoll.Size = new System.Drawing.Size(MAX_BEGIN_FRAME_FAILURES, 16);
+        this.rdbtnElectrodeCurrentsRoll.Size = new System.Drawing.Size(50, 16);
         this.rdbtnElectrodeCurrentsRoll.TabIndex = 47;
         this.rdbtnElectrodeCurrentsRoll.Text = "Roll";
         this.rdbtnElectrodeCurrentsRoll.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -235,7 +235,7 @@ public partial class PeldeTorProgram : Form
         this.rdbtnElectrodeCurrentsPitchRoll.Font = new System.Drawing.Font("Maven Pro", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.rdbtnElectrodeCurrentsPitchRoll.Location = new System.Drawing.Point(127, 15);
         this.rdbtnElectrodeCurrentsPitchRoll.Name = "rdbtnElectrodeCurrentsPitchRoll";
-        this.rdbtnElectrodeCurrentsPitchRoll.Size = new System.Drawing.Size(MAX_BEGIN_FRAME_FAILURES, 16);
+        this.rdbtnElectrodeCurrentsPitchRoll.Size = new System.Drawing.Size(50, 16);
         this.rdbtnElectrodeCurrentsPitchRoll.TabIndex = 44;
         this.rdbtnElectrodeCurrentsPitchRoll.Text = "P/R";
         this.rdbtnElectrodeCurrentsPitchRoll.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -249,7 +249,7 @@ public partial class PeldeTorProgram : Form
         this.rdbtnElectrodeCurrentsYaw.Font = new System.Drawing.Font("Maven Pro", 6.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.rdbtnElectrodeCurrentsYaw.Location = new System.Drawing.Point(127, 0);
         this.rdbtnElectrodeCurrentsYaw.Name = "rdbtnElectrodeCurrentsYaw";
-        this.rdbtnElectrodeCurrentsYaw.Size = new System.Drawing.Size(MAX_BEGIN_FRAME_FAILURES, 16);
+        this.rdbtnElectrodeCurrentsYaw.Size = new System.Drawing.Size(50, 16);
         this.rdbtnElectrodeCurrentsYaw.TabIndex = 43;
         this.rdbtnElectrodeCurrentsYaw.Text = "Yaw";
         this.rdbtnElectrodeCurrentsYaw.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -264,7 +264,7 @@ public partial class PeldeTorProgram : Form
         this.ckboxElectrodeCurrentsAutoswitch.Font = new System.Drawing.Font("Maven Pro", 6.75F);
         this.ckboxElectrodeCurrentsAutoswitch.Location = new System.Drawing.Point(1, 0);
         this.ckboxElectrodeCurrentsAutoswitch.Name = "ckboxElectrodeCurrentsAutoswitch";
-        this.ckboxElectrodeCurrentsAutoswitch.Size = new System.Drawing.Size(MAX_BEGIN_FRAME_FAILURES, 15);
+        this.ckboxElectrodeCurrentsAutoswitch.Size = new System.Drawing.Size(50, 15);
         this.ckboxElectrodeCurrentsAutoswitch.TabIndex = 46;
         this.ckboxElectrodeCurrentsAutoswitch.Text = "Auto";
         this.ckboxElectrodeCurrentsAutoswitch.UseVisualStyleBackColor = true;
@@ -432,7 +432,7 @@ public partial class PeldeTorProgram : Form
          
         this.pcboxElectrodeRollLeft.Location = new System.Drawing.Point(35, 125);
         this.pcboxElectrodeRollLeft.Name = "pcboxElectrodeRollLeft";
-        this.pcboxElectrodeRollLeft.Size = new System.Drawing.Size(MAX_BEGIN_FRAME_FAILURES, 30);
+        this.pcboxElectrodeRollLeft.Size = new System.Drawing.Size(50, 30);
         this.pcboxElectrodeRollLeft.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
          
         this.pcboxElectrodeRollLeft.TabIndex = 3;
@@ -461,7 +461,7 @@ public partial class PeldeTorProgram : Form
          
         this.pcboxElectrodeRollRight.Location = new System.Drawing.Point(95, 125);
         this.pcboxElectrodeRollRight.Name = "pcboxElectrodeRollRight";
-        this.pcboxElectrodeRollRight.Size = new System.Drawing.Size(MAX_BEGIN_FRAME_FAILURES, 30);
+        this.pcboxElectrodeRollRight.Size = new System.Drawing.Size(50, 30);
         this.pcboxElectrodeRollRight.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
          
         this.pcboxElectrodeRollRight.TabIndex = 2;
@@ -538,7 +538,7 @@ public partial class PeldeTorProgram : Form
          
         this.pcboxRotationPitch.Location = new System.Drawing.Point(4, 54);
         this.pcboxRotationPitch.Name = "pcboxRotationPitch";
-        this.pcboxRotationPitch.Size = new System.Drawing.Size(MAX_BEGIN_FRAME_FAILURES, 90);
+        this.pcboxRotationPitch.Size = new System.Drawing.Size(50, 90);
         this.pcboxRotationPitch.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
          
         this.pcboxRotationPitch.TabIndex = 2;

@@ -148,7 +148,7 @@ namespace _norvoNo
             this.trkbarChnlWeightPitch.BackColor = System.Drawing.Color.LightSlateGray;
             this.trkbarChnlWeightPitch.LargeChange = 10;
             this.trkbarChnlWeightPitch.Location = new System.Drawing.Point(15, 28);
-            this.trkbarChnlWeightPitch.Maximum = MAX_BEGIN_FRAME_FAILURES;
+            this.trkbarChnlWeightPitch.Maximum = 50;
             this.trkbarChnlWeightPitch.Name = "trkbarChnlWeightPitch";
             this.trkbarChnlWeightPitch.Size = new System.Drawing.Size(64, 10);
             this.trkbarChnlWeightPitch.SmallChange = 2;
@@ -176,7 +176,7 @@ namespace _norvoNo
             this.trkbarChnlWeightYaw.BackColor = System.Drawing.Color.LightSlateGray;
             this.trkbarChnlWeightYaw.LargeChange = 10;
             this.trkbarChnlWeightYaw.Location = new System.Drawing.Point(15, 16);
-            this.trkbarChnlWeightYaw.Maximum = MAX_BEGIN_FRAME_FAILURES;
+            this.trkbarChnlWeightYaw.Maximum = 50;
             this.trkbarChnlWeightYaw.Name = "trkbarChnlWeightYaw";
             this.trkbarChnlWeightYaw.Size = new System.Drawing.Size(64, 10);
             this.trkbarChnlWeightYaw.SmallChange = 2;
@@ -196,7 +196,7 @@ namespace _norvoNo
             this.trkbarChnlWeightRoll.BackColor = System.Drawing.Color.LightSlateGray;
             this.trkbarChnlWeightRoll.LargeChange = 10;
             this.trkbarChnlWeightRoll.Location = new System.Drawing.Point(15, 40);
-            this.trkbarChnlWeightRoll.Maximum = MAX_BEGIN_FRAME_FAILURES;
+            this.trkbarChnlWeightRoll.Maximum = 50;
             this.trkbarChnlWeightRoll.Name = "trkbarChnlWeightRoll";
             this.trkbarChnlWeightRoll.Size = new System.Drawing.Size(64, 10);
             this.trkbarChnlWeightRoll.SmallChange = 2;
