@@ -701,7 +701,7 @@ namespace _norvoNo
             this.lblBetaUp.TabIndex = 22;
             this.lblBetaUp.Text = "up (back)";
             this.lblBetaUp.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.lblBetaUp.DoubleClick += new System.EventHandler(this.lblBetaDown_DoubleClick);
+            this.lblBetaUp.DoubleClick += new System.EventHandler(this.lblBetaUp_DoubleClick);
             // lblBetaDown
             this.lblBetaDown.BackColor = System.Drawing.Color.Transparent;
             this.lblBetaDown.Font = new System.Drawing.Font("Maven Pro", 8F);

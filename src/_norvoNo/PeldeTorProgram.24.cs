@@ -45,7 +45,7 @@ namespace _norvoNo
             lblBetaDown.TabIndex = 21;
             lblBetaDown.Text = "down (fwd)";
             lblBetaDown.TextAlign = ContentAlignment.MiddleCenter;
-            lblBetaDown.DoubleClick += new EventHandler(lblBetaUp_DoubleClick);
+            lblBetaDown.DoubleClick += new EventHandler(lblBetaDown_DoubleClick);
             // 
             // lblBetaVal
             // 

@@ -547,17 +547,15 @@ namespace _norvoNo
             }
         }
 
-        private void lblBetaDown_DoubleClick(object? sender, EventArgs e)
+        private void lblBetaUp_DoubleClick(object? sender, EventArgs e)
         {
             if (adjustSliders == true)
             {
-                // On the vertical sliders, "Down" steps with true and "Up" steps with false, the
-                // reverse of the naming on left and right.
                 trkbarBeta.Value = RoundTrackbar(true, trkbarBeta, currentSettings.trkbardiv.angVel);
             }
         }
 
-        private void lblBetaUp_DoubleClick(object? sender, EventArgs e)
+        private void lblBetaDown_DoubleClick(object? sender, EventArgs e)
         {
             if (adjustSliders == true)
             {
