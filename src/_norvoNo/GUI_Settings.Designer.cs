@@ -1,983 +1,752 @@
+using Silk.NET.OpenXR;
+using System.Media;
+using System.Windows.Forms.DataVisualization.Charting;
+using System.Collections.Concurrent;
+using System.Diagnostics.Eventing.Reader;
+using System.Drawing;
+using System.IO.Ports;
+using System.Net.Sockets;
+using System.Runtime.CompilerServices;
+using System.Runtime.ExceptionServices;
+using System.Security.AccessControl;
+using System.Text.Json;
+using System.Web;
+using System.Windows.Forms;
+using Application = System.Windows.Forms.Application;
+using Button = System.Windows.Forms.Button;
+using Cursors = System.Windows.Forms.Cursors;
+using File = System.IO.File;
+using Label = System.Windows.Forms.Label;
+using Timer = System.Windows.Forms.Timer;
 
-namespace _norvoNo;
-
-partial class GUI_Settings
+namespace _norvoNo
 {
-	
+    public partial class GUI_Settings : Form
+    {
+        /// <summary>
+        /// Creates every control and suspends layout before InitializeComponentPart2 through Part8
+        /// run, so those calls find every field already assigned.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.txtboxMonitor = new System.Windows.Forms.RichTextBox();
+            this.gpboxComPort = new System.Windows.Forms.GroupBox();
+            this.lblComStatus = new System.Windows.Forms.Label();
+            this.lblComAllowWrite = new System.Windows.Forms.Label();
+            this.lblComDataBytesIn = new System.Windows.Forms.Label();
+            this.lblComAllowText = new System.Windows.Forms.Label();
+            this.lblComStatusText = new System.Windows.Forms.Label();
+            this.menuMainStrip = new System.Windows.Forms.MenuStrip();
+            this.menuInputDataPlane = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputProfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputProfileHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputProfile = new System.Windows.Forms.ToolStripComboBox();
+            this.menuInputProfileSave = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputProfileDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator31 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputSource = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputSourcePrepar3D = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputSourceMSFS = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputSourceCustomSDK = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator6 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputSourceCOM = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputSourceUDP = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputSourceTxtfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputSourceGC1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputSourceGC2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputSourceNoise = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputDataType = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTypeByte = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTypeString = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpDataPlaneType = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputTypeDelimLine = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimSpace = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimNewline = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimTab = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimUnderscore = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimComma = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimPeriod = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimSemiColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimDash = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimPipe = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimStar = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimEquals = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimMoney = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLnDelimPercent = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTypeDelimVal = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimSpace = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimNewline = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimTab = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimUnderscore = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimComma = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimPeriod = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimSemicolon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimDash = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimPipe = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimStar = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimEquals = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimPercent = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValDelimMoney = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputDataPlaneLittleEndian = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputDataPlaneBigEndian = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartInput = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartInputSignalHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartInputNone = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartInputBool = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartInputValue = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartInputMessage = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpStartInputSource = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputStartInputSourceHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartInputSourceCom = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartInputSourceUDP = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpInputSignalMsg = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputStartInputStartMessageHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputStartInputStartMessage = new System.Windows.Forms.ToolStripTextBox();
+            this.menuInputStartInputStopMessageHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputStartInputStopMessage = new System.Windows.Forms.ToolStripTextBox();
+            this.tlstrpInputSignalByte = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputStartInputStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputStartInputStartByte = new System.Windows.Forms.ToolStripTextBox();
+            this.menuInputStartInputType = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputStartInputType = new System.Windows.Forms.ToolStripComboBox();
+            this.menuInputStartStim = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartStimSignalHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartStimNone = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartStimBool = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartStimValue = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartStimMessage = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpStartStimSource = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputStartStimSourceHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartStimSourceCom = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputStartStimSourceUDP = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpStimSignalMsg = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputStartStimStartMessageHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputStartStimStartMessage = new System.Windows.Forms.ToolStripTextBox();
+            this.menuInputStartStimStopMessageHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputStartStimStopMessage = new System.Windows.Forms.ToolStripTextBox();
+            this.tlstrpStimSignalByte = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputStartStimStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputStartStimStartByte = new System.Windows.Forms.ToolStripTextBox();
+            this.menuInputStartStimType = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputStartStimType = new System.Windows.Forms.ToolStripComboBox();
+            this.menuInputTimecodes = new System.Windows.Forms.ToolStripMenuItem();
+            this.typeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesRunTime = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesElapsedTime = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator36 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputTimecodesIncludes = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesHour = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesMinute = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesSeconds = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesMilliseconds = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpTimeSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputTimecodesTimeDelim = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimeMoney = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimePercent = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimeEquals = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimeStar = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimePipe = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimeDash = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimeSemiColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimeColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimePeriod = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimeComma = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimeUnderscore = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimeTab = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimeNewLine = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimTimeSpace = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesMillisDelim = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisSpace = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisNewLine = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisTab = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisUnderscore = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisComma = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisPeriod = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisSemiColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisDash = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisPipe = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisStar = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisEquals = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisPercent = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputTimecodesDelimMillisMoney = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpFormatSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputTimecodesFormatHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputTimecodesFormat = new System.Windows.Forms.ToolStripTextBox();
+            this.tlstrpInputTimecodes = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputTimecodesStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputTimecodesStartByte = new System.Windows.Forms.ToolStripTextBox();
+            this.menuInputTimecodesEndByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputTimecodeType = new System.Windows.Forms.ToolStripComboBox();
+            this.menuInputFrames = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputFramesNone = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputFramesWithTimecode = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputFramesOwn = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpTimecodeSeparator = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputFramesTimeDelim = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFrameSpace = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFrameNewLine = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFrameTab = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFrameUnderscore = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFrameComma = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFramePeriod = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFrameColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFrameSemiColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFrameDash = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFramePipe = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFrameStar = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFrameEquals = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFramePercent = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDelimFrameMoney = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpFramePos = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputFramesStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputFramesStartByte = new System.Windows.Forms.ToolStripTextBox();
+            this.menuInputFramesEndByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputFramesType = new System.Windows.Forms.ToolStripComboBox();
+            this.menuInputResponse = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputResponseNone = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputResponseTimestamp = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputResponseFrames = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputResponseMessage = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpResponseMessage = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputResponseMessageHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputResponseMessage = new System.Windows.Forms.ToolStripTextBox();
+            this.tlstrpResponseSOM = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputResponseSOMHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputResponseSOM = new System.Windows.Forms.ToolStripTextBox();
+            this.menuInputResponseEOMHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputResponseEOM = new System.Windows.Forms.ToolStripTextBox();
+            this.tlstrpResponsePos = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputResponseType = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputResponseType = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputPlaneHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputUnits = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputUnitRad = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputUnitDegrees = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputUnitPer = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputAxisOrient = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputAxisOrientYawRightPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputAxisOrientYawLeftPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpAxisOrientYaw = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputAxisOrientPitchUpPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputAxisOrientPitchDownPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpAxisOrientRoll = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputAxisOrientRollRightPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputAxisOrientRollLeftPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator25 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputAxisGlobalOrientation = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputAxisOrder = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputAxisOrientYawEndByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputAxisOrder = new System.Windows.Forms.ToolStripComboBox();
+            this.tlstrpAxisOrderType = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputAxisOrientYawHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputAxisOrientYaw = new System.Windows.Forms.ToolStripComboBox();
+            this.menuInputAxisOrientYawStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputAxisOrientYawStartByte = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator41 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputAxisOrientPitchHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputAxisOrientPitch = new System.Windows.Forms.ToolStripComboBox();
+            this.menuInputAxisOrientPitchStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputAxisOrientPitchStartByte = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator45 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputAxisOrientRollHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputAxisOrientRoll = new System.Windows.Forms.ToolStripComboBox();
+            this.menuInputAxisOrientRollStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputAxisOrientRollStartByte = new System.Windows.Forms.ToolStripTextBox();
+            this.menuValueType = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValMin = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxValMin = new System.Windows.Forms.ToolStripTextBox();
+            this.menuValMinAxis = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValMinYaw = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxValMinYaw = new System.Windows.Forms.ToolStripTextBox();
+            this.tlstrpMinYaw = new System.Windows.Forms.ToolStripSeparator();
+            this.menuValMinPitch = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxValMinPitch = new System.Windows.Forms.ToolStripTextBox();
+            this.tlstrpMinRoll = new System.Windows.Forms.ToolStripSeparator();
+            this.menuValMinRoll = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxValMinRoll = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuValMax = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxValMax = new System.Windows.Forms.ToolStripTextBox();
+            this.menuValMaxAxis = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuValMaxYaw = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxValMaxYaw = new System.Windows.Forms.ToolStripTextBox();
+            this.tlstrpMaxYaw = new System.Windows.Forms.ToolStripSeparator();
+            this.menuValMaxPitch = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxValMaxPitch = new System.Windows.Forms.ToolStripTextBox();
+            this.tlstrpMaxRoll = new System.Windows.Forms.ToolStripSeparator();
+            this.menuValMaxRoll = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxValMaxRoll = new System.Windows.Forms.ToolStripTextBox();
+            this.menuKinematicState = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuKinStatePos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuKinStateVel = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuKinStateAccel = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstripKinHalf = new System.Windows.Forms.ToolStripSeparator();
+            this.menuKinHalfYaw = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuKinHalfPitch = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuKinHalfRoll = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuAppliedKinematicState = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuAppliedKinStatePos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuAppliedKinStateVel = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuAppliedKinStateAccel = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputPlaneOrientRotationOrder = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationXYX = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationXYZ = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationXZX = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationXZY = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationYXY = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationYXZ = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationYZX = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationYZY = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationZXY = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationZXZ = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationZYX = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuPlaneOrientRotationZYZ = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator7 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator48 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientSource = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientSourceAutoconnect = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator57 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientSourceOpenXR = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator40 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientSourceCom = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientSourceUDP = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientSourceTxtfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientSourceGC1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientSourceGC2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientDataType = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeByte = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeString = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpHeadOrientType = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientTypeLnDelim = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimSpace = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimNewLine = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimTab = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimUnderscore = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimComma = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimPeriod = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimSemiColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimDash = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimPipe = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimStar = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimEquals = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimMoney = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeLnDelimPercent = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelim = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimSpace = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimNewLine = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimTab = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimUnderscore = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimComma = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimPeriod = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimColon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimSemicolon = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimDash = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimStar = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimPipe = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimPercent = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimEquals = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientTypeValDelimMoney = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadLittleEndian = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadBigEndian = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparatorAppliedKinState = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientUnits = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientUnitsRad = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientUnitsDeg = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientUnitsPerOne = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientUnitsPerHun = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientOrient = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientOrientYawRightPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientOrientYawLeftPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpHeadOrientYaw = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientOrientPitchUpPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientOrientPitchDownPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpHeadOrientRoll = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientOrientRollRightPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientOrientRollLeftPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientOrder = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientOrderYawEndByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputHeadOrientOrder = new System.Windows.Forms.ToolStripComboBox();
+            this.tlstrpInputHeadOrientOrder = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientOrderYawHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputHeadOrientOrderYaw = new System.Windows.Forms.ToolStripComboBox();
+            this.menuInputHeadOrientOrderYawStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputHeadOrientOrderYawStartByte = new System.Windows.Forms.ToolStripTextBox();
+            this.toolstripSeparator100 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientOrderPitchHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputHeadOrientOrderPitch = new System.Windows.Forms.ToolStripComboBox();
+            this.menuInputHeadOrientOrderPitchStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputHeadOrientOrderPitchStartByte = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator38 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientOrderRollHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxInputHeadOrientOrderRoll = new System.Windows.Forms.ToolStripComboBox();
+            this.menuInputHeadOrientOrderRollStartByteHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxInputHeadOrientOrderRollStartByte = new System.Windows.Forms.ToolStripTextBox();
+            this.menuInputHeadOrientLimit = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientLimitYawHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientLimitYawHalf = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientLimitYawPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientLimitYawBalance = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator37 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientLimitPitchHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientLimitPitchHalf = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientLimitPitchPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientLimitPitchBalance = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputHeadOrientLimitRollHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientLimitRollHalf = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientLimitRollPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientLimitRollBalance = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputHeadOrientRotationOrder = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationXYX = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationXYZ = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationXZX = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationXZY = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationYXY = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationYXZ = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationYZX = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationYZY = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationZXY = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationZXZ = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationZYX = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuHeadOrientRotationZYZ = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator26 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuInputDataCheck = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputDataCheckEnable = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGC = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCProfileSave = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCProfileDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlsrpMenuGCSelection = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCProfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmbxGC = new System.Windows.Forms.ToolStripComboBox();
+            this.menuGCUse = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator50 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCYaw = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCPitch = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCRoll = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCHotKeys = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCDisregards = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator51 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparator52 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCEnableDisable = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCStartStop = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator39 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCCalibration = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCCalibrationStart = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCCalibrationSelect = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCCalibrationReturn = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCAdjustStim = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCSyncStim = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator53 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCYawNeg = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCYawPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator21 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCPitchNeg = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCPitchPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator13 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCRollNeg = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCRollPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCAdjustChnlSens = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCSyncSens = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator54 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCYawSensNeg = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCYawSensPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator43 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCPitchSensNeg = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCPitchSensPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator44 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCRollSensNeg = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCRollSensPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCAdjustChnlSmooth = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCSyncSmooth = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator55 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCYawSmoothNeg = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCYawSmoothPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator46 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCPitchSmoothNeg = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCPitchSmoothPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator47 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCRollSmoothNeg = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCRollSmoothPos = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCResetDefaults = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCOverride = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCAdd = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator49 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCResetHMD = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCSetInitialVelocities = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCDisorient = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCTxtfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuGCSDK = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCVR = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCCom = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCUDP = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCStartTextfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGCRestartTxtfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuInputControl = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialPort = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialSwitchToOutput = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpSwitchToOutput = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSerialComPort = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialBaudRate = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate0 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate6 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate7 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate8 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate9 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate10 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate11 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate12 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuBaudRate13 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialDataBits = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataBitsFive = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataBitsSix = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataBitsSeven = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataBitsEight = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialStopBits = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStopBitsOne = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStopBitsOnePointFive = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuStopBitsTwo = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialParityBits = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuParityNone = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuParityEven = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuParityOdd = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialFlowControl = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuFlowNone = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator29 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuFlowSoftware = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator30 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuFlowRTS = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuFlowDTR = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialLineEndings = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLineEndingsNone = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator22 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuLineEndingsNew = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuLineEndingsCarriage = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlrtlpRead = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSerialRO = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialRW = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialStartSignal = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialStartMessageHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxSerialStartMessage = new System.Windows.Forms.ToolStripTextBox();
+            this.menuSerialStopMessageHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxSerialStopMessage = new System.Windows.Forms.ToolStripTextBox();
+            this.menuSerialAutoConnect = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator18 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSerialOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSerialClose = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSerialResetDataBits = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuUdpSocket = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuUdpListenPort = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxUdpListenPort = new System.Windows.Forms.ToolStripTextBox();
+            this.menuUdpAddress = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxUdpAddress = new System.Windows.Forms.ToolStripTextBox();
+            this.menuUdpFormat = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuUdpOwnshipId = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxUdpOwnshipId = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator16 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuUdpRO = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuUdpRW = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuUdpStartSignal = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuUdpStartMessageHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxUdpStartMessage = new System.Windows.Forms.ToolStripTextBox();
+            this.menuUdpStopMessageHeader = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxUdpStopMessage = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator17 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuUdpOpen = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuUdpClose = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator15 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuUdpResetDataBits = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuTxtfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxTxtfile = new System.Windows.Forms.ToolStripComboBox();
+            this.menuTxtfileBrowse = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuTxtfileConvert = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuTxtfileConvertSelect = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuTxtfileDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator19 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuTxtfileInterval = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxTxtfileInterval = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator14 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuTxtfileLoad = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuTxtfileRelease = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuMonitorDataType = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuMonitorDataShowFull = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuMonitorDataShowStripped = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstrpHardwareMonitorOptions = new System.Windows.Forms.ToolStripSeparator();
+            this.menuMonitorDataSent = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuMonitorDataReceive = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator20 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuRunInputs = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogging = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogProfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxDataLogProfile = new System.Windows.Forms.ToolStripComboBox();
+            this.menuDataLogProfileSave = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogProfileDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator33 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripSeparatorDataLogProfile = new System.Windows.Forms.ToolStripSeparator();
+            this.menuDataLogFileLocation = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator34 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuDataLogLog = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogAskForName = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogNewFile = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuDataLogInclude = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeTime = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeInputProfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeHardwareSettings = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeHardwareProfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeUserProfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator23 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuDataLogIncludeInputSource = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeRawData = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeAngAccelPer = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeAngAccelPerYaw = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeAngAccelPerPitch = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeAngAccelPerRoll = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeHeadPosDeg = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeHeadPosDegYaw = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeHeadPosDegPitch = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeHeadPosDegRoll = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludePerceivedAngAccelPer = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludePerceivedAngAccelPerYaw = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludePerceivedAngAccelPerPitch = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludePerceivedAngAccelPerRoll = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator28 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuDataLogIncludeStimCurrents = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeStimCurrentsYaw = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeStimCurrentsPitch = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeStimCurrentsRoll = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeElectrodes = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeElectrodesE1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeElectrodesE2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeElectrodesE3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeElectrodesE4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuDataLogIncludeStimCommands = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuGraphics = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettings2DModels = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettings3Dmodels = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlsrpModels = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSettingsShowArrows = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsShowCurrentVals = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsShowElectrodeVals = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlsrpShowValues = new System.Windows.Forms.ToolStripSeparator();
+            this.sizeChangeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettings = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsProfile = new System.Windows.Forms.ToolStripMenuItem();
+            this.menucmboxSettingsProfile = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripSeparator35 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSettingsProfileSave = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsProfileDelete = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparatorSettingsProfile = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSettingsShowErrors = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator32 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSettingsCheckForUpdate = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsHardwareVer = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlsrpSensModels = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSettingsSensitivityModelType = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsSensitivityModelLinear = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsSensitivityModelCubic = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsSensitivityModelLogarithmic = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsSensitivityModelHill = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlstripStimOnset = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSettingsStimRate = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsRateHardware = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxSettingsHardwareRate = new System.Windows.Forms.ToolStripTextBox();
+            this.menuSettingsRateSensation = new System.Windows.Forms.ToolStripMenuItem();
+            this.menutxtboxSettingsStimRate = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripSeparator24 = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSettingsOnsetShow = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsExport = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuSettingsImport = new System.Windows.Forms.ToolStripMenuItem();
+            this.tlsrpResetRegistry = new System.Windows.Forms.ToolStripSeparator();
+            this.menuSettingsResetRegistry = new System.Windows.Forms.ToolStripMenuItem();
+            this.txtboxSerialHardware = new System.Windows.Forms.TextBox();
+            this.gpboxInputStatus = new System.Windows.Forms.GroupBox();
+            this.gpboxUdpPort = new System.Windows.Forms.GroupBox();
+            this.lblUdpSocketStatus = new System.Windows.Forms.Label();
+            this.lblUdpAllowWrite = new System.Windows.Forms.Label();
+            this.lblUdpDataBytesIn = new System.Windows.Forms.Label();
+            this.lblUdpAllowText = new System.Windows.Forms.Label();
+            this.lblUdpSocketStatusText = new System.Windows.Forms.Label();
+            this.gpboxTxtfile = new System.Windows.Forms.GroupBox();
+            this.lblTextfileCompletion = new System.Windows.Forms.Label();
+            this.lblTextfileStatus = new System.Windows.Forms.Label();
+            this.lblTextfileCompletionText = new System.Windows.Forms.Label();
+            this.lblTxtfileStatusText = new System.Windows.Forms.Label();
+            this.btnHardwareSend = new System.Windows.Forms.Button();
+            this.btnClear = new System.Windows.Forms.Button();
+            this.lblHardware = new System.Windows.Forms.Label();
+            this.lblMonitor = new System.Windows.Forms.Label();
+            this.gpboxAxisOrientation = new System.Windows.Forms.GroupBox();
+            this.pnlAxisOrientPlane = new System.Windows.Forms.Panel();
+            this.lblAxisOrientRollPos = new System.Windows.Forms.Label();
+            this.lblAxisOrientYawPos = new System.Windows.Forms.Label();
+            this.pcboxAxisOrientPitch = new System.Windows.Forms.PictureBox();
+            this.lblAxisOrientPitchPos = new System.Windows.Forms.Label();
+            this.pcboxAxisOrientRoll = new System.Windows.Forms.PictureBox();
+            this.pcboxAxisOrientYaw = new System.Windows.Forms.PictureBox();
+            this.tltpTimestamps = new System.Windows.Forms.ToolTip(this.components);
+            this.pcboxTimecodes = new System.Windows.Forms.PictureBox();
+            this.tltpInputName = new System.Windows.Forms.ToolTip(this.components);
+            this.pcboxInputName = new System.Windows.Forms.PictureBox();
+            this.tltpAutoscroll = new System.Windows.Forms.ToolTip(this.components);
+            this.pcboxAutoscroll = new System.Windows.Forms.PictureBox();
+            this.gpboxPotentialElectrodes = new System.Windows.Forms.GroupBox();
+            this.ckboxHardwareE3 = new System.Windows.Forms.CheckBox();
+            this.ckboxHardwareE1 = new System.Windows.Forms.CheckBox();
+            this.ckboxHardwareE2 = new System.Windows.Forms.CheckBox();
+            this.ckboxHardwareE4 = new System.Windows.Forms.CheckBox();
+            this.gpboxChnlSens = new System.Windows.Forms.GroupBox();
+            this.rdbtnChnlSensRoll = new System.Windows.Forms.RadioButton();
+            this.rdbtnChnlSensPitch = new System.Windows.Forms.RadioButton();
+            this.rdbtnChnlSensYaw = new System.Windows.Forms.RadioButton();
+            this.chnlSensChart = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            this.gpboxComPort.SuspendLayout();
+            this.menuMainStrip.SuspendLayout();
+            this.gpboxInputStatus.SuspendLayout();
+            this.gpboxUdpPort.SuspendLayout();
+            this.gpboxTxtfile.SuspendLayout();
+            this.gpboxAxisOrientation.SuspendLayout();
+            this.pnlAxisOrientPlane.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pcboxAxisOrientPitch)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcboxAxisOrientRoll)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcboxAxisOrientYaw)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcboxTimecodes)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcboxInputName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pcboxAutoscroll)).BeginInit();
+            this.gpboxPotentialElectrodes.SuspendLayout();
+            this.gpboxChnlSens.SuspendLayout();
+            this.SuspendLayout();
+            //
+            // txtboxMonitor
+            //
+            this.txtboxMonitor.BackColor = System.Drawing.Color.LightSteelBlue;
+            this.txtboxMonitor.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.999999F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtboxMonitor.Location = new System.Drawing.Point(12, 348);
 
-	private void InitializeComponentPart3()
-   {
-      menuInputTimecodesMilliseconds.Text = "mmm";
-      menuInputTimecodesMilliseconds.Click += menuInputTimecodesMilliseconds_Click;
-      tlstrpTimeSeparator.Name = "tlstrpTimeSeparator";
-      tlstrpTimeSeparator.Size = new System.Drawing.Size(192, 6);
-      menuInputTimecodesTimeDelim.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                menuInputTimecodesDelimTimeSpace,
-                menuInputTimecodesDelimTimeNewLine,
-                menuInputTimecodesDelimTimeTab,
-                menuInputTimecodesDelimTimeUnderscore,
-                menuInputTimecodesDelimTimeComma,
-                menuInputTimecodesDelimTimePeriod,
-                menuInputTimecodesDelimTimeColon,
-                menuInputTimecodesDelimTimeSemiColon,
-                menuInputTimecodesDelimTimeDash,
-                menuInputTimecodesDelimTimePipe,
-                menuInputTimecodesDelimTimeStar,
-                menuInputTimecodesDelimTimeEquals,
-                menuInputTimecodesDelimTimePercent,
-                menuInputTimecodesDelimTimeMoney});
-      menuInputTimecodesTimeDelim.Name = "menuInputTimecodesTimeDelim";
-      menuInputTimecodesTimeDelim.Size = new System.Drawing.Size(195, 22);
-      menuInputTimecodesTimeDelim.Text = "Time Separator";
-      // 
-      // menuInputTimecodesDelimTimeMoney
-      // 
-      menuInputTimecodesDelimTimeMoney.CheckOnClick = true;
-      menuInputTimecodesDelimTimeMoney.Name = "menuInputTimecodesDelimTimeMoney";
-      menuInputTimecodesDelimTimeMoney.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimeMoney.Text = "[ $ ] money";
-      menuInputTimecodesDelimTimeMoney.Click += menuInputTimecodesDelimTimeMoney_Click;
-      // 
-      // menuInputTimecodesDelimTimePercent
-      // 
-      menuInputTimecodesDelimTimePercent.CheckOnClick = true;
-      menuInputTimecodesDelimTimePercent.Name = "menuInputTimecodesDelimTimePercent";
-      menuInputTimecodesDelimTimePercent.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimePercent.Text = "[ % ] percent";
-      menuInputTimecodesDelimTimePercent.Click += menuInputTimecodesDelimTimePercent_Click;
-      // 
-      // menuInputTimecodesDelimTimeEquals
-      // 
-      menuInputTimecodesDelimTimeEquals.CheckOnClick = true;
-      menuInputTimecodesDelimTimeEquals.Name = "menuInputTimecodesDelimTimeEquals";
-      menuInputTimecodesDelimTimeEquals.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimeEquals.Text = "[ = ] equals";
-      menuInputTimecodesDelimTimeEquals.Click += menuInputTimecodesDelimTimeEquals_Click;
-      // 
-      // menuInputTimecodesDelimTimeStar
-      // 
-      menuInputTimecodesDelimTimeStar.CheckOnClick = true;
-      menuInputTimecodesDelimTimeStar.Name = "menuInputTimecodesDelimTimeStar";
-      menuInputTimecodesDelimTimeStar.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimeStar.Text = "[ * ] star";
-      menuInputTimecodesDelimTimeStar.Click += menuInputTimecodesDelimTimeStar_Click;
-      // 
-      // menuInputTimecodesDelimTimePipe
-      // 
-      menuInputTimecodesDelimTimePipe.CheckOnClick = true;
-      menuInputTimecodesDelimTimePipe.Name = "menuInputTimecodesDelimTimePipe";
-      menuInputTimecodesDelimTimePipe.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimePipe.Text = "[ | ] pipe";
-      menuInputTimecodesDelimTimePipe.Click += menuInputTimecodesDelimTimePipe_Click;
-      // 
-      // menuInputTimecodesDelimTimeDash
-      // 
-      menuInputTimecodesDelimTimeDash.CheckOnClick = true;
-      menuInputTimecodesDelimTimeDash.Name = "menuInputTimecodesDelimTimeDash";
-      menuInputTimecodesDelimTimeDash.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimeDash.Text = "[ - ] dash";
-      menuInputTimecodesDelimTimeDash.Click += menuInputTimecodesDelimTimeDash_Click;
-      // 
-      // menuInputTimecodesDelimTimeSemiColon
-      // 
-      menuInputTimecodesDelimTimeSemiColon.CheckOnClick = true;
-      menuInputTimecodesDelimTimeSemiColon.Name = "menuInputTimecodesDelimTimeSemiColon";
-      menuInputTimecodesDelimTimeSemiColon.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimeSemiColon.Text = "[ ; ] semicolon";
-      menuInputTimecodesDelimTimeSemiColon.Click += menuInputTimecodesDelimTimeSemiColon_Click;
-      // 
-      // menuInputTimecodesDelimTimeColon
-      // 
-      menuInputTimecodesDelimTimeColon.CheckOnClick = true;
-      menuInputTimecodesDelimTimeColon.Name = "menuInputTimecodesDelimTimeColon";
-      menuInputTimecodesDelimTimeColon.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimeColon.Text = "[ : ] colon";
-      menuInputTimecodesDelimTimeColon.Click += menuInputTimecodesDelimTimeColon_Click;
-      // 
-      // menuInputTimecodesDelimTimePeriod
-      // 
-      menuInputTimecodesDelimTimePeriod.CheckOnClick = true;
-      menuInputTimecodesDelimTimePeriod.Name = "menuInputTimecodesDelimTimePeriod";
-      menuInputTimecodesDelimTimePeriod.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimePeriod.Text = "[ . ] period";
-      menuInputTimecodesDelimTimePeriod.Click += menuInputTimecodesDelimTimePeriod_Click;
-      // 
-      // menuInputTimecodesDelimTimeComma
-      // 
-      menuInputTimecodesDelimTimeComma.CheckOnClick = true;
-      menuInputTimecodesDelimTimeComma.Name = "menuInputTimecodesDelimTimeComma";
-      menuInputTimecodesDelimTimeComma.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimeComma.Text = "[ , ] comma";
-      menuInputTimecodesDelimTimeComma.Click += menuInputTimecodesDelimTimeComma_Click;
-      // 
-      // menuInputTimecodesDelimTimeUnderscore
-      // 
-      menuInputTimecodesDelimTimeUnderscore.CheckOnClick = true;
-      menuInputTimecodesDelimTimeUnderscore.Name = "menuInputTimecodesDelimTimeUnderscore";
-      menuInputTimecodesDelimTimeUnderscore.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimeUnderscore.Text = "[ _ ] underscore";
-      menuInputTimecodesDelimTimeUnderscore.Click += menuInputTimecodesDelimTimeUnderscore_Click;
-      // 
-      // menuInputTimecodesDelimTimeTab
-      // 
-      menuInputTimecodesDelimTimeTab.CheckOnClick = true;
-      menuInputTimecodesDelimTimeTab.Name = "menuInputTimecodesDelimTimeTab";
-      menuInputTimecodesDelimTimeTab.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimeTab.Text = "[ \\t ] tab";
-      menuInputTimecodesDelimTimeTab.Click += menuInputTimecodesDelimTimeTab_Click;
-      // 
-      // menuInputTimecodesDelimTimeNewLine
-      // 
-      menuInputTimecodesDelimTimeNewLine.CheckOnClick = true;
-      menuInputTimecodesDelimTimeNewLine.Name = "menuInputTimecodesDelimTimeNewLine";
-      menuInputTimecodesDelimTimeNewLine.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimeNewLine.Text = "[ \\n ] newline";
-      menuInputTimecodesDelimTimeNewLine.Click += menuInputTimecodesDelimTimeNewLine_Click;
-      // 
-      // menuInputTimecodesDelimTimeSpace
-      // 
-      menuInputTimecodesDelimTimeSpace.CheckOnClick = true;
-      menuInputTimecodesDelimTimeSpace.Name = "menuInputTimecodesDelimTimeSpace";
-      menuInputTimecodesDelimTimeSpace.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimTimeSpace.Text = "[   ] space";
-      menuInputTimecodesDelimTimeSpace.Click += menuInputTimecodesDelimTimeSpace_Click;
-      // 
-      // menuInputTimecodesMillisDelim
-      // 
-      menuInputTimecodesMillisDelim.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                menuInputTimecodesDelimMillisSpace,
-                menuInputTimecodesDelimMillisNewLine,
-                menuInputTimecodesDelimMillisTab,
-                menuInputTimecodesDelimMillisUnderscore,
-                menuInputTimecodesDelimMillisComma,
-                menuInputTimecodesDelimMillisPeriod,
-                menuInputTimecodesDelimMillisColon,
-                menuInputTimecodesDelimMillisSemiColon,
-                menuInputTimecodesDelimMillisDash,
-                menuInputTimecodesDelimMillisPipe,
-                menuInputTimecodesDelimMillisStar,
-                menuInputTimecodesDelimMillisEquals,
-                menuInputTimecodesDelimMillisPercent,
-                menuInputTimecodesDelimMillisMoney});
-      menuInputTimecodesMillisDelim.Name = "menuInputTimecodesMillisDelim";
-      menuInputTimecodesMillisDelim.Size = new System.Drawing.Size(195, 22);
-      menuInputTimecodesMillisDelim.Text = "Millis Separator";
-      // 
-      // menuInputTimecodesDelimMillisSpace
-      // 
-      menuInputTimecodesDelimMillisSpace.CheckOnClick = true;
-      menuInputTimecodesDelimMillisSpace.Name = "menuInputTimecodesDelimMillisSpace";
-      menuInputTimecodesDelimMillisSpace.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisSpace.Text = "[   ] space";
-      menuInputTimecodesDelimMillisSpace.Click += menuInputTimecodesDelimMillisSpace_Click;
-      // 
-      // menuInputTimecodesDelimMillisNewLine
-      // 
-      menuInputTimecodesDelimMillisNewLine.CheckOnClick = true;
-      menuInputTimecodesDelimMillisNewLine.Name = "menuInputTimecodesDelimMillisNewLine";
-      menuInputTimecodesDelimMillisNewLine.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisNewLine.Text = "[ \\n ] newline";
-      menuInputTimecodesDelimMillisNewLine.Click += menuInputTimecodesDelimMillisNewLine_Click;
-      // 
-      // menuInputTimecodesDelimMillisTab
-      // 
-      menuInputTimecodesDelimMillisTab.CheckOnClick = true;
-      menuInputTimecodesDelimMillisTab.Name = "menuInputTimecodesDelimMillisTab";
-      menuInputTimecodesDelimMillisTab.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisTab.Text = "[ \\t ] tab";
-      menuInputTimecodesDelimMillisTab.Click += menuInputTimecodesDelimMillisTab_Click;
-      // 
-      // menuInputTimecodesDelimMillisUnderscore
-      // 
-      menuInputTimecodesDelimMillisUnderscore.CheckOnClick = true;
-      menuInputTimecodesDelimMillisUnderscore.Name = "menuInputTimecodesDelimMillisUnderscore";
-      menuInputTimecodesDelimMillisUnderscore.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisUnderscore.Text = "[ _ ] underscore";
-      menuInputTimecodesDelimMillisUnderscore.Click += menuInputTimecodesDelimMillisUnderscore_Click;
-      // 
-      // menuInputTimecodesDelimMillisComma
-      // 
-      menuInputTimecodesDelimMillisComma.CheckOnClick = true;
-      menuInputTimecodesDelimMillisComma.Name = "menuInputTimecodesDelimMillisComma";
-      menuInputTimecodesDelimMillisComma.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisComma.Text = "[ , ] comma";
-      menuInputTimecodesDelimMillisComma.Click += menuInputTimecodesDelimMillisComma_Click;
-      // 
-      // menuInputTimecodesDelimMillisPeriod
-      // 
-      menuInputTimecodesDelimMillisPeriod.CheckOnClick = true;
-      menuInputTimecodesDelimMillisPeriod.Name = "menuInputTimecodesDelimMillisPeriod";
-      menuInputTimecodesDelimMillisPeriod.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisPeriod.Text = "[ . ] period";
-      menuInputTimecodesDelimMillisPeriod.Click += menuInputTimecodesDelimMillisPeriod_Click;
-      // 
-      // menuInputTimecodesDelimMillisColon
-      // 
-      menuInputTimecodesDelimMillisColon.CheckOnClick = true;
-      menuInputTimecodesDelimMillisColon.Name = "menuInputTimecodesDelimMillisColon";
-      menuInputTimecodesDelimMillisColon.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisColon.Text = "[ : ] colon";
-      menuInputTimecodesDelimMillisColon.Click += menuInputTimecodesDelimMillisColon_Click;
-      // 
-      // menuInputTimecodesDelimMillisSemiColon
-      // 
-      menuInputTimecodesDelimMillisSemiColon.CheckOnClick = true;
-      menuInputTimecodesDelimMillisSemiColon.Name = "menuInputTimecodesDelimMillisSemiColon";
-      menuInputTimecodesDelimMillisSemiColon.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisSemiColon.Text = "[ ; ] semicolon";
-      menuInputTimecodesDelimMillisSemiColon.Click += menuInputTimecodesDelimMillisSemiColon_Click;
-      // 
-      // menuInputTimecodesDelimMillisDash
-      // 
-      menuInputTimecodesDelimMillisDash.CheckOnClick = true;
-      menuInputTimecodesDelimMillisDash.Name = "menuInputTimecodesDelimMillisDash";
-      menuInputTimecodesDelimMillisDash.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisDash.Text = "[ - ] dash";
-      menuInputTimecodesDelimMillisDash.Click += menuInputTimecodesDelimMillisDash_Click;
-      // 
-      // menuInputTimecodesDelimMillisPipe
-      // 
-      menuInputTimecodesDelimMillisPipe.CheckOnClick = true;
-      menuInputTimecodesDelimMillisPipe.Name = "menuInputTimecodesDelimMillisPipe";
-      menuInputTimecodesDelimMillisPipe.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisPipe.Text = "[ | ] pipe";
-      menuInputTimecodesDelimMillisPipe.Click += menuInputTimecodesDelimMillisPipe_Click;
-      // 
-      // menuInputTimecodesDelimMillisStar
-      // 
-      menuInputTimecodesDelimMillisStar.CheckOnClick = true;
-      menuInputTimecodesDelimMillisStar.Name = "menuInputTimecodesDelimMillisStar";
-      menuInputTimecodesDelimMillisStar.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisStar.Text = "[ * ] star";
-      menuInputTimecodesDelimMillisStar.Click += menuInputTimecodesDelimMillisStar_Click;
-      // 
-      // menuInputTimecodesDelimMillisEquals
-      // 
-      menuInputTimecodesDelimMillisEquals.CheckOnClick = true;
-      menuInputTimecodesDelimMillisEquals.Name = "menuInputTimecodesDelimMillisEquals";
-      menuInputTimecodesDelimMillisEquals.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisEquals.Text = "[ = ] equals";
-      menuInputTimecodesDelimMillisEquals.Click += menuInputTimecodesDelimMillisEquals_Click;
-      // 
-      // menuInputTimecodesDelimMillisPercent
-      // 
-      menuInputTimecodesDelimMillisPercent.CheckOnClick = true;
-      menuInputTimecodesDelimMillisPercent.Name = "menuInputTimecodesDelimMillisPercent";
-      menuInputTimecodesDelimMillisPercent.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisPercent.Text = "[ % ] percent";
-      menuInputTimecodesDelimMillisPercent.Click += menuInputTimecodesDelimMillisPercent_Click;
-      // 
-      // menuInputTimecodesDelimMillisMoney
-      // 
-      menuInputTimecodesDelimMillisMoney.CheckOnClick = true;
-      menuInputTimecodesDelimMillisMoney.Name = "menuInputTimecodesDelimMillisMoney";
-      menuInputTimecodesDelimMillisMoney.Size = new System.Drawing.Size(163, 22);
-      menuInputTimecodesDelimMillisMoney.Text = "[ $ ] money";
-      menuInputTimecodesDelimMillisMoney.Click += menuInputTimecodesDelimMillisMoney_Click;
-      // 
-      // tlstrpFormatSeparator
-      // 
-      tlstrpFormatSeparator.Name = "tlstrpFormatSeparator";
-      tlstrpFormatSeparator.Size = new System.Drawing.Size(192, 6);
-      // 
-      // menuInputTimecodesFormatHeader
-      // 
-      menuInputTimecodesFormatHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputTimecodesFormatHeader.Name = "menuInputTimecodesFormatHeader";
-      menuInputTimecodesFormatHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputTimecodesFormatHeader.Text = "Format";
-      // 
-      // menutxtboxInputTimecodesFormat
-      // 
-      menutxtboxInputTimecodesFormat.ForeColor = System.Drawing.SystemColors.WindowFrame;
-      menutxtboxInputTimecodesFormat.Name = "menutxtboxInputTimecodesFormat";
-      menutxtboxInputTimecodesFormat.ReadOnly = true;
-      menutxtboxInputTimecodesFormat.Size = new System.Drawing.Size(maxQueueSize, 23);
-      menutxtboxInputTimecodesFormat.Text = "HH:MM:SS.mmm";
-      // 
-      // tlstrpInputTimecodes
-      // 
-      tlstrpInputTimecodes.Name = "tlstrpInputTimecodes";
-      tlstrpInputTimecodes.Size = new System.Drawing.Size(192, 6);
-      // 
-      // menuInputTimecodesStartByteHeader
-      // 
-      menuInputTimecodesStartByteHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputTimecodesStartByteHeader.Name = "menuInputTimecodesStartByteHeader";
-      menuInputTimecodesStartByteHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputTimecodesStartByteHeader.Text = "Byte Start Position";
-      // 
-      // menutxtboxInputTimecodesStartByte
-      // 
-      menutxtboxInputTimecodesStartByte.ForeColor = System.Drawing.SystemColors.WindowText;
-      menutxtboxInputTimecodesStartByte.Name = "menutxtboxInputTimecodesStartByte";
-      menutxtboxInputTimecodesStartByte.Size = new System.Drawing.Size(maxQueueSize, 23);
-      menutxtboxInputTimecodesStartByte.KeyDown += menutxtboxInputTimecodesStartByte_KeyDown;
-      menutxtboxInputTimecodesStartByte.TextChanged += menutxtboxInputTimecodesStartByte_TextChanged;
-      // 
-      // menuInputTimecodesEndByteHeader
-      // 
-      menuInputTimecodesEndByteHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputTimecodesEndByteHeader.Name = "menuInputTimecodesEndByteHeader";
-      menuInputTimecodesEndByteHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputTimecodesEndByteHeader.Text = "Type";
-      // 
-      // menucmboxInputTimecodeType
-      // 
-      menucmboxInputTimecodeType.Items.AddRange(new object[] {
-                "not included",
-                "Int16 (short): 2 bytes",
-                "UInt16 (ushort): 2 bytes",
-                "Int32 (int): 4 bytes",
-                "UInt32 (uint): 4 bytes",
-                "Single (float): 4 bytes",
-                "Int64 (long): 8 bytes",
-                "UInt64 (ulong): 8 bytes",
-                "Double (double): 8 bytes"
-
-            });
-      menucmboxInputTimecodeType.Name = "menucmboxInputTimecodeType";
-      menucmboxInputTimecodeType.Size = new System.Drawing.Size(135, 23);
-      menucmboxInputTimecodeType.SelectedIndexChanged += menucmboxInputTimecodeType_SelectedIndexChanged;
-      // 
-      // menuInputFrames
-      // 
-      menuInputFrames.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                menuInputFramesNone,
-                menuInputFramesWithTimecode,
-                menuInputFramesOwn,
-                tlstrpTimecodeSeparator,
-                menuInputFramesTimeDelim,
-                tlstrpFramePos,
-                menuInputFramesStartByteHeader,
-                menutxtboxInputFramesStartByte,
-                menuInputFramesEndByteHeader,
-                menucmboxInputFramesType});
-      menuInputFrames.Name = "menuInputFrames";
-      menuInputFrames.Size = new System.Drawing.Size(212, 22);
-      menuInputFrames.Text = "Frames";
-      // 
-      // menuInputFramesNone
-      // 
-      menuInputFramesNone.CheckOnClick = true;
-      menuInputFramesNone.Name = "menuInputFramesNone";
-      menuInputFramesNone.Size = new System.Drawing.Size(195, 22);
-      menuInputFramesNone.Text = "none\t   ";
-      menuInputFramesNone.Click += menuInputFramesNone_Click;
-      // 
-      // menuInputFramesWithTimecode
-      // 
-      menuInputFramesWithTimecode.CheckOnClick = true;
-      menuInputFramesWithTimecode.Name = "menuInputFramesWithTimecode";
-      menuInputFramesWithTimecode.Size = new System.Drawing.Size(195, 22);
-      menuInputFramesWithTimecode.Text = "with timecode";
-      menuInputFramesWithTimecode.Click += menuInputFramesWithTimecode_Click;
-      // 
-      // menuInputFramesOwn
-      // 
-      menuInputFramesOwn.CheckOnClick = true;
-      menuInputFramesOwn.Name = "menuInputFramesOwn";
-      menuInputFramesOwn.Size = new System.Drawing.Size(195, 22);
-      menuInputFramesOwn.Text = "own unit";
-      menuInputFramesOwn.Click += menuInputFramesOwn_Click;
-      // 
-      // tlstrpTimecodeSeparator
-      // 
-      tlstrpTimecodeSeparator.Name = "tlstrpTimecodeSeparator";
-      tlstrpTimecodeSeparator.Size = new System.Drawing.Size(192, 6);
-      // 
-      // menuInputFramesTimeDelim
-      // 
-      menuInputFramesTimeDelim.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                menuDelimFrameSpace,
-                menuDelimFrameNewLine,
-                menuDelimFrameTab,
-                menuDelimFrameUnderscore,
-                menuDelimFrameComma,
-                menuDelimFramePeriod,
-                menuDelimFrameColon,
-                menuDelimFrameSemiColon,
-                menuDelimFrameDash,
-                menuDelimFramePipe,
-                menuDelimFrameStar,
-                menuDelimFrameEquals,
-                menuDelimFramePercent,
-                menuDelimFrameMoney});
-      menuInputFramesTimeDelim.Name = "menuInputFramesTimeDelim";
-      menuInputFramesTimeDelim.Size = new System.Drawing.Size(195, 22);
-      menuInputFramesTimeDelim.Text = "Timecode Separator";
-      // 
-      // menuDelimFrameSpace
-      // 
-      menuDelimFrameSpace.CheckOnClick = true;
-      menuDelimFrameSpace.Name = "menuDelimFrameSpace";
-      menuDelimFrameSpace.Size = new System.Drawing.Size(163, 22);
-      menuDelimFrameSpace.Text = "[   ] space";
-      menuDelimFrameSpace.Click += menuDelimFrameSpace_Click;
-      // 
-      // menuDelimFrameNewLine
-      // 
-      menuDelimFrameNewLine.CheckOnClick = true;
-      menuDelimFrameNewLine.Name = "menuDelimFrameNewLine";
-      menuDelimFrameNewLine.Size = new System.Drawing.Size(163, 22);
-      menuDelimFrameNewLine.Text = "[ \\n ] newline";
-      menuDelimFrameNewLine.Click += menuDelimFrameNewLine_Click;
-      // 
-      // menuDelimFrameTab
-      // 
-      menuDelimFrameTab.CheckOnClick = true;
-      menuDelimFrameTab.Name = "menuDelimFrameTab";
-      menuDelimFrameTab.Size = new System.Drawing.Size(163, 22);
-      menuDelimFrameTab.Text = "[ \\t ] tab";
-      menuDelimFrameTab.Click += menuDelimFrameTab_Click;
-      // 
-      // menuDelimFrameUnderscore
-      // 
-      menuDelimFrameUnderscore.CheckOnClick = true;
-      menuDelimFrameUnderscore.Name = "menuDelimFrameUnderscore";
-      menuDelimFrameUnderscore.Size = new System.Drawing.Size(163, 22);
-      menuDelimFrameUnderscore.Text = "[ _ ] underscore";
-      menuDelimFrameUnderscore.Click += menuDelimFrameUnderscore_Click;
-      // 
-      // menuDelimFrameComma
-      // 
-      menuDelimFrameComma.CheckOnClick = true;
-      menuDelimFrameComma.Name = "menuDelimFrameComma";
-      menuDelimFrameComma.Size = new System.Drawing.Size(163, 22);
-      menuDelimFrameComma.Text = "[ , ] comma";
-      menuDelimFrameComma.Click += menuDelimFrameComma_Click;
-      // 
-      // menuDelimFramePeriod
-      // 
-      menuDelimFramePeriod.CheckOnClick = true;
-      menuDelimFramePeriod.Name = "menuDelimFramePeriod";
-      menuDelimFramePeriod.Size = new System.Drawing.Size(163, 22);
-      menuDelimFramePeriod.Text = "[ . ] period";
-      menuDelimFramePeriod.Click += menuDelimFramePeriod_Click;
-      // 
-      // menuDelimFrameColon
-      // 
-      menuDelimFrameColon.CheckOnClick = true;
-      menuDelimFrameColon.Name = "menuDelimFrameColon";
-      menuDelimFrameColon.Size = new System.Drawing.Size(163, 22);
-      menuDelimFrameColon.Text = "[ : ] colon";
-      menuDelimFrameColon.Click += menuDelimFrameColon_Click;
-      // 
-      // menuDelimFrameSemiColon
-      // 
-      menuDelimFrameSemiColon.CheckOnClick = true;
-      menuDelimFrameSemiColon.Name = "menuDelimFrameSemiColon";
-      menuDelimFrameSemiColon.Size = new System.Drawing.Size(163, 22);
-      menuDelimFrameSemiColon.Text = "[ ; ] semicolon";
-      menuDelimFrameSemiColon.Click += menuDelimFrameSemiColon_Click;
-      // 
-      // menuDelimFrameDash
-      // 
-      menuDelimFrameDash.CheckOnClick = true;
-      menuDelimFrameDash.Name = "menuDelimFrameDash";
-      menuDelimFrameDash.Size = new System.Drawing.Size(163, 22);
-      menuDelimFrameDash.Text = "[ - ] dash";
-      menuDelimFrameDash.Click += menuDelimFrameDash_Click;
-      // 
-      // menuDelimFramePipe
-      // 
-      menuDelimFramePipe.CheckOnClick = true;
-      menuDelimFramePipe.Name = "menuDelimFramePipe";
-      menuDelimFramePipe.Size = new System.Drawing.Size(163, 22);
-      menuDelimFramePipe.Text = "[ | ] pipe";
-      menuDelimFramePipe.Click += menuDelimFramePipe_Click;
-      // 
-      // menuDelimFrameStar
-      // 
-      menuDelimFrameStar.CheckOnClick = true;
-      menuDelimFrameStar.Name = "menuDelimFrameStar";
-      menuDelimFrameStar.Size = new System.Drawing.Size(163, 22);
-      menuDelimFrameStar.Text = "[ * ] star";
-      menuDelimFrameStar.Click += menuDelimFrameStar_Click;
-      // 
-      // menuDelimFrameEquals
-      // 
-      menuDelimFrameEquals.CheckOnClick = true;
-      menuDelimFrameEquals.Name = "menuDelimFrameEquals";
-      menuDelimFrameEquals.Size = new System.Drawing.Size(163, 22);
-      menuDelimFrameEquals.Text = "[ = ] equals";
-      menuDelimFrameEquals.Click += menuDelimFrameEquals_Click;
-      // 
-      // menuDelimFramePercent
-      // 
-      menuDelimFramePercent.CheckOnClick = true;
-      menuDelimFramePercent.Name = "menuDelimFramePercent";
-      menuDelimFramePercent.Size = new System.Drawing.Size(163, 22);
-      menuDelimFramePercent.Text = "[ % ] percent";
-      menuDelimFramePercent.Click += menuDelimFramePercent_Click;
-      // 
-      // menuDelimFrameMoney
-      // 
-      menuDelimFrameMoney.CheckOnClick = true;
-      menuDelimFrameMoney.Name = "menuDelimFrameMoney";
-      menuDelimFrameMoney.Size = new System.Drawing.Size(163, 22);
-      menuDelimFrameMoney.Text = "[ $ ] money";
-      menuDelimFrameMoney.Click += menuDelimFrameMoney_Click;
-      // 
-      // tlstrpFramePos
-      // 
-      tlstrpFramePos.Name = "tlstrpFramePos";
-      tlstrpFramePos.Size = new System.Drawing.Size(192, 6);
-      // 
-      // menuInputFramesStartByteHeader
-      // 
-      menuInputFramesStartByteHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputFramesStartByteHeader.Name = "menuInputFramesStartByteHeader";
-      menuInputFramesStartByteHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputFramesStartByteHeader.Text = "Byte Start Position";
-      // 
-      // menutxtboxInputFramesStartByte
-      // 
-      menutxtboxInputFramesStartByte.ForeColor = System.Drawing.SystemColors.WindowText;
-      menutxtboxInputFramesStartByte.Name = "menutxtboxInputFramesStartByte";
-      menutxtboxInputFramesStartByte.Size = new System.Drawing.Size(maxQueueSize, 23);
-      menutxtboxInputFramesStartByte.KeyDown += menutxtboxInputFramesStartByte_KeyDown;
-      menutxtboxInputFramesStartByte.TextChanged += menutxtboxInputFramesStartByte_TextChanged;
-      // 
-      // menuInputFramesEndByteHeader
-      // 
-      menuInputFramesEndByteHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputFramesEndByteHeader.Name = "menuInputFramesEndByteHeader";
-      menuInputFramesEndByteHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputFramesEndByteHeader.Text = "Type";
-      // 
-      // menucmboxInputFramesType
-      // 
-      menucmboxInputFramesType.Items.AddRange(new object[] {
-                "not included",
-                "Int16 (short): 2 bytes",
-                "UInt16 (ushort): 2 bytes",
-                "Int32 (int): 4 bytes",
-                "UInt32 (uint): 4 bytes",
-                "Single (float): 4 bytes",
-                "Int64 (long): 8 bytes",
-                "UInt64 (ulong): 8 bytes",
-                "Double (double): 8 bytes"
-         });
-      menucmboxInputFramesType.Name = "menucmboxInputFramesType";
-      menucmboxInputFramesType.Size = new System.Drawing.Size(135, 23);
-      menucmboxInputFramesType.SelectedIndexChanged += menucmboxInputFramesType_SelectedIndexChanged;
-      // 
-      // menuInputResponse
-      // 
-      menuInputResponse.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                menuInputResponseNone,
-                menuInputResponseTimestamp,
-                menuInputResponseFrames,
-                menuInputResponseMessage,
-                tlstrpResponseMessage,
-                menuInputResponseMessageHeader,
-                menutxtboxInputResponseMessage,
-                tlstrpResponseSOM,
-                menuInputResponseSOMHeader,
-                menutxtboxInputResponseSOM,
-                menuInputResponseEOMHeader,
-                menutxtboxInputResponseEOM,
-                tlstrpResponsePos,
-                menuInputResponseType,
-                menucmboxInputResponseType});
-      menuInputResponse.Name = "menuInputResponse";
-      menuInputResponse.Size = new System.Drawing.Size(212, 22);
-      menuInputResponse.Text = "Response";
-      // 
-      // menuInputResponseNone
-      // 
-      menuInputResponseNone.CheckOnClick = true;
-      menuInputResponseNone.Name = "menuInputResponseNone";
-      menuInputResponseNone.Size = new System.Drawing.Size(195, 22);
-      menuInputResponseNone.Text = "none";
-      menuInputResponseNone.Click += menuInputResponseNone_Click;
-      // 
-      // menuInputResponseTimestamp
-      // 
-      menuInputResponseTimestamp.CheckOnClick = true;
-      menuInputResponseTimestamp.Name = "menuInputResponseTimestamp";
-      menuInputResponseTimestamp.Size = new System.Drawing.Size(195, 22);
-      menuInputResponseTimestamp.Text = "timestamp";
-      menuInputResponseTimestamp.Click += menuInputResponseTimestamp_Click;
-      // 
-      // menuInputResponseFrames
-      // 
-      menuInputResponseFrames.CheckOnClick = true;
-      menuInputResponseFrames.Name = "menuInputResponseFrames";
-      menuInputResponseFrames.Size = new System.Drawing.Size(195, 22);
-      menuInputResponseFrames.Text = "frames";
-      menuInputResponseFrames.Click += menuInputResponseFrames_Click;
-      // 
-      // menuInputResponseMessage
-      // 
-      menuInputResponseMessage.CheckOnClick = true;
-      menuInputResponseMessage.Name = "menuInputResponseMessage";
-      menuInputResponseMessage.Size = new System.Drawing.Size(195, 22);
-      menuInputResponseMessage.Text = "message";
-      menuInputResponseMessage.Click += menuInputResponseMessage_Click;
-      // 
-      // tlstrpResponseMessage
-      // 
-      tlstrpResponseMessage.Name = "tlstrpResponseMessage";
-      tlstrpResponseMessage.Size = new System.Drawing.Size(192, 6);
-      // 
-      // menuInputResponseMessageHeader
-      // 
-      menuInputResponseMessageHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputResponseMessageHeader.Name = "menuInputResponseMessageHeader";
-      menuInputResponseMessageHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputResponseMessageHeader.Text = "Response Message";
-      // 
-      // menutxtboxInputResponseMessage
-      // 
-      menutxtboxInputResponseMessage.Name = "menutxtboxInputResponseMessage";
-      menutxtboxInputResponseMessage.Size = new System.Drawing.Size(maxQueueSize, 23);
-      menutxtboxInputResponseMessage.KeyDown += menutxtboxInputResponseMessage_KeyDown;
-      menutxtboxInputResponseMessage.TextChanged += menutxtboxInputResponseMessage_TextChanged;
-      // 
-      // tlstrpResponseSOM
-      // 
-      tlstrpResponseSOM.Name = "tlstrpResponseSOM";
-      tlstrpResponseSOM.Size = new System.Drawing.Size(192, 6);
-      // 
-      // menuInputResponseSOMHeader
-      // 
-      menuInputResponseSOMHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputResponseSOMHeader.Name = "menuInputResponseSOMHeader";
-      menuInputResponseSOMHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputResponseSOMHeader.Text = "SOM";
-      // 
-      // menutxtboxInputResponseSOM
-      // 
-      menutxtboxInputResponseSOM.Name = "menutxtboxInputResponseSOM";
-      menutxtboxInputResponseSOM.Size = new System.Drawing.Size(maxQueueSize, 23);
-      menutxtboxInputResponseSOM.KeyDown += menutxtboxInputResponseSOM_KeyDown;
-      menutxtboxInputResponseSOM.TextChanged += menutxtboxInputResponseSOM_TextChanged;
-      // 
-      // menuInputResponseEOMHeader
-      // 
-      menuInputResponseEOMHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputResponseEOMHeader.Name = "menuInputResponseEOMHeader";
-      menuInputResponseEOMHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputResponseEOMHeader.Text = "EOM";
-      // 
-      // menutxtboxInputResponseEOM
-      // 
-      menutxtboxInputResponseEOM.Name = "menutxtboxInputResponseEOM";
-      menutxtboxInputResponseEOM.Size = new System.Drawing.Size(maxQueueSize, 23);
-      menutxtboxInputResponseEOM.KeyDown += menutxtboxInputResponseEOM_KeyDown;
-      menutxtboxInputResponseEOM.TextChanged += menutxtboxInputResponseEOM_TextChanged;
-      // 
-      // tlstrpResponsePos
-      // 
-      tlstrpResponsePos.Name = "tlstrpResponsePos";
-      tlstrpResponsePos.Size = new System.Drawing.Size(192, 6);
-      // 
-      // menuInputResponseType
-      // 
-      menuInputResponseType.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputResponseType.Name = "menuInputResponseType";
-      menuInputResponseType.Size = new System.Drawing.Size(195, 22);
-      menuInputResponseType.Text = "Type";
-      // 
-      // menucmboxInputResponseType
-      // 
-      menucmboxInputResponseType.Items.AddRange(new object[] {
-                "not included",
-                "Int16 (short): 2 bytes",
-                "UInt16 (ushort): 2 bytes",
-                "Int32 (int): 4 bytes",
-                "UInt32 (uint): 4 bytes",
-                "Single (float): 4 bytes",
-                "Int64 (long): 8 bytes",
-                "UInt64 (ulong): 8 bytes",
-                "Double (double): 8 bytes"
-
-            });
-      menucmboxInputResponseType.Name = "menucmboxInputResponseType";
-      menucmboxInputResponseType.Size = new System.Drawing.Size(135, 23);
-      menucmboxInputResponseType.SelectedIndexChanged += menucmboxInputResponseType_SelectedIndexChanged;
-      // 
-      // toolStripSeparator2
-      // 
-      toolStripSeparator2.Name = "toolStripSeparator2";
-      toolStripSeparator2.Size = new System.Drawing.Size(209, 6);
-      // 
-      // menuInputPlaneHeader
-      // 
-      menuInputPlaneHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputPlaneHeader.Name = "menuInputPlaneHeader";
-      menuInputPlaneHeader.Size = new System.Drawing.Size(212, 22);
-      menuInputPlaneHeader.Text = "Plane Inputs";
-      // 
-      // menuInputUnits
-      // 
-      menuInputUnits.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                menuInputUnitRad,
-                menuInputUnitDegrees,
-                menuInputUnitPer});
-      menuInputUnits.Name = "menuInputUnits";
-      menuInputUnits.Size = new System.Drawing.Size(212, 22);
-      menuInputUnits.Text = "Input Units";
-      // 
-      // menuInputUnitRad
-      // 
-      menuInputUnitRad.CheckOnClick = true;
-      menuInputUnitRad.Name = "menuInputUnitRad";
-      menuInputUnitRad.Size = new System.Drawing.Size(122, 22);
-      menuInputUnitRad.Text = "radians";
-      menuInputUnitRad.Click += menuInputUnitRad_Click;
-      // 
-      // menuInputUnitDegrees
-      // 
-      menuInputUnitDegrees.CheckOnClick = true;
-      menuInputUnitDegrees.Name = "menuInputUnitDegrees";
-      menuInputUnitDegrees.Size = new System.Drawing.Size(122, 22);
-      menuInputUnitDegrees.Text = "degrees";
-      menuInputUnitDegrees.Click += menuInputUnitDegrees_Click;
-      // 
-      // menuInputUnitPer
-      // 
-      menuInputUnitPer.CheckOnClick = true;
-      menuInputUnitPer.Name = "menuInputUnitPer";
-      menuInputUnitPer.Size = new System.Drawing.Size(122, 22);
-      menuInputUnitPer.Text = "percents";
-      menuInputUnitPer.Click += menuInputUnitPer_Click;
-      // 
-      // menuInputAxisOrient
-      // 
-      menuInputAxisOrient.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                menuInputAxisOrientYawRightPos,
-                menuInputAxisOrientYawLeftPos,
-                tlstrpAxisOrientYaw,
-                menuInputAxisOrientPitchUpPos,
-                menuInputAxisOrientPitchDownPos,
-                tlstrpAxisOrientRoll,
-                menuInputAxisOrientRollRightPos,
-                menuInputAxisOrientRollLeftPos,
-                toolStripSeparator25,
-                menuInputAxisGlobalOrientation});
-      menuInputAxisOrient.Name = "menuInputAxisOrient";
-      menuInputAxisOrient.Size = new System.Drawing.Size(212, 22);
-      menuInputAxisOrient.Text = "Axis Orientation";
-      // 
-      // menuInputAxisOrientYawRightPos
-      // 
-      menuInputAxisOrientYawRightPos.CheckOnClick = true;
-      menuInputAxisOrientYawRightPos.Name = "menuInputAxisOrientYawRightPos";
-      menuInputAxisOrientYawRightPos.Size = new System.Drawing.Size(253, 22);
-      menuInputAxisOrientYawRightPos.Text = "yaw: left (-), right (+)";
-      menuInputAxisOrientYawRightPos.Click += menuInputAxisOrientYawRightPos_Click;
-      // 
-      // menuInputAxisOrientYawLeftPos
-      // 
-      menuInputAxisOrientYawLeftPos.CheckOnClick = true;
-      menuInputAxisOrientYawLeftPos.Name = "menuInputAxisOrientYawLeftPos";
-      menuInputAxisOrientYawLeftPos.Size = new System.Drawing.Size(253, 22);
-      menuInputAxisOrientYawLeftPos.Text = "yaw: left (+), right (-)";
-      menuInputAxisOrientYawLeftPos.Click += menuInputAxisOrientYawLeftPos_Click;
-      // 
-      // tlstrpAxisOrientYaw
-      // 
-      tlstrpAxisOrientYaw.Name = "tlstrpAxisOrientYaw";
-      tlstrpAxisOrientYaw.Size = new System.Drawing.Size(250, 6);
-      // 
-      // menuInputAxisOrientPitchUpPos
-      // 
-      menuInputAxisOrientPitchUpPos.CheckOnClick = true;
-      menuInputAxisOrientPitchUpPos.Name = "menuInputAxisOrientPitchUpPos";
-      menuInputAxisOrientPitchUpPos.Size = new System.Drawing.Size(253, 22);
-      menuInputAxisOrientPitchUpPos.Text = "pitch: down/fwd (-), up/back (+)";
-      menuInputAxisOrientPitchUpPos.Click += menuInputAxisOrientPitchUpPos_Click;
-      // 
-      // menuInputAxisOrientPitchDownPos
-      // 
-      menuInputAxisOrientPitchDownPos.CheckOnClick = true;
-      menuInputAxisOrientPitchDownPos.Name = "menuInputAxisOrientPitchDownPos";
-      menuInputAxisOrientPitchDownPos.Size = new System.Drawing.Size(253, 22);
-      menuInputAxisOrientPitchDownPos.Text = "pitch: down/fwd (+), up/back (-)";
-      menuInputAxisOrientPitchDownPos.Click += menuInputAxisOrientPitchDownPos_Click;
-      // 
-      // tlstrpAxisOrientRoll
-      // 
-      tlstrpAxisOrientRoll.Name = "tlstrpAxisOrientRoll";
-      tlstrpAxisOrientRoll.Size = new System.Drawing.Size(250, 6);
-      // 
-      // menuInputAxisOrientRollRightPos
-      // 
-      menuInputAxisOrientRollRightPos.CheckOnClick = true;
-      menuInputAxisOrientRollRightPos.Name = "menuInputAxisOrientRollRightPos";
-      menuInputAxisOrientRollRightPos.Size = new System.Drawing.Size(253, 22);
-      menuInputAxisOrientRollRightPos.Text = "roll: left (-), right (+)";
-      menuInputAxisOrientRollRightPos.Click += menuInputAxisOrientRollRightPos_Click;
-      // 
-      // menuInputAxisOrientRollLeftPos
-      // 
-      menuInputAxisOrientRollLeftPos.CheckOnClick = true;
-      menuInputAxisOrientRollLeftPos.Name = "menuInputAxisOrientRollLeftPos";
-      menuInputAxisOrientRollLeftPos.Size = new System.Drawing.Size(253, 22);
-      menuInputAxisOrientRollLeftPos.Text = "roll: left (+), right (-)";
-      menuInputAxisOrientRollLeftPos.Click += menuInputAxisOrientRollLeftPos_Click;
-      // 
-      // toolStripSeparator25
-      // 
-      toolStripSeparator25.Name = "toolStripSeparator25";
-      toolStripSeparator25.Size = new System.Drawing.Size(250, 6);
-      // 
-      // menuInputAxisGlobalOrientation
-      // 
-      menuInputAxisGlobalOrientation.CheckOnClick = true;
-      menuInputAxisGlobalOrientation.Name = "menuInputAxisGlobalOrientation";
-      menuInputAxisGlobalOrientation.Size = new System.Drawing.Size(253, 22);
-      menuInputAxisGlobalOrientation.Text = "global frame of reference";
-      menuInputAxisGlobalOrientation.Click += menuInputAxisGlobalOrientation_Click;
-      // 
-      // menuInputAxisOrder
-      // 
-      menuInputAxisOrder.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-                menuUdpFormat,
-                menuUdpOwnshipId,
-                menutxtboxUdpOwnshipId,
-                menuInputAxisOrientYawEndByteHeader,
-                menucmboxInputAxisOrder,
-                tlstrpAxisOrderType,
-                menuInputAxisOrientYawHeader,
-                menucmboxInputAxisOrientYaw,
-                menuInputAxisOrientYawStartByteHeader,
-                menutxtboxInputAxisOrientYawStartByte,
-                toolStripSeparator41,
-                menuInputAxisOrientPitchHeader,
-                menucmboxInputAxisOrientPitch,
-                menuInputAxisOrientPitchStartByteHeader,
-                menutxtboxInputAxisOrientPitchStartByte,
-                toolStripSeparator45,
-                menuInputAxisOrientRollHeader,
-                menucmboxInputAxisOrientRoll,
-                menuInputAxisOrientRollStartByteHeader,
-                menutxtboxInputAxisOrientRollStartByte});
-      menuInputAxisOrder.Name = "menuInputAxisOrder";
-      menuInputAxisOrder.Size = new System.Drawing.Size(212, 22);
-      menuInputAxisOrder.Text = "Axis Order";
-      // 
-      // menuInputAxisOrientYawEndByteHeader
-      // 
-      menuInputAxisOrientYawEndByteHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputAxisOrientYawEndByteHeader.Name = "menuInputAxisOrientYawEndByteHeader";
-      menuInputAxisOrientYawEndByteHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputAxisOrientYawEndByteHeader.Text = "Type";
-      // 
-      // menucmboxInputAxisOrder
-      // 
-      menucmboxInputAxisOrder.Items.AddRange(new object[] {
-                "not included",
-                "Int16 (short): 2 bytes",
-                "UInt16 (ushort): 2 bytes",
-                "Int32 (int): 4 bytes",
-                "UInt32 (uint): 4 bytes",
-                "Single (float): 4 bytes",
-                "Int64 (long): 8 bytes",
-                "UInt64 (ulong): 8 bytes",
-                "Double (double): 8 bytes"
-         });
-      menucmboxInputAxisOrder.Name = "menucmboxInputAxisOrder";
-      menucmboxInputAxisOrder.Size = new System.Drawing.Size(135, 23);
-      menucmboxInputAxisOrder.SelectedIndexChanged += menucmboxInputAxisOrder_SelectedIndexChanged;
-      // 
-      // tlstrpAxisOrderType
-      // 
-      tlstrpAxisOrderType.Name = "tlstrpAxisOrderType";
-      tlstrpAxisOrderType.Size = new System.Drawing.Size(192, 6);
-      // 
-      // menuInputAxisOrientYawHeader
-      // 
-      menuInputAxisOrientYawHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputAxisOrientYawHeader.Name = "menuInputAxisOrientYawHeader";
-      menuInputAxisOrientYawHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputAxisOrientYawHeader.Text = "Yaw";
-      // 
-      // menucmboxInputAxisOrientYaw
-      // 
-      menucmboxInputAxisOrientYaw.Items.AddRange(new object[] {
-                "not included",
-                "first",
-                "second",
-                "third"});
-      menucmboxInputAxisOrientYaw.Name = "menucmboxInputAxisOrientYaw";
-      menucmboxInputAxisOrientYaw.Size = new System.Drawing.Size(121, 23);
-      menucmboxInputAxisOrientYaw.SelectedIndexChanged += menucmboxInputAxisOrientYaw_SelectedIndexChanged;
-      // 
-      // menuInputAxisOrientYawStartByteHeader
-      // 
-      menuInputAxisOrientYawStartByteHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputAxisOrientYawStartByteHeader.Name = "menuInputAxisOrientYawStartByteHeader";
-      menuInputAxisOrientYawStartByteHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputAxisOrientYawStartByteHeader.Text = "Byte Start Position";
-      // 
-      // menutxtboxInputAxisOrientYawStartByte
-      // 
-      menutxtboxInputAxisOrientYawStartByte.Name = "menutxtboxInputAxisOrientYawStartByte";
-      menutxtboxInputAxisOrientYawStartByte.Size = new System.Drawing.Size(maxQueueSize, 23);
-      menutxtboxInputAxisOrientYawStartByte.KeyDown += menutxtboxInputAxisOrientYawStartByte_KeyDown;
-      menutxtboxInputAxisOrientYawStartByte.TextChanged += menutxtboxInputAxisOrientYawStartByte_TextChanged;
-      // 
-      // toolStripSeparator41
-      // 
-      toolStripSeparator41.Name = "toolStripSeparator41";
-      toolStripSeparator41.Size = new System.Drawing.Size(192, 6);
-      // 
-      // menuInputAxisOrientPitchHeader
-      // 
-      menuInputAxisOrientPitchHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputAxisOrientPitchHeader.Name = "menuInputAxisOrientPitchHeader";
-      menuInputAxisOrientPitchHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputAxisOrientPitchHeader.Text = "Pitch";
-      // 
-      // menucmboxInputAxisOrientPitch
-      // 
-      menucmboxInputAxisOrientPitch.Items.AddRange(new object[] {
-                "not included",
-                "first",
-                "second",
-                "third"});
-      menucmboxInputAxisOrientPitch.Name = "menucmboxInputAxisOrientPitch";
-      menucmboxInputAxisOrientPitch.Size = new System.Drawing.Size(121, 23);
-      menucmboxInputAxisOrientPitch.SelectedIndexChanged += menucmboxInputAxisOrientPitch_SelectedIndexChanged;
-      // 
-      // menuInputAxisOrientPitchStartByteHeader
-      // 
-      menuInputAxisOrientPitchStartByteHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputAxisOrientPitchStartByteHeader.Name = "menuInputAxisOrientPitchStartByteHeader";
-      menuInputAxisOrientPitchStartByteHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputAxisOrientPitchStartByteHeader.Text = "Byte Start Position";
-      // 
-      // menutxtboxInputAxisOrientPitchStartByte
-      // 
-      menutxtboxInputAxisOrientPitchStartByte.Name = "menutxtboxInputAxisOrientPitchStartByte";
-      menutxtboxInputAxisOrientPitchStartByte.Size = new System.Drawing.Size(maxQueueSize, 23);
-      menutxtboxInputAxisOrientPitchStartByte.KeyDown += menutxtboxInputAxisOrientPitchStartByte_KeyDown;
-      menutxtboxInputAxisOrientPitchStartByte.TextChanged += menutxtboxInputAxisOrientPitchStartByte_TextChanged;
-      // 
-      // toolStripSeparator45
-      // 
-      toolStripSeparator45.Name = "toolStripSeparator45";
-      toolStripSeparator45.Size = new System.Drawing.Size(192, 6);
-      // 
-      // menuInputAxisOrientRollHeader
-      // 
-      menuInputAxisOrientRollHeader.ForeColor = System.Drawing.SystemColors.ControlDarkDark;
-      menuInputAxisOrientRollHeader.Name = "menuInputAxisOrientRollHeader";
-      menuInputAxisOrientRollHeader.Size = new System.Drawing.Size(195, 22);
-      menuInputAxisOrientRollHeader.Text = "Roll";
-      // 
-      // menucmboxInputAxisOrientRoll
-      // 
-      menucmboxInputAxisOrientRoll.Items.AddRange(new object[] {
-                "not included",
-                "first",
-                "second",
-                "third"});
-      menucmboxInputAxisOrientRoll.Name = "menucmboxInputAxisOrientRoll";
-      menucmboxInputAxisOrientRoll.Size = new System.Drawing.Size(121, 23);
-   }
+            InitializeComponentPart2();
+            InitializeComponentPart3();
+            InitializeComponentPart4();
+            InitializeComponentPart5();
+            InitializeComponentPart6();
+            InitializeComponentPart7();
+            InitializeComponentPart8();
+        }
+    }
 }
