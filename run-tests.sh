@@ -18,8 +18,10 @@ for file in tests/PeldeTor.Tests/*Tests.cs; do
     # -a: the copy that RESET REGISTRY restarts can write on after the next test empties the file,
     # leaving NUL bytes before that test's lines.
     grep -aE '\[FAIL\]|^      |Total:' bin/test-one.txt | grep -v '^      *at ' || true
-    grep -ah 'Total: .*Skipped' bin/test-one.txt >> bin/test-output.txt ||
+    grep -ah 'Total: .*Skipped' bin/test-one.txt >> bin/test-output.txt || {
       echo "   $test  Total: 1, Errors: 1, Failed: 0, Skipped: 0 (the runner gave no totals)" | tee -a bin/test-output.txt
+      # What the runner wrote last tells why it ended without totals.
+      tail -n 20 bin/test-one.txt | tr -d '\0'; }
   done
 done
 # The runner's totals as the plain closing line: N passed, N failed.
