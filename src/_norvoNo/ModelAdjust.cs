@@ -48,7 +48,6 @@ namespace _norvoNo
         // Resize tracking
         private readonly Dictionary<Control, Rectangle> originalRects = new();
         private readonly Dictionary<Control, float> originalFontSizes = new();
-        private float fontDpiRatio = 1.0f;
         private readonly float adjustFontScale = 1.0f;
 
         public ModelAdjust(ModelViewer modelViewer, List<ModelViewer> modelViewersList,
@@ -76,10 +75,6 @@ namespace _norvoNo
             // and ResizeChildrenControls returns early, so size events raised during construction
             // do nothing.
             origRectForm = this.ClientRectangle;
-
-            using Graphics graphics = this.CreateGraphics();
-            // This is the DPI scale relative to 96. For example, at 144 DPI it is 1.5.
-            fontDpiRatio = graphics.DpiY / 96f;
 
             StoreOriginalSizes();
         }
