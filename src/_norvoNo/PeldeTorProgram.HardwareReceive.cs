@@ -415,9 +415,9 @@ namespace _norvoNo
                     {
                         hwRxReadingText = false;
                         // A frame with two or more characters between '<' and '>' is treated as
-                        // text. One character is treated as a single status byte, taken straight
-                        // from the raw buffer just before the '>' rather than from the
-                        // char-converted builder. An empty frame is ignored.
+                        // text. One character is treated as a single status byte; the builder
+                        // holds it as a char cast from the byte, so it casts back unchanged. An
+                        // empty frame is ignored.
                         if (messageBuffer.Length > 1)
                         {
                             string textMessage = messageBuffer.ToString();
@@ -431,7 +431,7 @@ namespace _norvoNo
                         {
                             if (messageBuffer.Length > 0)
                             {
-                                byte binaryValue = j > 0 ? responseBytes[j - 1] : (byte)messageBuffer[0];
+                                byte binaryValue = (byte)messageBuffer[0];
                                 ProcessReceivedByte(binaryValue);
                             }
                         }
