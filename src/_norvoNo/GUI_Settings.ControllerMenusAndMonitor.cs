@@ -868,6 +868,14 @@ namespace _norvoNo
             if (chnlSensChart == null)
                 return;
 
+            // Marshalled first, so the radio buttons and updatedManually below are only touched on
+            // the chart's owning thread.
+            if (chnlSensChart.InvokeRequired)
+            {
+                chnlSensChart.Invoke(new Action(() => UpdateChartSeries(yValues, axis)));
+                return;
+            }
+
             // Radio buttons are set with updatedManually cleared so that their CheckedChanged
             // handlers return early and do not send the axis back through PassSensModelAxis, which
             // would loop.
@@ -886,19 +894,10 @@ namespace _norvoNo
                 default:
                     break;
             }
-            // Must be restored before any return below, or every later radio-button, graphics and
-            // model click on this form is ignored.
+            // Must be restored, or every later radio-button, graphics and model click on this form
+            // is ignored.
             updatedManually = true;
 
-            if (chnlSensChart.InvokeRequired)
-            {
-                chnlSensChart.Invoke(new Action(() => UpdateChartSeries(yValues, axis)));
-                return;
-            }
-
-            // The recursive Invoke above re-runs the radio-button sync on the UI thread; only from
-            // here on is the chart touched, so every point update happens on the chart's owning
-            // thread.
             var series = chnlSensChart.Series[0];
             series.Points.Clear();
 

@@ -535,8 +535,9 @@ namespace _norvoNo
                 float zoomOffset = zoom;
                 // Zoom is subtracted from the fixed base distance. With the default zoom of -50
                 // the camera sits 50 - (-50) = 100 units from the origin, and SetZoom keeps zoom
-                // within -500 to 500.
-                float distance = baseDistance - zoomOffset;
+                // within -500 to 500. The same 0.1 floor as the orthographic ratio keeps the
+                // camera in front of the model once zoom reaches 45 or more.
+                float distance = Math.Max(baseDistance * 0.1f, baseDistance - zoomOffset);
 
                 float modelSize = (maxVec - minVec).Length * scale;
                 float dynamicOffset = (float)Math.Sqrt(posCoM.yaw * posCoM.yaw + posCoM.pitch * posCoM.pitch + posCoM.roll * posCoM.roll);
